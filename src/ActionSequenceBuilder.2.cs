@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Action = IXDATOR.Action;
+using Action = FootballSim.Action;
 
 public static partial class ActionSequenceBuilder
 {

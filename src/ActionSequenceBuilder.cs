@@ -1,4 +1,5 @@
 using FootballSim;
+using Enums = FootballSim.Enums;
 using System.Collections.Generic;
 
 public static partial class ActionSequenceBuilder

@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using IXDATOR;
-using IXDATOR.Enums;
+using FootballSim;
+using FootballSim.Enums;
 
 public sealed partial class DepthChartForm : FormBase
 {

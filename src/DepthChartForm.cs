@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using IXDATOR;
+using FootballSim;
+using Enums = FootballSim.Enums;
 
 public sealed partial class DepthChartForm : FormBase
 {

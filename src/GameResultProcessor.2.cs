@@ -1,4 +1,5 @@
 using FootballSim;
+using Enums = FootballSim.Enums;
 using System;
 using System.Linq;
 using System.Windows.Forms;

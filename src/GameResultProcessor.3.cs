@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 public static partial class GameResultProcessor {
-    private static void ApplyGameResults(IXDATOR.Game game) {
-        List<IXDATOR.Player> allPlayers = new List<IXDATOR.Player>();
+    private static void ApplyGameResults(FootballSim.Game game) {
+        List<FootballSim.Player> allPlayers = new List<FootballSim.Player>();
         allPlayers.AddRange(game.HomeTeam.Players);
         allPlayers.AddRange(game.AwayTeam.Players);
         int offensivePlayerId = allPlayers.Where(p => ActionSequenceBuilder.cfl.Contains(p.Position)).Where(OffensiveAwardFilter).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
@@ -11,27 +11,27 @@ public static partial class GameResultProcessor {
         const int noPlayerId = 0;
         if (offensivePlayerId != noPlayerId) {
             game.OffensivePlayerOfTheGame = offensivePlayerId;
-            IXDATOR.Player offensivePlayer = allPlayers.FirstOrDefault(p => p.PlayerID == game.OffensivePlayerOfTheGame);
+            FootballSim.Player offensivePlayer = allPlayers.FirstOrDefault(p => p.PlayerID == game.OffensivePlayerOfTheGame);
             if (offensivePlayer != null && offensivePlayer.GameStats != null) {
                 offensivePlayer.GameStats.PlayerOfGame = 1;
                 if (GameContext.ehg.PersonalitiesEnabled) {
                     offensivePlayer.Personality.Morale += ActionSequenceBuilder.chx(10, 20);
                     offensivePlayer.Personality.Morale = ActionSequenceBuilder.cgo(offensivePlayer.Personality.Morale, 1, 100);
                 }
-                IXDATOR.Message message = new IXDATOR.Message { Type = IXDATOR.Enums.MessageType.PlayerHistory };
-                message.Text = game.GameType == IXDATOR.Enums.GameType.BowlGame ? string.Format("We have named you Offensive Player of the Game for the {0} season at the {1}. {2}", GameContext.ehg.CurrentSeason, game.BowlName, offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString() : string.Format("We have named you Offensive Player of the Game for this contest. {0}", offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString();
+                FootballSim.Message message = new FootballSim.Message { Type = FootballSim.Enums.MessageType.PlayerHistory };
+                message.Text = game.GameType == FootballSim.Enums.GameType.BowlGame ? string.Format("We have named you Offensive Player of the Game for the {0} season at the {1}. {2}", GameContext.ehg.CurrentSeason, game.BowlName, offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString() : string.Format("We have named you Offensive Player of the Game for this contest. {0}", offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString();
                 offensivePlayer.Messages.Add(message);
             }
-            foreach (IXDATOR.PlayData play in game.GamePlayData) {
+            foreach (FootballSim.PlayData play in game.GamePlayData) {
                 if (play.OffensiveTeamID == game.AwayTeamID) {
-                    foreach (IXDATOR.PlayerCoordinate coordinate in play.OffensiveTeam) {
+                    foreach (FootballSim.PlayerCoordinate coordinate in play.OffensiveTeam) {
                         if (coordinate.X > 90) {
                             coordinate.X = 90 - (coordinate.X - 90);
                         } else {
                             coordinate.X = 90 - coordinate.X + 90;
                         }
                     }
-                    foreach (IXDATOR.PlayerCoordinate coordinate in play.DefensiveTeam) {
+                    foreach (FootballSim.PlayerCoordinate coordinate in play.DefensiveTeam) {
                         if (coordinate.X > 90) {
                             coordinate.X = 90 - (coordinate.X - 90);
                         } else {
@@ -43,20 +43,20 @@ public static partial class GameResultProcessor {
         }
         if (defensivePlayerId != noPlayerId) {
             game.DefensivePlayerOfTheGame = defensivePlayerId;
-            IXDATOR.Player defensivePlayer = allPlayers.FirstOrDefault(p => p.PlayerID == game.DefensivePlayerOfTheGame);
+            FootballSim.Player defensivePlayer = allPlayers.FirstOrDefault(p => p.PlayerID == game.DefensivePlayerOfTheGame);
             if (defensivePlayer != null && defensivePlayer.GameStats != null) {
                 defensivePlayer.GameStats.PlayerOfGame = 1;
                 if (GameContext.ehg.PersonalitiesEnabled) {
                     defensivePlayer.Personality.Morale += ActionSequenceBuilder.chx(10, 20);
                     defensivePlayer.Personality.Morale = ActionSequenceBuilder.cgo(defensivePlayer.Personality.Morale, 1, 100);
                 }
-                IXDATOR.Message message = new IXDATOR.Message { Type = IXDATOR.Enums.MessageType.PlayerHistory };
-                message.Text = game.GameType == IXDATOR.Enums.GameType.BowlGame ? string.Format("We have named you Defensive Player of the Game for the {0} season at the {1}. {2}", GameContext.ehg.CurrentSeason, game.BowlName, defensivePlayer.GameStats.MessagePerformanceDisplay(defensivePlayer, false)).ToString() : string.Format("We have named you Defensive Player of the Game for this contest. {0}", defensivePlayer.GameStats.MessagePerformanceDisplay(defensivePlayer, false)).ToString();
+                FootballSim.Message message = new FootballSim.Message { Type = FootballSim.Enums.MessageType.PlayerHistory };
+                message.Text = game.GameType == FootballSim.Enums.GameType.BowlGame ? string.Format("We have named you Defensive Player of the Game for the {0} season at the {1}. {2}", GameContext.ehg.CurrentSeason, game.BowlName, defensivePlayer.GameStats.MessagePerformanceDisplay(defensivePlayer, false)).ToString() : string.Format("We have named you Defensive Player of the Game for this contest. {0}", defensivePlayer.GameStats.MessagePerformanceDisplay(defensivePlayer, false)).ToString();
                 defensivePlayer.Messages.Add(message);
             }
         }
         {
-            if (game.GameType == IXDATOR.Enums.GameType.RegularSeason || game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+            if (game.GameType == FootballSim.Enums.GameType.RegularSeason || game.GameType == FootballSim.Enums.GameType.BowlGame) {
                 game.HomeTeam.SeasonStats.Games += 1;
                 game.AwayTeam.SeasonStats.Games += 1;
                 if (game.HomeScore == game.AwayScore) {
@@ -95,13 +95,13 @@ public static partial class GameResultProcessor {
                 }
                 if (game.HomeScore == game.AwayScore) {
                     // tie
-                    foreach (IXDATOR.Player player in game.HomeTeam.Players.Concat(game.AwayTeam.Players)) {
+                    foreach (FootballSim.Player player in game.HomeTeam.Players.Concat(game.AwayTeam.Players)) {
                         player.GameStats.Ties += 1;
                     }
                 }
                 if (game.HomeScore > game.AwayScore) {
                     // home
-                    foreach (IXDATOR.Player player in game.HomeTeam.Players) {
+                    foreach (FootballSim.Player player in game.HomeTeam.Players) {
                         player.GameStats.Wins += 1;
                         if (GameContext.ehg.PersonalitiesEnabled) {
                             int moraleRange;
@@ -120,7 +120,7 @@ public static partial class GameResultProcessor {
                             player.Personality.Morale = ActionSequenceBuilder.cgo(player.Personality.Morale, 1, 100);
                         }
                     }
-                    foreach (IXDATOR.Player player in game.AwayTeam.Players) {
+                    foreach (FootballSim.Player player in game.AwayTeam.Players) {
                         if (GameContext.ehg.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
@@ -142,7 +142,7 @@ public static partial class GameResultProcessor {
                 }
                 if (game.HomeScore < game.AwayScore) {
                     // away
-                    foreach (IXDATOR.Player player in game.AwayTeam.Players) {
+                    foreach (FootballSim.Player player in game.AwayTeam.Players) {
                         if (GameContext.ehg.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
@@ -162,7 +162,7 @@ public static partial class GameResultProcessor {
                         player.GameStats.Wins += 1;
                     }
 
-                    foreach (IXDATOR.Player player in game.HomeTeam.Players) {
+                    foreach (FootballSim.Player player in game.HomeTeam.Players) {
                         if (GameContext.ehg.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
@@ -183,20 +183,20 @@ public static partial class GameResultProcessor {
                     }
                 }
             }
-            if (game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+            if (game.GameType == FootballSim.Enums.GameType.BowlGame) {
                 game.HomeTeam.SeasonStats.BowlGame = game.BowlName;
                 game.AwayTeam.SeasonStats.BowlGame = game.BowlName;
                 if (game.HomeScore > game.AwayScore) {
                     game.HomeTeam.BowlStats.Wins += 1;
                     game.AwayTeam.BowlStats.Losses += 1;
                     switch (game.BowlGameType) {
-                        case IXDATOR.Enums.BowlType.Regular:
+                        case FootballSim.Enums.BowlType.Regular:
                             game.HomeTeam.SeasonStats.RegularBowlWins = 1;
                             game.AwayTeam.SeasonStats.RegularBowlLosses = 1;
                             game.HomeTeam.SeasonStats.MadeBowlGame = 1;
                             game.AwayTeam.SeasonStats.MadeBowlGame = 1;
                             break;
-                        case IXDATOR.Enums.BowlType.QuarterFinal:
+                        case FootballSim.Enums.BowlType.QuarterFinal:
                             game.HomeTeam.SeasonStats.QuarterFinalBowlWins = 1;
                             game.AwayTeam.SeasonStats.QuarterFinalBowlLosses = 1;
                             game.HomeTeam.SeasonStats.MadeBowlGame = 1;
@@ -204,7 +204,7 @@ public static partial class GameResultProcessor {
                             game.HomeTeam.SeasonStats.MadePlayoffs = 1;
                             game.AwayTeam.SeasonStats.MadePlayoffs = 1;
                             break;
-                        case IXDATOR.Enums.BowlType.SemiFinal:
+                        case FootballSim.Enums.BowlType.SemiFinal:
                             game.HomeTeam.SeasonStats.SemiFinalBowlWins = 1;
                             game.AwayTeam.SeasonStats.SemiFinalBowlLosses = 1;
                             game.HomeTeam.SeasonStats.MadeBowlGame = 1;
@@ -212,7 +212,7 @@ public static partial class GameResultProcessor {
                             game.HomeTeam.SeasonStats.MadePlayoffs = 1;
                             game.AwayTeam.SeasonStats.MadePlayoffs = 1;
                             break;
-                        case IXDATOR.Enums.BowlType.Championship:
+                        case FootballSim.Enums.BowlType.Championship:
                             game.HomeTeam.SeasonStats.ChampionshipBowlWins = 1;
                             game.AwayTeam.SeasonStats.ChampionshipBowlLosses = 1;
                             game.HomeTeam.SeasonStats.MadePlayoffs = 1;
@@ -220,15 +220,15 @@ public static partial class GameResultProcessor {
                             GameContext.ehg.Schedule.ChampionshipWinner = game.HomeTeamID;
                             game.HomeTeam.SeasonStats.Championships = 1;
                             game.HomeTeam.BowlStats.Championships = 1;
-                            foreach (IXDATOR.Player player in game.HomeTeam.AllPlayers) {
+                            foreach (FootballSim.Player player in game.HomeTeam.AllPlayers) {
                                 player.SeasonStats.Championships = 1;
                                 player.PlayoffStats.Championships = 1;
                                 if (player.CareerStats.Championships_Years.Length > 0) {
                                     player.CareerStats.Championships_Years += "-";
                                 }
                                 player.CareerStats.Championships_Years += GameContext.ehg.CurrentSeason;
-                                IXDATOR.Message message = new IXDATOR.Message {
-                                    Type = IXDATOR.Enums.MessageType.PlayerHistory,
+                                FootballSim.Message message = new FootballSim.Message {
+                                    Type = FootballSim.Enums.MessageType.PlayerHistory,
                                     Text = string.Format("Welcome to the {0} Champions! Your team is the champions of the {0} College Football Season.", GameContext.ehg.CurrentSeason)
                                 };
                                 player.Messages.Add(message);
@@ -248,13 +248,13 @@ public static partial class GameResultProcessor {
                     game.HomeTeam.BowlStats.Losses += 1;
                     game.AwayTeam.BowlStats.Wins += 1;
                     switch (game.BowlGameType) {
-                        case IXDATOR.Enums.BowlType.Regular:
+                        case FootballSim.Enums.BowlType.Regular:
                             game.AwayTeam.SeasonStats.RegularBowlWins = 1;
                             game.HomeTeam.SeasonStats.RegularBowlLosses = 1;
                             game.HomeTeam.SeasonStats.MadeBowlGame = 1;
                             game.AwayTeam.SeasonStats.MadeBowlGame = 1;
                             break;
-                        case IXDATOR.Enums.BowlType.QuarterFinal:
+                        case FootballSim.Enums.BowlType.QuarterFinal:
                             game.AwayTeam.SeasonStats.QuarterFinalBowlWins = 1;
                             game.HomeTeam.SeasonStats.QuarterFinalBowlLosses = 1;
                             game.HomeTeam.SeasonStats.MadeBowlGame = 1;
@@ -262,7 +262,7 @@ public static partial class GameResultProcessor {
                             game.HomeTeam.SeasonStats.MadePlayoffs = 1;
                             game.AwayTeam.SeasonStats.MadePlayoffs = 1;
                             break;
-                        case IXDATOR.Enums.BowlType.SemiFinal:
+                        case FootballSim.Enums.BowlType.SemiFinal:
                             game.AwayTeam.SeasonStats.SemiFinalBowlWins = 1;
                             game.HomeTeam.SeasonStats.SemiFinalBowlLosses = 1;
                             game.HomeTeam.SeasonStats.MadeBowlGame = 1;
@@ -270,7 +270,7 @@ public static partial class GameResultProcessor {
                             game.HomeTeam.SeasonStats.MadePlayoffs = 1;
                             game.AwayTeam.SeasonStats.MadePlayoffs = 1;
                             break;
-                        case IXDATOR.Enums.BowlType.Championship:
+                        case FootballSim.Enums.BowlType.Championship:
                             game.AwayTeam.SeasonStats.ChampionshipBowlWins = 1;
                             game.HomeTeam.SeasonStats.ChampionshipBowlLosses = 1;
                             game.HomeTeam.SeasonStats.MadePlayoffs = 1;
@@ -278,15 +278,15 @@ public static partial class GameResultProcessor {
                             GameContext.ehg.Schedule.ChampionshipWinner = game.AwayTeamID;
                             game.AwayTeam.SeasonStats.Championships = 1;
                             game.AwayTeam.BowlStats.Championships = 1;
-                            foreach (IXDATOR.Player player in game.AwayTeam.AllPlayers) {
+                            foreach (FootballSim.Player player in game.AwayTeam.AllPlayers) {
                                 player.SeasonStats.Championships = 1;
                                 player.PlayoffStats.Championships = 1;
                                 if (player.CareerStats.Championships_Years.Length > 0) {
                                     player.CareerStats.Championships_Years += "-";
                                 }
                                 player.CareerStats.Championships_Years += GameContext.ehg.CurrentSeason;
-                                IXDATOR.Message message = new IXDATOR.Message {
-                                    Type = IXDATOR.Enums.MessageType.PlayerHistory,
+                                FootballSim.Message message = new FootballSim.Message {
+                                    Type = FootballSim.Enums.MessageType.PlayerHistory,
                                     Text = string.Format("Welcome to the {0} Champions! Your team is the champions of the {0} College Football Season.", GameContext.ehg.CurrentSeason)
                                 };
                                 player.Messages.Add(message);
@@ -302,7 +302,7 @@ public static partial class GameResultProcessor {
                     game.AwayTeam.VersusTeamPlayoffWins[game.HomeTeamID] = game.AwayTeam.VersusTeamPlayoffWins[game.HomeTeamID] + 1;
                     game.HomeTeam.VersusTeamPlayoffLosses[game.AwayTeamID] = game.HomeTeam.VersusTeamPlayoffLosses[game.AwayTeamID] + 1;
                 }
-                foreach (IXDATOR.Player player in game.HomeTeam.AllPlayers) {
+                foreach (FootballSim.Player player in game.HomeTeam.AllPlayers) {
                     player.SeasonStats.RegularBowlWins = game.HomeTeam.SeasonStats.RegularBowlWins;
                     player.SeasonStats.RegularBowlLosses = game.HomeTeam.SeasonStats.RegularBowlLosses;
                     player.SeasonStats.QuarterFinalBowlWins = game.HomeTeam.SeasonStats.QuarterFinalBowlWins;
@@ -324,7 +324,7 @@ public static partial class GameResultProcessor {
                     player.PlayoffStats.MadePlayoffs = game.HomeTeam.SeasonStats.MadePlayoffs;
                     player.PlayoffStats.MadeBowlGame = game.HomeTeam.SeasonStats.MadeBowlGame;
                 }
-                foreach (IXDATOR.Player player in game.AwayTeam.AllPlayers) {
+                foreach (FootballSim.Player player in game.AwayTeam.AllPlayers) {
                     player.SeasonStats.RegularBowlWins = game.AwayTeam.SeasonStats.RegularBowlWins;
                     player.SeasonStats.RegularBowlLosses = game.AwayTeam.SeasonStats.RegularBowlLosses;
                     player.SeasonStats.QuarterFinalBowlWins = game.AwayTeam.SeasonStats.QuarterFinalBowlWins;
@@ -347,7 +347,7 @@ public static partial class GameResultProcessor {
                     player.PlayoffStats.MadeBowlGame = game.AwayTeam.SeasonStats.MadeBowlGame;
                 }
                 if (game.HomeScore > game.AwayScore) {
-                    foreach (IXDATOR.Player player in game.HomeTeam.Players) {
+                    foreach (FootballSim.Player player in game.HomeTeam.Players) {
                         if (GameContext.ehg.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
@@ -366,7 +366,7 @@ public static partial class GameResultProcessor {
                         }
                         player.GameStats.Wins += 1;
                     }
-                    foreach (IXDATOR.Player player in game.AwayTeam.Players) {
+                    foreach (FootballSim.Player player in game.AwayTeam.Players) {
                         if (GameContext.ehg.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
@@ -387,7 +387,7 @@ public static partial class GameResultProcessor {
                     }
                 }
                 if (game.HomeScore < game.AwayScore) {
-                    foreach (IXDATOR.Player player in game.AwayTeam.Players) {
+                    foreach (FootballSim.Player player in game.AwayTeam.Players) {
                         if (GameContext.ehg.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
@@ -406,7 +406,7 @@ public static partial class GameResultProcessor {
                         }
                         player.GameStats.Wins += 1;
                     }
-                    foreach (IXDATOR.Player player in game.HomeTeam.Players) {
+                    foreach (FootballSim.Player player in game.HomeTeam.Players) {
                         if (GameContext.ehg.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
@@ -427,79 +427,79 @@ public static partial class GameResultProcessor {
                     }
                 }
             }
-            foreach (IXDATOR.Player player in game.HomeTeam.Players) {
-                if (game.GameType == IXDATOR.Enums.GameType.RegularSeason || game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+            foreach (FootballSim.Player player in game.HomeTeam.Players) {
+                if (game.GameType == FootballSim.Enums.GameType.RegularSeason || game.GameType == FootballSim.Enums.GameType.BowlGame) {
                     game.HomeTeam.AddGameToSeason(player.GameStats);
                     player.AddGameToSeason(player.GameStats);
                     player.RegularSeasonStreaks.EvaluatePlayerStreak(player.GameStats, true);
-                    player.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
-                    game.HomeTeam.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
-                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
+                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
+                    game.HomeTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
+                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
                 }
-                if (game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+                if (game.GameType == FootballSim.Enums.GameType.BowlGame) {
                     game.HomeTeam.AddGameToPlayoffs(player.GameStats);
                     player.AddGameToPlayoffs(player.GameStats);
-                    player.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
-                    game.HomeTeam.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
-                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
+                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
+                    game.HomeTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
+                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
                 }
             }
-            foreach (IXDATOR.Player player in game.AwayTeam.Players) {
-                if (game.GameType == IXDATOR.Enums.GameType.RegularSeason || game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+            foreach (FootballSim.Player player in game.AwayTeam.Players) {
+                if (game.GameType == FootballSim.Enums.GameType.RegularSeason || game.GameType == FootballSim.Enums.GameType.BowlGame) {
                     game.AwayTeam.AddGameToSeason(player.GameStats);
                     player.AddGameToSeason(player.GameStats);
                     player.RegularSeasonStreaks.EvaluatePlayerStreak(player.GameStats, true);
-                    player.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
-                    game.AwayTeam.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
-                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
+                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
+                    game.AwayTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
+                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
                 }
-                if (game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+                if (game.GameType == FootballSim.Enums.GameType.BowlGame) {
                     game.AwayTeam.AddGameToPlayoffs(player.GameStats);
                     player.AddGameToPlayoffs(player.GameStats);
-                    player.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
-                    game.AwayTeam.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
-                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, IXDATOR.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
+                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
+                    game.AwayTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
+                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
                 }
             }
-            foreach (IXDATOR.Player player in game.HomeTeam.Players) {
-                if (game.GameType == IXDATOR.Enums.GameType.RegularSeason || game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+            foreach (FootballSim.Player player in game.HomeTeam.Players) {
+                if (game.GameType == FootballSim.Enums.GameType.RegularSeason || game.GameType == FootballSim.Enums.GameType.BowlGame) {
                     game.AwayTeam.SeasonStats.PassingYardsAgainst += player.GameStats.PassingYards;
                     game.AwayTeam.SeasonStats.RushingYardsAgainst += player.GameStats.RushingYards;
                 }
-                if (game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+                if (game.GameType == FootballSim.Enums.GameType.BowlGame) {
                     game.AwayTeam.BowlStats.PassingYardsAgainst += player.GameStats.PassingYards;
                     game.AwayTeam.BowlStats.RushingYardsAgainst += player.GameStats.RushingYards;
                 }
             }
-            foreach (IXDATOR.Player player in game.AwayTeam.Players) {
-                if (game.GameType == IXDATOR.Enums.GameType.RegularSeason || game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+            foreach (FootballSim.Player player in game.AwayTeam.Players) {
+                if (game.GameType == FootballSim.Enums.GameType.RegularSeason || game.GameType == FootballSim.Enums.GameType.BowlGame) {
                     game.HomeTeam.SeasonStats.PassingYardsAgainst += player.GameStats.PassingYards;
                     game.HomeTeam.SeasonStats.RushingYardsAgainst += player.GameStats.RushingYards;
                 }
-                if (game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+                if (game.GameType == FootballSim.Enums.GameType.BowlGame) {
                     game.HomeTeam.BowlStats.PassingYardsAgainst += player.GameStats.PassingYards;
                     game.HomeTeam.BowlStats.RushingYardsAgainst += player.GameStats.RushingYards;
                 }
             }
-            if (game.GameType == IXDATOR.Enums.GameType.RegularSeason || game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+            if (game.GameType == FootballSim.Enums.GameType.RegularSeason || game.GameType == FootballSim.Enums.GameType.BowlGame) {
                 game.HomeTeam.SeasonStats.PointsFor += game.HomeScore;
                 game.HomeTeam.SeasonStats.PointsAgainst += game.AwayScore;
                 game.AwayTeam.SeasonStats.PointsFor += game.AwayScore;
                 game.AwayTeam.SeasonStats.PointsAgainst += game.HomeScore;
             }
-            if (game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+            if (game.GameType == FootballSim.Enums.GameType.BowlGame) {
                 game.HomeTeam.BowlStats.PointsFor += game.HomeScore;
                 game.HomeTeam.BowlStats.PointsAgainst += game.AwayScore;
                 game.AwayTeam.BowlStats.PointsFor += game.AwayScore;
                 game.AwayTeam.BowlStats.PointsAgainst += game.HomeScore;
             }
-            if (game.GameType == IXDATOR.Enums.GameType.Exhibition || game.GameType == IXDATOR.Enums.GameType.SeniorBowl || game.GameType == IXDATOR.Enums.GameType.FreshmanBowl || game.GameType == IXDATOR.Enums.GameType.RegularSeason || game.GameType == IXDATOR.Enums.GameType.BowlGame) {
+            if (game.GameType == FootballSim.Enums.GameType.Exhibition || game.GameType == FootballSim.Enums.GameType.SeniorBowl || game.GameType == FootballSim.Enums.GameType.FreshmanBowl || game.GameType == FootballSim.Enums.GameType.RegularSeason || game.GameType == FootballSim.Enums.GameType.BowlGame) {
                 game.RecordStats();
             }
             game.Simmed = true;
-            if (game.GameType == IXDATOR.Enums.GameType.BowlGame && game.BowlGameType == IXDATOR.Enums.BowlType.Championship) {
+            if (game.GameType == FootballSim.Enums.GameType.BowlGame && game.BowlGameType == FootballSim.Enums.BowlType.Championship) {
                 GameContext.ehg.Schedule.ProcessYearEndReports();
-                GameContext.ehg.State = IXDATOR.Enums.LeagueState.EndOfYearAwards;
+                GameContext.ehg.State = FootballSim.Enums.LeagueState.EndOfYearAwards;
             }
         }
     }

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IXDATOR;
-using IXDATOR.Enums;
-using Action = IXDATOR.Action;
+using FootballSim;
+using FootballSim.Enums;
+using Action = FootballSim.Action;
 
 public static partial class GameResultProcessor
 {

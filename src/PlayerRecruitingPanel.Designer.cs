@@ -74,8 +74,8 @@ public sealed class PlayerRecruitingPanel : FormBase
 		cbSCTPts.SelectedIndexChanged += recruiteProfile_pointsComboBox_SelectedIndexChanged;
 	}
 
-    public IXDATOR.Libraries.TargetPlayer Target;
-    public IXDATOR.Team OwnTeam;
+    public FootballSim.TargetPlayer Target;
+    public FootballSim.Team OwnTeam;
     public RecruitingBoard ChangeNotifier;
     public bool isUpdating = false;
 
@@ -124,7 +124,7 @@ public sealed class PlayerRecruitingPanel : FormBase
 	public void RefreshDisplay()
 	{
 	    SuspendLayout();
-	    IXDATOR.Player player = Target.Player;
+	    FootballSim.Player player = Target.Player;
 	    lblName.Text = string.Format(StringLookup.GetString(661776774), player.FullName, player.Position);
 	    lblAge.Text = player.Age + "";
 	    lblHeight.Text = player.HeightDisplay ?? string.Empty;
@@ -133,11 +133,11 @@ public sealed class PlayerRecruitingPanel : FormBase
 	    lblInjuries.Text = ActionSequenceBuilder.GetEnumValueDescription(player.PlayerTraits) ?? string.Empty;
 	    panelStars.BackgroundImage = player.StarRatingImage;
 	    panelStars.BackgroundImageLayout = ImageLayout.None;
-	    if (Target.Interview == IXDATOR.Enums.InterviewStatus.NotScheduled)
+	    if (Target.Interview == FootballSim.Enums.InterviewStatus.NotScheduled)
 		{
 			lblInterview.Text = StringLookup.GetString(661736193);
 		}
-		else if (Target.Interview == IXDATOR.Enums.InterviewStatus.Completed)
+		else if (Target.Interview == FootballSim.Enums.InterviewStatus.Completed)
 		{
 			lblInterview.Text = StringLookup.GetString(661736244);
 		}
@@ -145,11 +145,11 @@ public sealed class PlayerRecruitingPanel : FormBase
 		{
 			lblInterview.Text = StringLookup.GetString(661736285);
 		}
-	    if (Target.Interview == IXDATOR.Enums.InterviewStatus.Scheduled) {
+	    if (Target.Interview == FootballSim.Enums.InterviewStatus.Scheduled) {
 	        lblInterview.Enabled = true;
 			lblInterview_svg.Enabled = true;
 	    }
-		if (Target.Interview != IXDATOR.Enums.InterviewStatus.Completed) {
+		if (Target.Interview != FootballSim.Enums.InterviewStatus.Completed) {
 	        lblInjuries.Visible = false;
 	    }
 	    cbRCTPts.SelectedItem = Target.RctPts.ToString();
@@ -179,13 +179,13 @@ public sealed class PlayerRecruitingPanel : FormBase
 	}
 	private void lblInterview_Click(object sender, EventArgs e)
 	{
-	    if (Target.Interview == IXDATOR.Enums.InterviewStatus.NotScheduled) {
+	    if (Target.Interview == FootballSim.Enums.InterviewStatus.NotScheduled) {
 	        int scoutPts = OwnTeam.RecruitingCenter.ScoutingPoints;
 	        if (scoutPts >= 5) {
 	            RecruitingActions.ScheduleInterview(Target, OwnTeam);
 	            ChangeNotifier.RefreshPlayers();
 	        }
-	    } else if (Target.Interview == IXDATOR.Enums.InterviewStatus.Scheduled) {
+	    } else if (Target.Interview == FootballSim.Enums.InterviewStatus.Scheduled) {
 	        RecruitingActions.HoldInterview(Target, OwnTeam);
 	        ChangeNotifier.RefreshPlayers();
 	    }
@@ -195,7 +195,7 @@ public sealed class PlayerRecruitingPanel : FormBase
 	private void lblPlayerCard_svg_Click(object sender, EventArgs e)
 	{
 	    PlayerDetailDialog dialog = new PlayerDetailDialog(Target.PlayerID, null);
-	    if (Target.Interview != IXDATOR.Enums.InterviewStatus.Completed) {
+	    if (Target.Interview != FootballSim.Enums.InterviewStatus.Completed) {
 	        dialog.HideInterviewDetails();
 	    }
 	    dialog.ShowDialog(this);

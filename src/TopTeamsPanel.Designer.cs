@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using System.Collections.Generic;
-using IXDATOR;
-using IXDATOR.Enums;
+using FootballSim;
+using FootballSim.Enums;
 using System.Drawing.Imaging;
 using Ionic.Zip;
 

@@ -57,7 +57,7 @@ namespace FootballSim
                             {
                                 case 0:
                                     {
-                                        lstPlayers = Players.OrderByDescending<Player, string>(new Func<Player, string>(a => (a.Team == null ? string.Empty : a.Team.Name))).ToList<Player>();
+                                        lstPlayers = Players.OrderByDescending<Player, string>(new Func<Player, string>(a => a.PlayerName)).ToList<Player>();
                                         break;
                                     }
                                 case 1:

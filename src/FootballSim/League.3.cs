@@ -210,8 +210,8 @@ namespace FootballSim
                     {
                         sb.Append("<tr>");
                     }
-                    sb.AppendFormat("<td>{0}</td>", t.RecruitingCenter.ClassRanking);
                     sb.AppendFormat("<td><a href=\"{0}{1}.html\">{2}</a></td>", GameContext.ehg.GetRoot(), t.TeamID, t.TeamName);
+                    sb.AppendFormat("<td>{0}</td>", t.RecruitingCenter.ClassRanking);
                     // Each column counts only players with Experience == 0, the incoming class,
                     // and applies one more condition on top of that.
                     sb.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.Experience == 0));
@@ -312,9 +312,10 @@ namespace FootballSim
                     sb.Append("<td>" + p.PlayerRating + "</td>");
                     sb.Append("</tr>");
                 }
+                sb.Append("    </tbody>");
+                sb.Append("  </table>");
             }
-            sb.Append("    </tbody>");
-            sb.Append("  </table></td></tr>");
+            sb.Append("</td></tr>");
             sb.Append(GetFooter(htmltype));
             return sb.ToString();
         }

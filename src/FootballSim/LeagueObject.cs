@@ -159,7 +159,7 @@ namespace FootballSim
 							playerList = pList.OrderByDescending(a => a.SeasonStats.ReceivingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
 							break;
 						case "Scrimmage Yards":
-							playerList = pList.OrderByDescending(a => a.SeasonStats.Tackles).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+							playerList = pList.OrderByDescending(a => a.SeasonStats.ScrimmageYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
 							break;
 						case "Sacks":
 							playerList = pList.OrderByDescending(a => a.SeasonStats.Sacks).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();

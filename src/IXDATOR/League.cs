@@ -1,9 +1,9 @@
 using System.Linq;
 using System.Collections.Generic;
 
-using IXDATOR;
+using FootballSim;
 
-namespace IXDATOR
+namespace FootballSim
 {
     // MARK: League
     public partial class League

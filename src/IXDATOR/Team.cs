@@ -1,11 +1,9 @@
-namespace IXDATOR
+namespace FootballSim
 {
    using System;
    using System.Drawing;
    using System.Collections.Generic;
    using System.Runtime.CompilerServices;
-   using IXDATOR.Properties;
-   using IXDATOR.Libraries;
    using ProtoBuf;
 
    [Serializable, ProtoContract]

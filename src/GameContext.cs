@@ -1,0 +1,13 @@
+/// <summary>
+/// What the whole program shares: the one league that is open, under each name the code uses
+/// for it.
+/// </summary>
+public static class GameContext
+{
+    public static FootballSim.League CurrentLeague { get; set; }
+    public static FootballSim.League ehg { get => CurrentLeague; set => CurrentLeague = value; }
+    public static FootballSim.League League { get => CurrentLeague; set => CurrentLeague = value; }
+    public static FootballSim.League Current { get => CurrentLeague; set => CurrentLeague = value; }
+    public static FootballSim.League Manager { get => CurrentLeague; set => CurrentLeague = value; }
+    public static FootballSim.League Settings { get => CurrentLeague; set => CurrentLeague = value; }
+}
