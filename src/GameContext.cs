@@ -10,4 +10,12 @@ public static class GameContext
     public static FootballSim.League Current { get => CurrentLeague; set => CurrentLeague = value; }
     public static FootballSim.League Manager { get => CurrentLeague; set => CurrentLeague = value; }
     public static FootballSim.League Settings { get => CurrentLeague; set => CurrentLeague = value; }
+
+    /// <summary>The game screen, under both its names.</summary>
+    public static GameScreen Form2 { get; set; }
+    public static GameScreen ekf { get => Form2; set => Form2 = value; }
+
+    public static bool ehx { get; set; }
+    public static string eka { get; set; }
+    public static string ejz { get; set; }
 }

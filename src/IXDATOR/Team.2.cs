@@ -15,6 +15,7 @@ namespace FootballSim
             _MasterDepthChart = new BaseDepthChart();
             Players = new List<Player>();
             Messages = new List<Message>();
+            Formations = new List<Formation>();
         }
 
         public int TeamID { get { return teamid; } set { teamid = value; } }
@@ -35,6 +36,8 @@ namespace FootballSim
         public int PowerRanking { get; set; }
         public List<Player> Players { get; set; }
         public List<Message> Messages { get; set; }
+        /// <summary>The team's formations, each with its own depth chart.</summary>
+        public List<Formation> Formations { get; set; }
 
         public string Name { get { return School; } }
         public string TeamName { get { return School + " " + Mascot; } }
