@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.IO;
+using System.Xml;
 
 namespace FootballSim
 {
@@ -20,6 +22,27 @@ namespace FootballSim
             Awards = new List<string>();
         }
 
+        /// <summary>The league setup file, which also holds the names new players are given.</summary>
+        public static string SetupFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "League.xml");
+        private static readonly Dictionary<string, string[]> names = new Dictionary<string, string[]>();
+
+        /// <summary>A name drawn from the setup file's FirstNames or LastNames list.</summary>
+        private static string RandomName(string list)
+        {
+            lock (names)
+            {
+                string[] choices;
+                if (!names.TryGetValue(list, out choices))
+                {
+                    var doc = new XmlDocument();
+                    doc.Load(SetupFile);
+                    choices = doc.DocumentElement[list].InnerText.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                    names[list] = choices;
+                }
+                return choices[ActionSequenceBuilder.RandomNumber(0, choices.Length - 1)];
+            }
+        }
+
         public int PlayerID { get; set; }
         public string FirstName { get; set; }
         public string LastName { get; set; }
@@ -35,6 +58,8 @@ namespace FootballSim
         public int PlayerRating { get; set; }
         public int PlayerValue { get; set; }
         public int StarRating { get; set; }
+        /// <summary>The player's place among recruits, 1 the best.</summary>
+        public int CurrentRecruitingRank { get; set; }
         public int PromiseStatus { get; set; }
         public int TrainingCampGains { get; set; }
         public string LeavingOrRetiring { get; set; }
