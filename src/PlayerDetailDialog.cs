@@ -1,0 +1,36 @@
+using System.Linq;
+using System.Windows.Forms;
+using FootballSim;
+
+/// <summary>The player's card: his picture and what is known of him.</summary>
+public class PlayerDetailDialog : Form
+{
+    private readonly Label traits;
+
+    /// <summary>Shows the player with that id, a recruit or a league player, of the league given (null: the open league).</summary>
+    public PlayerDetailDialog(int playerId, League league)
+    {
+        league = league ?? GameContext.League;
+        Player player = league.AllPlayers.Concat(league.RecruitingClass.Recruits ?? Enumerable.Empty<Player>()).First(a => a.PlayerID == playerId);
+
+        Text = player.FullName;
+        FormBorderStyle = FormBorderStyle.FixedDialog;
+        StartPosition = FormStartPosition.CenterParent;
+        AutoSize = true;
+        var card = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Dock = DockStyle.Fill };
+        card.Controls.Add(new PictureBox { Image = player.PlayerPicture ?? ImageResources.GetDefaultPlayerPicture(), Size = new System.Drawing.Size(65, 90) });
+        foreach (object value in new object[] { player.FullName, player.Position, player.Age, player.HeightDisplay, player.Weight, player.HighSchool.State, player.CurrentRecruitingRank, player.StarRatingDisplay })
+        {
+            card.Controls.Add(new Label { Text = value + "", AutoSize = true });
+        }
+        traits = new Label { Text = ActionSequenceBuilder.GetEnumValueDescription(player.PlayerTraits), AutoSize = true };
+        card.Controls.Add(traits);
+        Controls.Add(card);
+    }
+
+    /// <summary>Hides what only an interview reveals: the player's traits.</summary>
+    public void HideInterviewDetails()
+    {
+        traits.Visible = false;
+    }
+}
