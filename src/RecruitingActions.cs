@@ -6,7 +6,7 @@ using Enums = FootballSim.Enums;
 public static partial class RecruitingActions
 {
     /// <summary>The scouting points that scheduling an interview costs; the card lets it only with this many left.</summary>
-    public const int InterviewCost = 5;
+    private const int InterviewCost = 5;
 
     /// <summary>
     /// Records the points and the offer on the team's target for the player. The team's points
