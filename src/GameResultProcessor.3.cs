@@ -290,6 +290,7 @@ public static partial class GameResultProcessor {
                                     Text = string.Format("Welcome to the {0} Champions! Your team is the champions of the {0} College Football Season.", GameContext.ehg.CurrentSeason)
                                 };
                                 player.Messages.Add(message);
+                                player.Awards.Add(string.Format("{0} College Football Champions", GameContext.ehg.CurrentSeason));
                             }
                             break;
                     }

@@ -41,7 +41,7 @@ namespace FootballSim.Enums
 
     public enum RecordType { Game, Playoff }
 
-    public enum ScenarioType { }
+    public enum ScenarioType { Normal, ShortYardage, LongYardage, GoalLine, TwoMinute }
 
     public enum Streaks { ConsecutiveCompletions, ConsecutivePassesNoInt }
 
