@@ -66,10 +66,11 @@ namespace FootballSim
         }
 
         /// <summary>
-        /// Gives a team without formations a copy of each playbook formation, then fills every empty
-        /// or invalid depth chart entry (the player gone, injured or redshirted) with the best free
-        /// player of the slot's positions, starters first; a player stands once in a formation. The
-        /// base chart keeps its valid entries and Reset fills the rest.
+        /// Gives a team without formations a copy of each playbook formation. In each formation the
+        /// valid entries of a slot move up (a player gone, injured or redshirted, or listed before,
+        /// is dropped), and every entry left empty gets the best free player of the slot's
+        /// positions, starters first; a player stands once in a formation. The base chart keeps its
+        /// valid entries and Reset fills the rest.
         /// </summary>
         public void ResetInvalidDepthCharts()
         {
@@ -81,11 +82,12 @@ namespace FootballSim
             {
                 var used = new HashSet<int>();
                 var slots = Enumerable.Range(1, 11).Select(a => formation.DepthChart.GetSlot(a)).ToList();
-                foreach (var entry in slots.SelectMany(a => a))
+                foreach (var entries in slots)
                 {
-                    if (!CanPlay(entry.PlayerID) || !used.Add(entry.PlayerID))
+                    var kept = entries.Select(a => a.PlayerID).Where(a => CanPlay(a) && used.Add(a)).ToList();
+                    for (int depth = 0; depth < entries.Count; depth++)
                     {
-                        entry.PlayerID = 0;
+                        entries[depth].PlayerID = depth < kept.Count ? kept[depth] : 0;
                     }
                 }
                 for (int depth = 0; depth < 3; depth++)

@@ -1,31 +1,339 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using FootballSim.Enums;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace FootballSim.Tests
 {
     [Collection("League")]
     public class EngineTests
     {
-        private readonly ITestOutputHelper output;
-        public EngineTests(ITestOutputHelper output) { this.output = output; }
-        static void Log(string f, params object[] a) { System.IO.File.AppendAllText("/tmp/smoke.log", string.Format(f, a) + "\n"); }
+        private static readonly string Run = StringLookup.Get(661671647);
+        private static readonly string Pass = StringLookup.Get(661671636);
+
+        private static object Call(string helper, params object[] args)
+        {
+            return typeof(GameResultProcessor).GetMethod(helper, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+        }
+
+        private static void Set(string field, object value)
+        {
+            typeof(GameResultProcessor).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+        }
+
+        private static Play Named(string name)
+        {
+            return Playbook.Plays.First(a => a.Name == name);
+        }
+
+        /// <summary>The home team on offence at the spot, first and ten, with fresh game lines.</summary>
+        private static Game Snap(League league, int spot, int down = 1)
+        {
+            Game game = GameSetup.RegularGame(league);
+            foreach (Player p in game.HomeTeam.Players.Concat(game.AwayTeam.Players))
+            {
+                p.GameStats = new PlayerStats();
+                p.ResetForGame();
+            }
+            game.OffensiveTeam = game.HomeTeam;
+            game.DefensiveTeam = game.AwayTeam;
+            game.HomeScore = game.AwayScore = 0;
+            game.GamePlayData.Add(new PlayData());
+            GameResultProcessor.LineOfScrimmage = spot;
+            GameResultProcessor.FirstDownLine = spot + 30;
+            GameResultProcessor.CurrentDown = down;
+            GameResultProcessor.CurrentQuarter = 1;
+            GameResultProcessor.BaseYardLine = 900;
+            return game;
+        }
 
         [Fact]
-        public void Smoke()
+        public void RegularSeasonGameEndsWithAWinnerAndItsResultIsApplied()
         {
-            for (int i = 0; i < 20; i++)
+            League league = GameSetup.Create();
+            Game game = GameSetup.RegularGame(league);
+            var clock = Stopwatch.StartNew();
+            GameResultProcessor.PlayGame(game);
+            Assert.True(clock.Elapsed.TotalSeconds < 10);
+
+            Assert.NotEqual(game.HomeScore, game.AwayScore);
+            Team winner = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
+            Team loser = winner == game.HomeTeam ? game.AwayTeam : game.HomeTeam;
+            Assert.Equal(new[] { 1, 0, 1 }, new[] { winner.Wins, winner.Losses, winner.SeasonStats.Games });
+            Assert.Equal(new[] { 0, 1, 1 }, new[] { loser.Wins, loser.Losses, loser.SeasonStats.Games });
+            Assert.Equal(Math.Max(game.HomeScore, game.AwayScore), winner.PointsFor);
+            Assert.Equal(Math.Min(game.HomeScore, game.AwayScore), winner.PointsAgainst);
+            Assert.Equal(1, winner.VersusTeamWins[loser.TeamID]);
+            Assert.Equal(1, loser.VersusTeamLosses[winner.TeamID]);
+            Assert.True(game.Simmed);
+
+            Player passer = game.HomeTeam.Players.First(a => a.Position == Position.QB && a.GameStats.PassingAttempts > 0);
+            Assert.Equal(passer.GameStats.PassingYards, passer.SeasonStats.PassingYards);
+            Assert.Equal(1, passer.SeasonStats.Games);
+            Assert.Equal(game.HomeTeam.Players.Sum(a => a.GameStats.RushingYards), game.HomeTeam.SeasonStats.RushingYards);
+            Assert.Equal(game.HomeTeam.Players.Sum(a => a.GameStats.PassingYards), game.AwayTeam.SeasonStats.PassingYardsAgainst);
+
+            Player star = league.AllActivePlayers.Single(a => a.PlayerID == game.OffensivePlayerOfTheGame);
+            Assert.Equal(1, star.GameStats.PlayerOfGame);
+            Assert.NotEmpty(star.Messages);
+            Assert.NotEqual(0, game.DefensivePlayerOfTheGame);
+
+            var names = game.GamePlayData.Select(a => a.OffensivePlayName).ToList();
+            Assert.Contains(names, a => Playbook.Plays.Any(p => p.Name == a && p.Type == Run));
+            Assert.Contains(names, a => Playbook.Plays.Any(p => p.Name == a && p.Type == Pass));
+            // The clock runs down within each quarter, and the four quarters come in order.
+            var quarters = game.GamePlayData.Select(a => a.Quarter).ToList();
+            Assert.Equal(new[] { 1, 2, 3, 4 }, quarters.Distinct());
+            Assert.All(game.GamePlayData.Zip(game.GamePlayData.Skip(1), (a, b) => a.Quarter != b.Quarter || a.TimeLeft >= b.TimeLeft), Assert.True);
+        }
+
+        [Fact]
+        public void BowlGameAddsBowlStatsAndTheChampionshipEndsTheSeason()
+        {
+            League league = GameSetup.Create();
+            Game bowl = league.Schedule.BowlGames[0];
+            // A much stronger away side, so the away champions' path is the one taken.
+            foreach (Player p in bowl.AwayTeam.Players)
             {
-                var league = GameSetup.Create();
-                var game = GameSetup.RegularGame(league);
-                var sw = Stopwatch.StartNew();
-                GameResultProcessor.PlayGame(game);
-                Log("{0}-{1} OT={2} plays={3} ms={4}", game.HomeScore, game.AwayScore, game.Overtime, game.GamePlayData.Count, sw.ElapsedMilliseconds);
-                if (i == 0) foreach (var p in game.GamePlayData) Log("Q{0} {1} {2}&{3} @{4} {5} | {6}", p.Quarter, p.TimeLeft, p.Down, p.Distance, p.Spot, p.OffensivePlayName, p.Description);
+                p.Speed = p.Tackling = p.Strength = p.Agility = p.Accuracy = p.KickAccuracy = 100;
             }
+            foreach (Player p in bowl.HomeTeam.Players)
+            {
+                p.Speed = p.Tackling = p.Strength = p.Agility = p.Accuracy = p.KickAccuracy = 0;
+            }
+            Player senior = bowl.HomeTeam.Players[0];
+            senior.Year = 4;
+
+            GameResultProcessor.PlayGame(bowl);
+
+            Assert.True(bowl.AwayScore > bowl.HomeScore);
+            Assert.Equal(1, bowl.AwayTeam.BowlStats.Wins);
+            Assert.Equal(1, bowl.HomeTeam.BowlStats.Losses);
+            Assert.Equal(1, bowl.AwayTeam.SeasonStats.ChampionshipBowlWins);
+            Assert.Equal(bowl.AwayTeamID, league.Schedule.ChampionshipWinner);
+            Assert.Equal(LeagueState.EndOfYearAwards, league.State);
+            Assert.All(bowl.AwayTeam.Players, a => Assert.Contains("2026 College Football Champions", a.Awards));
+            Player passer = bowl.AwayTeam.Players.First(a => a.GameStats.PassingAttempts > 0);
+            Assert.Equal(passer.GameStats.PassingYards, passer.PlayoffStats.PassingYards);
+            Assert.Equal(1, bowl.AwayTeam.VersusTeamPlayoffWins[bowl.HomeTeamID]);
+            Assert.Contains(senior, league.DraftClass);
+            Assert.Equal("leaving-graduate", senior.LeavingOrRetiring);
+        }
+
+        [Theory]
+        [InlineData(OvertimeFormat.SuddenDeath)]
+        [InlineData(OvertimeFormat.Standard)]
+        public void OvertimeEndsATiedGame(OvertimeFormat format)
+        {
+            // Strong defences make low scores, so ties come often; games are played until one is tied.
+            Game game = null;
+            for (int i = 0; i < 80 && (game == null || !game.Overtime); i++)
+            {
+                game = GameSetup.RegularGame(GameSetup.Create(format, 20, 90));
+                GameResultProcessor.PlayGame(game);
+            }
+            Assert.True(game.Overtime);
+            Assert.NotEqual(game.HomeScore, game.AwayScore);
+            Assert.True(game.Simmed);
+            Assert.Contains(game.GamePlayData, a => a.Quarter == 5);
+        }
+
+        [Fact]
+        public void CanEndGameOnlyStopsSuddenDeathOnceTheScoresDiffer()
+        {
+            League league = GameSetup.Create(OvertimeFormat.SuddenDeath);
+            Game game = Snap(league, 150);
+            game.HomeScore = 7;
+            GameResultProcessor.CurrentQuarter = 4;
+            Assert.True(GameResultProcessor.CanEndGame(game));
+            GameResultProcessor.CurrentQuarter = 5;
+            Assert.False(GameResultProcessor.CanEndGame(game));
+            game.AwayScore = 7;
+            Assert.True(GameResultProcessor.CanEndGame(game));
+
+            // Standard: blocked once the ball is back with the first team after the second one's turn.
+            league.LeagueOvertimeFormat = OvertimeFormat.Standard;
+            game.AwayScore = 3;
+            Set("OvertimeFirstTeamId", game.HomeTeamID);
+            Set("OvertimeSecondPossessionDue", true);
+            Set("OvertimeTeamPossessed", true);
+            Assert.True(GameResultProcessor.CanEndGame(game));
+            Set("OvertimeTeamPossessed", false);
+            Assert.False(GameResultProcessor.CanEndGame(game));
+        }
+
+        [Fact]
+        public void ResolvePlayAndResolvePlay2EachResolveOnePlayFromTheSpot()
+        {
+            League league = GameSetup.Create();
+            for (int i = 0; i < 50; i++)
+            {
+                Game game = Snap(league, 150);
+                GameResultProcessor.ResolvePlay(game, Named("Pro Dive"), Named("43 Cover"));
+                PlayData play = game.GamePlayData.Last();
+                Player carrier = GameResultProcessor.OffensivePlayers[1];
+                if (carrier.GameStats.RushingAttempts == 0 || play.Fumble || game.HomeScore > 0)
+                {
+                    continue;
+                }
+                Assert.Equal(play.Yards, carrier.GameStats.RushingYards);
+                Assert.Equal(150 + 3 * play.Yards, GameResultProcessor.LineOfScrimmage);
+                break;
+            }
+            for (int i = 0; i < 100; i++)
+            {
+                Game game = Snap(league, 150);
+                GameResultProcessor.ResolvePlay2(game, Named("Pro Curl"), Named("43 Cover"));
+                PlayData play = game.GamePlayData.Last();
+                Player passer = GameResultProcessor.OffensivePlayers[0];
+                if (passer.GameStats.PassingCompletions == 0 || play.Fumble || game.HomeScore > 0)
+                {
+                    continue;
+                }
+                Player receiver = game.HomeTeam.Players.Single(a => a.GameStats.Catches == 1);
+                Assert.Equal(new[] { 1, play.Yards }, new[] { passer.GameStats.PassingAttempts, passer.GameStats.PassingYards });
+                Assert.Equal(play.Yards, receiver.GameStats.ReceivingYards);
+                Assert.Equal(150 + 3 * play.Yards, GameResultProcessor.LineOfScrimmage);
+                return;
+            }
+            Assert.True(false, "no completion");
+        }
+
+        [Fact]
+        public void DownsGoOnToATurnoverOnDowns()
+        {
+            Game game = Snap(GameSetup.Create(), 150);
+            Call("LookForTouchDownScenario", game, game.GamePlayData.Last());
+            Assert.Equal(2, GameResultProcessor.CurrentDown);
+            GameResultProcessor.LineOfScrimmage = 181;
+            Call("LookForTouchDownScenario", game, game.GamePlayData.Last());
+            Assert.Equal(new[] { 1, 211 }, new[] { GameResultProcessor.CurrentDown, GameResultProcessor.FirstDownLine });
+
+            // Late and behind by more than a field goal, the offence goes for it on fourth down.
+            GameResultProcessor.CurrentQuarter = 4;
+            GameResultProcessor.BaseYardLine = 60;
+            game.AwayScore = 10;
+            GameResultProcessor.CurrentDown = 3;
+            Call("LookForTouchDownScenario", game, game.GamePlayData.Last());
+            Assert.Equal(4, GameResultProcessor.CurrentDown);
+            Assert.Same(game.HomeTeam, game.OffensiveTeam);
+            Call("LookForTouchDownScenario", game, game.GamePlayData.Last());
+            Assert.Same(game.AwayTeam, game.OffensiveTeam);
+            Assert.Equal(new[] { 1, 300 - 181 }, new[] { GameResultProcessor.CurrentDown, GameResultProcessor.LineOfScrimmage });
+        }
+
+        [Fact]
+        public void TouchdownScoresWithTheExtraPointAndKicksOff()
+        {
+            Game game = Snap(GameSetup.Create(), 300);
+            Player carrier = game.HomeTeam.Players.First(a => a.Position == Position.RB);
+            Call("LookForTouchDownScenario", game, game.GamePlayData.Last());
+            Call("CheckForGameplayImprovements", game, Run, carrier, 10, null, game.GamePlayData.Last());
+            Player kicker = game.HomeTeam.Players.Single(a => a.Position == Position.K);
+            Assert.Equal(1, kicker.GameStats.XPAttempted);
+            Assert.Equal(6 + kicker.GameStats.XPMade, game.HomeScore);
+            Assert.Equal(1, carrier.GameStats.RushingTouchdowns);
+            Assert.Same(game.AwayTeam, game.OffensiveTeam);
+            Assert.InRange(GameResultProcessor.LineOfScrimmage, 30, 120);
+            Assert.Equal(1, GameResultProcessor.CurrentDown);
+        }
+
+        [Fact]
+        public void SafetyScoresTwoForTheDefenceWhichThenReceives()
+        {
+            Game game = Snap(GameSetup.Create(), 0);
+            Call("LookForTouchDownScenario", game, game.GamePlayData.Last());
+            Assert.Equal(new[] { 0, 2 }, new[] { game.HomeScore, game.AwayScore });
+            Assert.Same(game.AwayTeam, game.OffensiveTeam);
+        }
+
+        [Theory]
+        [InlineData(240, true)]
+        [InlineData(90, false)]
+        public void FourthDownBringsAFieldGoalInRangeAndAPuntOutOfIt(int spot, bool fieldGoal)
+        {
+            Game game = Snap(GameSetup.Create(), spot, 3);
+            Call("LookForTouchDownScenario", game, game.GamePlayData.Last());
+            Player kicker = game.HomeTeam.Players.Single(a => a.Position == Position.K);
+            Player punter = game.HomeTeam.Players.Single(a => a.Position == Position.P);
+            Assert.Equal(fieldGoal ? 1 : 0, kicker.GameStats.FGAttempted);
+            Assert.Equal(fieldGoal ? 0 : 1, punter.GameStats.Punts);
+            Assert.Equal(3 * kicker.GameStats.FGMade, game.HomeScore);
+            Assert.Same(game.AwayTeam, game.OffensiveTeam);
+            Assert.Equal(1, GameResultProcessor.CurrentDown);
+        }
+
+        [Fact]
+        public void InterceptionAndLostFumbleGiveTheBallToTheDefence()
+        {
+            League league = GameSetup.Create();
+            bool intercepted = false, fumbleLost = false;
+            for (int i = 0; i < 3000 && !(intercepted && fumbleLost); i++)
+            {
+                bool pass = i % 2 == 0;
+                Game game = Snap(league, 150);
+                if (pass)
+                {
+                    GameResultProcessor.ResolvePlay2(game, Named("Gun Verticals"), Named("Nickel Cover"));
+                }
+                else
+                {
+                    GameResultProcessor.ResolvePlay(game, Named("Gun Sweep"), Named("Nickel Cover"));
+                }
+                bool lost = game.HomeTeam.Players.Any(a => a.GameStats.PassingInterceptions + a.GameStats.FumblesLost > 0);
+                if (lost && game.AwayScore == 0)
+                {
+                    Assert.Same(game.AwayTeam, game.OffensiveTeam);
+                    Assert.Equal(1, GameResultProcessor.CurrentDown);
+                    Assert.Equal(1, game.AwayTeam.Players.Sum(a => a.GameStats.Interceptions + a.GameStats.RecoveredFumbles));
+                    intercepted |= pass;
+                    fumbleLost |= !pass;
+                }
+            }
+            Assert.True(intercepted && fumbleLost);
+        }
+
+        [Fact]
+        public void PlayersTakeTheFieldFromTheDepthChartAtTheirFormationSpots()
+        {
+            League league = GameSetup.Create();
+            Team team = league.Teams[0];
+            Formation proSet = team.Formations.Single(a => a.Type == FootballSim.Enums.Formation.ProSet);
+            Player backup = team.Players.Where(a => a.Position == Position.RB).Last();
+            proSet.DepthChart.Slot_2[0].PlayerID = backup.PlayerID;
+            Game game = Snap(league, 150);
+            GameResultProcessor.ResolvePlay(game, Named("Pro Dive"), Named("43 Cover"));
+            Assert.Same(backup, GameResultProcessor.OffensivePlayers[1]);
+            Assert.Equal(11, GameResultProcessor.OffensivePlayers.Distinct().Count());
+
+            ActionSequenceBuilder.PlacePlayer(backup, FootballSim.Enums.Formation.ProSet, 1, "20.frame_11", 150f);
+            Assert.Equal(new[] { 85f, 135f }, new[] { backup.X, backup.Y });
+            Assert.Single(backup.Actions);
+            Player tackle = team.Players.First(a => a.Position == Position.DT);
+            ActionSequenceBuilder.PlacePlayer(tackle, FootballSim.Enums.Formation.D43, 2, null, 150f);
+            Assert.Equal(new[] { 84f, 152f }, new[] { tackle.X, tackle.Y });
+        }
+
+        [Fact]
+        public void ResetInvalidDepthChartsReplacesInjuredPlayersAndUsesEachPlayerOnce()
+        {
+            League league = GameSetup.Create();
+            Team team = league.Teams[0];
+            Formation gun = team.Formations.Single(a => a.Type == FootballSim.Enums.Formation.Shotgun);
+            Player starter = team.Players.Single(a => a.PlayerID == gun.DepthChart.Slot_1[0].PlayerID);
+            starter.InjurySeverity = 10;
+            gun.DepthChart.Slot_5[1].PlayerID = gun.DepthChart.Slot_4[0].PlayerID;
+            team.ResetInvalidDepthCharts();
+
+            Assert.Equal(Playbook.Formations.Count, team.Formations.Count);
+            var ids = Enumerable.Range(1, 11).SelectMany(a => gun.DepthChart.GetSlot(a)).Select(a => a.PlayerID).Where(a => a != 0).ToList();
+            Assert.Equal(ids.Count, ids.Distinct().Count());
+            Assert.DoesNotContain(starter.PlayerID, ids);
+            Assert.Equal(Position.QB, team.Players.Single(a => a.PlayerID == gun.DepthChart.Slot_1[0].PlayerID).Position);
+            Assert.Equal("QB", gun.DepthChart.Slot_1[0].SlotLabel);
+            Assert.NotEqual(starter.PlayerID, team.MasterDepthChart.DC_QB1);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace FootballSim.Tests
             Position.FS, Position.FS, Position.SS, Position.SS
         };
 
-        public static League Create(OvertimeFormat overtime = OvertimeFormat.Standard, int rating = 60)
+        public static League Create(OvertimeFormat overtime = OvertimeFormat.Standard, int rating = 60, int defense = 60)
         {
             League league = TestLeague.Create();
             league.LeagueOvertimeFormat = overtime;
@@ -25,9 +25,10 @@ namespace FootballSim.Tests
                 int depth = 0;
                 foreach (Position position in Roster)
                 {
-                    Player player = TestLeague.AddPlayer(team, position, position.ToString() + depth++, rating);
-                    player.Speed = player.Tackling = player.Accuracy = player.Endurance = player.KickDistance = player.KickAccuracy = rating;
-                    player.Strength = player.Agility = player.Intelligence = player.Hands = rating;
+                    Player player = TestLeague.AddPlayer(team, position, position.ToString() + depth++, XmlValueReader.cfm.Contains(position) ? defense : rating);
+                    int value = player.PlayerValue;
+                    player.Speed = player.Tackling = player.Accuracy = player.Endurance = player.KickDistance = player.KickAccuracy = value;
+                    player.Strength = player.Agility = player.Intelligence = player.Hands = value;
                 }
                 team.ResetInvalidDepthCharts();
             }
