@@ -5,10 +5,13 @@ public class BallCarrierState
 {
     public Player Carrier;
 
-    /// <summary>Anyone on the field with strength left to go after the ball (as ResolvePlay's recovery, GameResultProcessor.4.cs:325).</summary>
+    /// <summary>
+    /// Anyone on the field with strength left to go after the ball (as ResolvePlay's recovery,
+    /// GameResultProcessor.4.cs:325), and always the carrier himself.
+    /// </summary>
     public bool IsFumbleRecoveryCandidate(Player p)
     {
-        return p.Endurance > 0;
+        return p == Carrier || p.Endurance > 0;
     }
 
     public bool IsCatchFumbleRecoveryCandidate(Player p) => IsFumbleRecoveryCandidate(p);

@@ -486,7 +486,7 @@ public static partial class GameResultProcessor
     {
         if (touchdownScored && !SuppressStats)
         {
-            if (playType == StringLookup.Get(661671636) && carrier != OffensivePlayers[0])
+            if (playType == Play.PassType && carrier != OffensivePlayers[0])
             {
                 carrier.GameStats.ReceivingTouchdowns += 1;
                 OffensivePlayers[0].GameStats.PassingTouchdowns += 1;

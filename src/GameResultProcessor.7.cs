@@ -62,8 +62,7 @@ public static partial class GameResultProcessor
         if (offense)
         {
             bool run = ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.CPUOffensiveCalls(team, scenario).RunRatio;
-            string type = StringLookup.Get(run ? 661671647 : 661671636);
-            plays = plays.Where(a => a.Type == type).ToList();
+            plays = plays.Where(a => a.Type == (run ? Play.RunType : Play.PassType)).ToList();
         }
         else
         {
@@ -92,7 +91,7 @@ public static partial class GameResultProcessor
     /// </summary>
     private static void SetProb(Play offensivePlay, Play defensivePlay, Game game)
     {
-        bool pass = offensivePlay.Type == StringLookup.Get(661671636);
+        bool pass = offensivePlay.Type == Play.PassType;
         TakeField(game.OffensiveTeam, offensivePlay, OffensivePlayers);
         TakeField(game.DefensiveTeam, defensivePlay, DefensivePlayers);
         for (int slot = 0; slot < 11; slot++)
@@ -335,6 +334,6 @@ public static partial class GameResultProcessor
     }
 
     private static int? SelectPassFrame(PlayerCoordinate c) => c.Frame;
-    private static int? SelectInterceptionFrame(PlayerCoordinate c) => c.Frame;
-    private static int? SelectFumbleFrame(PlayerCoordinate c) => c.Frame;
+    private static int? SelectInterceptionFrame(PlayerCoordinate c) => SelectPassFrame(c);
+    private static int? SelectFumbleFrame(PlayerCoordinate c) => SelectPassFrame(c);
 }

@@ -8,6 +8,17 @@ namespace FootballSim
     /// </summary>
     public partial class Play
     {
+        /// <summary>The types of a run and of a pass: the ones PlayGame dispatches on (GameResultProcessor.cs:572-574).</summary>
+        public static string RunType
+        {
+            get { return StringLookup.Get(661671647); }
+        }
+
+        public static string PassType
+        {
+            get { return StringLookup.Get(661671636); }
+        }
+
         public Enums.Formation Formation { get; set; }
         public bool Defense { get; set; }
         public bool Blitz { get; set; }

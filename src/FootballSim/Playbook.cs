@@ -62,8 +62,7 @@ namespace FootballSim
                 }
                 else
                 {
-                    // The play types that PlayGame dispatches on (GameResultProcessor.cs:572-574).
-                    play.Type = node._X("Type") == "Pass" ? StringLookup.Get(661671636) : StringLookup.Get(661671647);
+                    play.Type = node._X("Type") == "Pass" ? Play.PassType : Play.RunType;
                     play.Paths = node._X("Paths").Split(',').ToList();
                     play.BallSlots = Split(node._X("Ball")).Select(int.Parse).ToList();
                 }

@@ -31,7 +31,7 @@ namespace FootballSim.Tests
         /// <summary>The home team on offence at the spot, first and ten, with fresh game lines.</summary>
         private static Game Snap(League league, int spot, int down = 1)
         {
-            Game game = GameSetup.RegularGame(league);
+            Game game = league.Schedule.Games[0];
             foreach (Player p in game.HomeTeam.Players.Concat(game.AwayTeam.Players))
             {
                 p.GameStats = new PlayerStats();
@@ -53,7 +53,7 @@ namespace FootballSim.Tests
         public void RegularSeasonGameEndsWithAWinnerAndItsResultIsApplied()
         {
             League league = GameSetup.Create();
-            Game game = GameSetup.RegularGame(league);
+            Game game = league.Schedule.Games[0];
             var clock = Stopwatch.StartNew();
             GameResultProcessor.PlayGame(game);
             Assert.True(clock.Elapsed.TotalSeconds < 10);
@@ -74,6 +74,8 @@ namespace FootballSim.Tests
             Assert.Equal(1, passer.SeasonStats.Games);
             Assert.Equal(game.HomeTeam.Players.Sum(a => a.GameStats.RushingYards), game.HomeTeam.SeasonStats.RushingYards);
             Assert.Equal(game.HomeTeam.Players.Sum(a => a.GameStats.PassingYards), game.AwayTeam.SeasonStats.PassingYardsAgainst);
+            Assert.Equal(league.AllActivePlayers.Max(a => a.GameStats.PassingYards), league.Records.Items.Single(a => a.Stat == "Passing Yards").Value);
+            Assert.Equal(passer.GameStats.PassingCompletions > 0, passer.RegularSeasonStreaks.Best["ConsecutiveCompletions"] > 0);
 
             Player star = league.AllActivePlayers.Single(a => a.PlayerID == game.OffensivePlayerOfTheGame);
             Assert.Equal(1, star.GameStats.PlayerOfGame);
@@ -83,9 +85,8 @@ namespace FootballSim.Tests
             var names = game.GamePlayData.Select(a => a.OffensivePlayName).ToList();
             Assert.Contains(names, a => Playbook.Plays.Any(p => p.Name == a && p.Type == Run));
             Assert.Contains(names, a => Playbook.Plays.Any(p => p.Name == a && p.Type == Pass));
-            // The clock runs down within each quarter, and the four quarters come in order.
-            var quarters = game.GamePlayData.Select(a => a.Quarter).ToList();
-            Assert.Equal(new[] { 1, 2, 3, 4 }, quarters.Distinct());
+            // The clock runs down within each quarter, and the four quarters (then any overtime) come in order.
+            Assert.Equal(new[] { 1, 2, 3, 4 }, game.GamePlayData.Select(a => a.Quarter).Distinct().Take(4));
             Assert.All(game.GamePlayData.Zip(game.GamePlayData.Skip(1), (a, b) => a.Quarter != b.Quarter || a.TimeLeft >= b.TimeLeft), Assert.True);
         }
 
@@ -131,7 +132,7 @@ namespace FootballSim.Tests
             Game game = null;
             for (int i = 0; i < 80 && (game == null || !game.Overtime); i++)
             {
-                game = GameSetup.RegularGame(GameSetup.Create(format, 20, 90));
+                game = GameSetup.Create(format, 20, 90).Schedule.Games[0];
                 GameResultProcessor.PlayGame(game);
             }
             Assert.True(game.Overtime);
@@ -314,6 +315,22 @@ namespace FootballSim.Tests
             Player tackle = team.Players.First(a => a.Position == Position.DT);
             ActionSequenceBuilder.PlacePlayer(tackle, FootballSim.Enums.Formation.D43, 2, null, 150f);
             Assert.Equal(new[] { 84f, 152f }, new[] { tackle.X, tackle.Y });
+        }
+
+        [Fact]
+        public void RosterCutsDropThePlayersOfLeastValueOverTheLimit()
+        {
+            League league = GameSetup.Create();
+            Team team = league.Teams[0];
+            while (team.Players.Count < League.RosterLimit + 2)
+            {
+                TestLeague.AddPlayer(team, Position.WR, "Walkon", 55);
+            }
+            Player least = TestLeague.AddPlayer(team, Position.WR, "Least", 1);
+            league.RunRosterCuts(team, false);
+            Assert.Equal(League.RosterLimit, team.Players.Count);
+            Assert.DoesNotContain(least, team.Players);
+            Assert.Contains(least, league.RetiredPlayers);
         }
 
         [Fact]

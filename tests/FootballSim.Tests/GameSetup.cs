@@ -34,10 +34,5 @@ namespace FootballSim.Tests
             }
             return league;
         }
-
-        public static Game RegularGame(League league)
-        {
-            return league.Schedule.Games[0];
-        }
     }
 }
