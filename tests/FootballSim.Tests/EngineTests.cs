@@ -88,6 +88,11 @@ namespace FootballSim.Tests
             // The clock runs down within each quarter, and the four quarters (then any overtime) come in order.
             Assert.Equal(new[] { 1, 2, 3, 4 }, game.GamePlayData.Select(a => a.Quarter).Distinct().Take(4));
             Assert.All(game.GamePlayData.Zip(game.GamePlayData.Skip(1), (a, b) => a.Quarter != b.Quarter || a.TimeLeft >= b.TimeLeft), Assert.True);
+            foreach (var quarter in game.GamePlayData.GroupBy(a => a.Quarter).Take(4))
+            {
+                Assert.Equal(900, quarter.First().TimeLeft);
+                Assert.InRange(quarter.Last().TimeLeft, 0, 119);
+            }
         }
 
         [Fact]
@@ -168,38 +173,29 @@ namespace FootballSim.Tests
         [Fact]
         public void ResolvePlayAndResolvePlay2EachResolveOnePlayFromTheSpot()
         {
+            // Plays are run until one is a plain gain: no flag, fumble or score.
             League league = GameSetup.Create();
-            for (int i = 0; i < 50; i++)
+            Game game = null;
+            Player carrier = null, passer = null;
+            for (int i = 0; i < 100 && (carrier == null || carrier.GameStats.RushingAttempts == 0 || game.GamePlayData.Last().Fumble || game.HomeScore > 0); i++)
             {
-                Game game = Snap(league, 150);
+                game = Snap(league, 150);
                 GameResultProcessor.ResolvePlay(game, Named("Pro Dive"), Named("43 Cover"));
-                PlayData play = game.GamePlayData.Last();
-                Player carrier = GameResultProcessor.OffensivePlayers[1];
-                if (carrier.GameStats.RushingAttempts == 0 || play.Fumble || game.HomeScore > 0)
-                {
-                    continue;
-                }
-                Assert.Equal(play.Yards, carrier.GameStats.RushingYards);
-                Assert.Equal(150 + 3 * play.Yards, GameResultProcessor.LineOfScrimmage);
-                break;
+                carrier = GameResultProcessor.OffensivePlayers[1];
             }
-            for (int i = 0; i < 100; i++)
+            Assert.Equal(new[] { 1, game.GamePlayData.Last().Yards }, new[] { carrier.GameStats.RushingAttempts, carrier.GameStats.RushingYards });
+            Assert.Equal(150 + 3 * carrier.GameStats.RushingYards, GameResultProcessor.LineOfScrimmage);
+
+            for (int i = 0; i < 100 && (passer == null || passer.GameStats.PassingCompletions == 0 || game.GamePlayData.Last().Fumble || game.HomeScore > 0); i++)
             {
-                Game game = Snap(league, 150);
+                game = Snap(league, 150);
                 GameResultProcessor.ResolvePlay2(game, Named("Pro Curl"), Named("43 Cover"));
-                PlayData play = game.GamePlayData.Last();
-                Player passer = GameResultProcessor.OffensivePlayers[0];
-                if (passer.GameStats.PassingCompletions == 0 || play.Fumble || game.HomeScore > 0)
-                {
-                    continue;
-                }
-                Player receiver = game.HomeTeam.Players.Single(a => a.GameStats.Catches == 1);
-                Assert.Equal(new[] { 1, play.Yards }, new[] { passer.GameStats.PassingAttempts, passer.GameStats.PassingYards });
-                Assert.Equal(play.Yards, receiver.GameStats.ReceivingYards);
-                Assert.Equal(150 + 3 * play.Yards, GameResultProcessor.LineOfScrimmage);
-                return;
+                passer = GameResultProcessor.OffensivePlayers[0];
             }
-            Assert.True(false, "no completion");
+            Player receiver = game.HomeTeam.Players.Single(a => a.GameStats.Catches == 1);
+            Assert.Equal(new[] { 1, 1, game.GamePlayData.Last().Yards }, new[] { passer.GameStats.PassingAttempts, passer.GameStats.PassingCompletions, passer.GameStats.PassingYards });
+            Assert.Equal(passer.GameStats.PassingYards, receiver.GameStats.ReceivingYards);
+            Assert.Equal(150 + 3 * passer.GameStats.PassingYards, GameResultProcessor.LineOfScrimmage);
         }
 
         [Fact]
