@@ -279,14 +279,15 @@ namespace FootballSim.Tests
                 {
                     GameResultProcessor.ResolvePlay(game, Named("Gun Sweep"), Named("Nickel Cover"));
                 }
-                bool lost = game.HomeTeam.Players.Any(a => a.GameStats.PassingInterceptions + a.GameStats.FumblesLost > 0);
-                if (lost && game.AwayScore == 0)
+                bool interception = game.HomeTeam.Players.Any(a => a.GameStats.PassingInterceptions > 0);
+                bool fumble = game.HomeTeam.Players.Any(a => a.GameStats.FumblesLost > 0);
+                if ((interception || fumble) && game.AwayScore == 0)
                 {
                     Assert.Same(game.AwayTeam, game.OffensiveTeam);
                     Assert.Equal(1, GameResultProcessor.CurrentDown);
                     Assert.Equal(1, game.AwayTeam.Players.Sum(a => a.GameStats.Interceptions + a.GameStats.RecoveredFumbles));
-                    intercepted |= pass;
-                    fumbleLost |= !pass;
+                    intercepted |= interception;
+                    fumbleLost |= fumble;
                 }
             }
             Assert.True(intercepted && fumbleLost);
