@@ -9,7 +9,6 @@ namespace FootballSim
         /// <summary>The most players a team may carry into a counted game.</summary>
         public const int RosterLimit = 85;
 
-        [NonSerialized]
         private List<PlayData> gameHighlights;
 
         public bool LoggedIn { get; set; }
