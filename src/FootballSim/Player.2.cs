@@ -35,11 +35,6 @@ namespace FootballSim
             set { records = value; }
         }
 
-        public string FullName
-        {
-            get { return PlayerName; }
-        }
-
         public int Energy { get; set; }
         public float X { get; set; }
         public float Y { get; set; }
