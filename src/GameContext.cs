@@ -15,6 +15,10 @@ public static class GameContext
     public static GameScreen Form2 { get; set; }
     public static GameScreen ekf { get => Form2; set => Form2 = value; }
 
+    /// <summary>The main window, and its button that opens the selected team's screen.</summary>
+    public static MainWindow BLKEDSFeeds { get; set; }
+    public static System.Windows.Forms.Button pnlTEAMS { get; set; }
+
     public static bool ehx { get; set; }
     public static string eka { get; set; }
     public static string ejz { get; set; }

@@ -1,0 +1,110 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using FootballSim;
+using FootballSim.Enums;
+
+/// <summary>The start: reads the league setup file, makes the league and runs the main window.</summary>
+public static class Program
+{
+    [STAThread]
+    public static void Main(string[] args)
+    {
+        Application.EnableVisualStyles();
+        Application.ThreadException += (sender, e) => Console.Error.WriteLine(e.Exception);
+        GameContext.League = LoadLeague(args.Length > 0 ? args[0] : Player.SetupFile);
+        Application.Run(new MainWindow());
+    }
+
+    /// <summary>
+    /// Makes the league of a setup file: its conferences and teams, a roster per team until each
+    /// position has its minimum, the depth charts, one schedule in which every team plays each
+    /// week, the bowl definitions and a recruiting class.
+    /// </summary>
+    public static League LoadLeague(string path)
+    {
+        var doc = new XmlDocument();
+        doc.Load(path);
+        Player.SetupFile = path;
+        XmlNode root = doc.DocumentElement;
+        var league = new League
+        {
+            LeagueName = root._X("Name"),
+            CurrentSeason = root._Xint("Season"),
+            CurrentWeek = 1,
+            NumberofWeeks = root._Xint("Weeks"),
+            LeagueOvertimeFormat = (OvertimeFormat)Enum.Parse(typeof(OvertimeFormat), root._X("OvertimeFormat"))
+        };
+        GameContext.League = league;
+
+        foreach (XmlNode node in root.SelectNodes("Conference"))
+        {
+            league.Conferences.Add(new Conference { ConferenceID = node._Xint("ID"), Name = node._X("Name") });
+        }
+        foreach (XmlNode node in root.SelectNodes("Bowl"))
+        {
+            league.Bowls.Add(new BowlGame(node));
+        }
+        foreach (XmlNode node in root.SelectNodes("Team"))
+        {
+            var team = new Team
+            {
+                TeamID = node._Xint("ID"),
+                School = node._X("School"),
+                Mascot = node._X("Mascot"),
+                Abbreviation = node._X("Abbreviation"),
+                ConferenceID = node._Xint("Conference"),
+                Prestige = node._Xint("Prestige"),
+                CPURun = node._X("User") != "true"
+            };
+            team.Conference = league.Conferences.First(a => a.ConferenceID == team.ConferenceID).Name;
+            league.Teams.Add(team);
+            foreach (Position position in ActionSequenceBuilder.PositionOrder)
+            {
+                while (team.GetAllPlayersByPosition(position).Count < RecruitingClass.GetMinPositionCount(position))
+                {
+                    team.Players.Add(NewPlayer(league, position, team.TeamID));
+                }
+            }
+            team.ResetInvalidDepthCharts();
+        }
+
+        var schedule = new Schedule();
+        var teams = league.Teams.ToList();
+        for (int week = 1; week <= league.NumberofWeeks; week++)
+        {
+            // Round robin: the first team stays, the others turn one place each week.
+            for (int i = 0; i < teams.Count / 2; i++)
+            {
+                bool home = (week + i) % 2 == 0;
+                Team a = teams[i], b = teams[teams.Count - 1 - i];
+                schedule.Games.Add(new Game { HomeTeam = home ? a : b, AwayTeam = home ? b : a, WeekNumber = week, GameType = GameType.RegularSeason });
+            }
+            teams.Insert(1, teams[teams.Count - 1]);
+            teams.RemoveAt(teams.Count - 1);
+        }
+        league.Schedules.Add(schedule);
+
+        league.RecruitingClass.Recruits = league.Teams.SelectMany(a => ActionSequenceBuilder.PositionOrder.Select(p => NewPlayer(league, p, 0))).ToList();
+        return league;
+    }
+
+    /// <summary>A new player at the position: drawn until one comes out there.</summary>
+    private static Player NewPlayer(League league, Position position, int teamId)
+    {
+        Player player;
+        do
+        {
+            player = new Player("setup", league.CurrentSeason);
+        }
+        while (player.Position != position);
+        player.TeamID = teamId;
+        if (teamId != 0)
+        {
+            player.Year = ActionSequenceBuilder.RandomNumber(1, 4);
+            player.Experience = player.Year - 1;
+        }
+        return player;
+    }
+}
