@@ -103,11 +103,18 @@ public static partial class GameResultProcessor
 
     private static void cwb(Game game, PlayData play) => putLastPlayDescriptions(game, play);
 
-    /// <summary>Shows the play: ejz holds the last description, eka the game's descriptions so far.</summary>
+    /// <summary>
+    /// Shows the play: ejz holds the last description, eka the game's descriptions so far, and the
+    /// game screen, when one is open, shows it and lets its events run.
+    /// </summary>
     private static void putLastPlayDescriptions(Game game, PlayData play)
     {
         GameContext.ejz = play.Description;
         GameContext.eka += play.Description + Environment.NewLine;
+        if (GameContext.Form2 != null && !GameContext.Form2.IsDisposed)
+        {
+            GameContext.Form2.ShowPlay(game, play);
+        }
     }
 
     private static void cvg(Game game) => updateGameStatus(game);

@@ -59,7 +59,7 @@ public class GameScreen : Form
     {
         this.game = game;
         ShowScore();
-        lblLastPlay.Text = play.PlayDescription;
+        lblLastPlay.Text = play.Description;
         Application.DoEvents();
     }
 

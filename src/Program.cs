@@ -33,7 +33,6 @@ public static class Program
             LeagueName = root._X("Name"),
             CurrentSeason = root._Xint("Season"),
             CurrentWeek = 1,
-            NumberofWeeks = root._Xint("Weeks"),
             LeagueOvertimeFormat = (OvertimeFormat)Enum.Parse(typeof(OvertimeFormat), root._X("OvertimeFormat"))
         };
         GameContext.League = league;
@@ -72,7 +71,7 @@ public static class Program
 
         var schedule = new Schedule();
         var teams = league.Teams.ToList();
-        for (int week = 1; week <= league.NumberofWeeks; week++)
+        for (int week = 1; week <= root._Xint("Weeks"); week++)
         {
             // Round robin: the first team stays, the others turn one place each week.
             for (int i = 0; i < teams.Count / 2; i++)

@@ -120,6 +120,25 @@ namespace FootballSim.Tests
         }
 
         [Fact]
+        public void APickMadeInTheFormTakesTheFieldInTheNextGame()
+        {
+            League full = GameSetup.Create();
+            Team team = full.Teams[0];
+            Player third = TestLeague.AddPlayer(team, Position.QB, "Third", 30);
+            third.Endurance = 60;
+            Formation proSet = team.Formations.Single(a => a.Type == Enums.Formation.ProSet);
+
+            Show(team);
+            Find<ComboBox>("formationSelector").SelectedItem = proSet;
+            Pick("slot1Depth1", third);
+            Game game = full.Schedule.Games[0];
+            GameResultProcessor.PlayGame(game);
+
+            PlayData first = game.GamePlayData.First(a => a.DisplayTeamID == team.TeamID && a.OffensiveFormation == "ProSet");
+            Assert.Contains(first.OffensiveTeam, a => a.PlayerID == third.PlayerID);
+        }
+
+        [Fact]
         public void APickIsStoredInTheChartAndDrawingTheChartStoresNothing()
         {
             var team = league.Teams[0];
