@@ -85,7 +85,14 @@ public static class Program
         }
         league.Schedules.Add(schedule);
 
-        league.RecruitingClass.Recruits = league.Teams.SelectMany(a => ActionSequenceBuilder.PositionOrder.Select(p => NewPlayer(league, p, 0))).ToList();
+        // A recruit at each position, and every team's recruiting points and scholarships to spend on the class.
+        league.RecruitingClass.Recruits = ActionSequenceBuilder.PositionOrder.Select(p => NewPlayer(league, p, 0)).ToList();
+        foreach (Team team in league.Teams)
+        {
+            team.RecruitingCenter.RecruitingPoints = root._Xint("RecruitingPoints");
+            team.RecruitingCenter.ScoutingPoints = root._Xint("ScoutingPoints");
+            team.FreeScholarShips = root._Xint("Scholarships");
+        }
         return league;
     }
 
