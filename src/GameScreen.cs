@@ -77,7 +77,7 @@ public class GameScreen : Form
     public void QueryPlayCall(Team team, string side)
     {
         lastPlay = null;
-        bool offense = side == StringLookup.fya(661701652);
+        bool offense = team == game.OffensiveTeam;
         lblQuestion.Text = team.TeamName + ": " + side;
         lstPlays.Items.Clear();
         lstPlays.Items.AddRange(team.GetPlays(offense).Cast<object>().ToArray());
