@@ -31,11 +31,19 @@ public class MainWindow : Form
         teamSelector.ValueMember = "TeamID";
         teamSelector.DataSource = GameContext.League.Teams.OrderBy(a => a.School).ToList();
         teamSelector.SelectedIndexChanged += (s, e) => SIMS_SelectTeam((int)teamSelector.SelectedValue);
+        selectedTeamId = UserTeam.TeamID;
+        Load += (s, e) => teamSelector.SelectedValue = selectedTeamId;
         btnTeam.Click += (s, e) => OpenTeamScreen();
         btnPlayWeek.Click += (s, e) => PMS_SimulateCPUWeek();
         btnRecruiting.Click += (s, e) => OpenRecruitingBoard();
         Controls.AddRange(new Control[] { teamSelector, btnTeam, btnPlayWeek, btnRecruiting, lblWeek, leaders, topTeams });
         ShowWeek();
+    }
+
+    /// <summary>The team the user runs.</summary>
+    private static Team UserTeam
+    {
+        get { return GameContext.League.Teams.First(a => !a.CPURun); }
     }
 
     public void SIMS_SelectTeam(int teamId)
@@ -74,7 +82,11 @@ public class MainWindow : Form
         screen.Show(this);
         foreach (Game game in games)
         {
-            screen.ShowGame(game);
+            // The user may close the screen; the week's games are then played without it.
+            if (!screen.IsDisposed)
+            {
+                screen.ShowGame(game);
+            }
             GameResultProcessor.PlayGame(game);
         }
         screen.Close();
@@ -132,8 +144,7 @@ public class MainWindow : Form
     /// <summary>The recruiting board of the user's team.</summary>
     private void OpenRecruitingBoard()
     {
-        Team team = GameContext.League.Teams.First(a => !a.CPURun);
-        var board = new RecruitingBoard(team) { Dock = DockStyle.Fill };
+        var board = new RecruitingBoard(UserTeam) { Dock = DockStyle.Fill };
         var window = new Form { Text = "Recruiting", ClientSize = new Size(960, 640) };
         window.Controls.Add(board);
         window.Show(this);

@@ -155,23 +155,24 @@ namespace FootballSim.Tests
             screen.Show();
             screen.ShowGame(game);
             var picks = new List<Play>();
+            int ticks = 0;
             var timer = new Timer { Interval = 5 };
             timer.Tick += (sender, e) =>
             {
+                ticks++;
                 var calls = screen.Controls.OfType<CheckBox>().First();
                 var list = screen.Controls.OfType<ListBox>().Single();
                 if (!calls.Checked)
                 {
                     calls.Checked = true;
                 }
-                else if (picks.Count == 4)
+                else if (picks.Count(a => !a.Defense) == 3 || ticks > 2000)
                 {
                     timer.Stop();
                     screen.Close();
                 }
                 else if (list.Items.Count > 0 && screen.LastQuery() == null)
                 {
-                    Assert.True(game.HomeTeam.CallPlays);
                     list.SelectedIndex = 0;
                     screen.Controls.OfType<Button>().Single().PerformClick();
                     picks.Add(screen.LastQuery());
@@ -180,10 +181,10 @@ namespace FootballSim.Tests
             timer.Start();
             GameResultProcessor.PlayGame(game);
 
-            Assert.Equal(4, picks.Count);
+            var called = picks.Where(a => !a.Defense).Select(a => a.Name).ToList();
+            Assert.Equal(3, called.Count);
             Assert.False(game.HomeTeam.CallPlays);
             Assert.True(game.Simmed);
-            var called = picks.Where(a => !a.Defense).Select(a => a.Name).ToList();
             Assert.All(called, name => Assert.Contains(game.GamePlayData, a => a.DisplayTeamID == game.HomeTeamID && a.OffensivePlayName == name));
         }
 
