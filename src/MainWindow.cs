@@ -28,11 +28,9 @@ public class MainWindow : Form
         Text = GameContext.League.LeagueName;
         ClientSize = new Size(1270, 800);
         teamSelector.DisplayMember = "TeamName";
-        teamSelector.ValueMember = "TeamID";
-        teamSelector.DataSource = GameContext.League.Teams.OrderBy(a => a.School).ToList();
-        teamSelector.SelectedIndexChanged += (s, e) => SIMS_SelectTeam((int)teamSelector.SelectedValue);
-        selectedTeamId = UserTeam.TeamID;
-        Load += (s, e) => teamSelector.SelectedValue = selectedTeamId;
+        teamSelector.Items.AddRange(GameContext.League.Teams.OrderBy(a => a.School).ToArray());
+        teamSelector.SelectedIndexChanged += (s, e) => SIMS_SelectTeam(((Team)teamSelector.SelectedItem).TeamID);
+        teamSelector.SelectedItem = UserTeam;
         btnTeam.Click += (s, e) => OpenTeamScreen();
         btnPlayWeek.Click += (s, e) => PMS_SimulateCPUWeek();
         btnRecruiting.Click += (s, e) => OpenRecruitingBoard();
