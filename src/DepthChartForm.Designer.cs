@@ -83,14 +83,16 @@ public sealed partial class DepthChartForm
         //
         this.alternateCheckBox.Location = new Point(430, 10);
         this.alternateCheckBox.Name = "alternateCheckBox";
-        this.alternateCheckBox.Size = new Size(20, 21);
+        this.alternateCheckBox.Size = new Size(80, 21);
+        this.alternateCheckBox.Text = "Alternate";
         this.alternateCheckBox.CheckedChanged += (sender, e) => this.RefreshDepthChart();
         //
         // incomingPlayerButton
         //
-        this.incomingPlayerButton.Location = new Point(460, 9);
+        this.incomingPlayerButton.Location = new Point(515, 9);
         this.incomingPlayerButton.Name = "incomingPlayerButton";
-        this.incomingPlayerButton.Size = new Size(30, 23);
+        this.incomingPlayerButton.Size = new Size(110, 23);
+        this.incomingPlayerButton.Text = "Add a recruit";
         this.incomingPlayerButton.Click += new EventHandler(this.CreateIncomingPlayersLittleFeedback);
         //
         // alternatePanel: the 33 posts of the base depth chart, over the formation's slots
@@ -174,18 +176,22 @@ public sealed partial class DepthChartForm
         this.lblSportsBook_QBRankings.Location = new Point(10, 360);
         this.lblSportsBook_QBRankings.Name = "lblSportsBook_QBRankings";
         this.lblSportsBook_QBRankings.Size = new Size(100, 20);
+        this.lblSportsBook_QBRankings.Text = "QB stats";
         this.lblSportsBook_QBRankings.Click += new EventHandler(this.lblSportsBook_QBStats_Click);
         this.lblSportsBook_RBRankings.Location = new Point(10, 385);
         this.lblSportsBook_RBRankings.Name = "lblSportsBook_RBRankings";
         this.lblSportsBook_RBRankings.Size = new Size(100, 20);
+        this.lblSportsBook_RBRankings.Text = "RB stats";
         this.lblSportsBook_RBRankings.Click += new EventHandler(this.lblSportsBook_RBStats_Click);
         this.lblSportsBook_WRRankings.Location = new Point(10, 410);
         this.lblSportsBook_WRRankings.Name = "lblSportsBook_WRRankings";
         this.lblSportsBook_WRRankings.Size = new Size(100, 20);
+        this.lblSportsBook_WRRankings.Text = "WR stats";
         this.lblSportsBook_WRRankings.Click += new EventHandler(this.lblSportsBook_WRStats_Click);
         this.lblSportsBook_TERankings.Location = new Point(10, 435);
         this.lblSportsBook_TERankings.Name = "lblSportsBook_TERankings";
         this.lblSportsBook_TERankings.Size = new Size(100, 20);
+        this.lblSportsBook_TERankings.Text = "TE stats";
         this.lblSportsBook_TERankings.Click += new EventHandler(this.lblSportsBook_TEStats_Click);
         this.pBoxSportsBookPlayerStatsRank.BackColor = Color.Gray;
         this.pBoxSportsBookPlayerStatsRank.Location = new Point(112, 370);
@@ -216,24 +222,28 @@ public sealed partial class DepthChartForm
         this.lblPlayerStatsYard.Location = new Point(345, 360);
         this.lblPlayerStatsYard.Name = "lblPlayerStatsYard";
         this.lblPlayerStatsYard.Size = new Size(60, 21);
+        this.lblPlayerStatsYard.Text = "Stats:";
         this.lblPlayerStatVol.Location = new Point(410, 360);
         this.lblPlayerStatVol.Name = "lblPlayerStatVol";
         this.lblPlayerStatVol.Size = new Size(60, 21);
+        this.lblPlayerStatVol.Text = "Season";
         this.lblPlayerStatVol.Click += new EventHandler(this.lblPlayerStatVol_Click);
         this.lblPlayerStatPos.Location = new Point(475, 360);
         this.lblPlayerStatPos.Name = "lblPlayerStatPos";
         this.lblPlayerStatPos.Size = new Size(60, 21);
+        this.lblPlayerStatPos.Text = "Bowls";
         this.lblPlayerStatPos.Click += new EventHandler(this.lblPlayerStatPos_Click);
         //
         // chkEditByWeek, panelByWeek
         //
         this.chkEditByWeek.Location = new Point(545, 360);
         this.chkEditByWeek.Name = "chkEditByWeek";
-        this.chkEditByWeek.Size = new Size(20, 21);
+        this.chkEditByWeek.Size = new Size(75, 21);
+        this.chkEditByWeek.Text = "By week";
         this.chkEditByWeek.CheckedChanged += (sender, e) => this.MyPlayerStatsCheckedChanged();
-        this.panelByWeek.Location = new Point(570, 360);
+        this.panelByWeek.Location = new Point(625, 360);
         this.panelByWeek.Name = "panelByWeek";
-        this.panelByWeek.Size = new Size(115, 21);
+        this.panelByWeek.Size = new Size(60, 21);
         this.panelByWeek.Visible = false;
         //
         // dGridPlayerStats

@@ -19,11 +19,13 @@ public class PlayerDetailDialog : Form
         AutoSize = true;
         var card = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Dock = DockStyle.Fill };
         card.Controls.Add(new PictureBox { Image = player.PlayerPicture ?? ImageResources.GetDefaultPlayerPicture(), Size = new System.Drawing.Size(65, 90) });
-        foreach (object value in new object[] { player.FullName, player.Position, player.Age, player.HeightDisplay, player.Weight, player.HighSchool.State, player.CurrentRecruitingRank, player.StarRatingDisplay })
+        string[] captions = { "Name", "Position", "Age", "Height", "Weight", "Home state", "Recruiting rank", "Stars" };
+        object[] values = { player.FullName, player.Position, player.Age, player.HeightDisplay, player.Weight, player.HighSchool.State, player.CurrentRecruitingRank, player.StarRatingDisplay };
+        for (int i = 0; i < values.Length; i++)
         {
-            card.Controls.Add(new Label { Text = value + "", AutoSize = true });
+            card.Controls.Add(new Label { Text = captions[i] + ": " + values[i], AutoSize = true });
         }
-        traits = new Label { Text = ActionSequenceBuilder.GetEnumValueDescription(player.PlayerTraits), AutoSize = true };
+        traits = new Label { Text = "Traits: " + ActionSequenceBuilder.GetEnumValueDescription(player.PlayerTraits), AutoSize = true };
         card.Controls.Add(traits);
         Controls.Add(card);
     }

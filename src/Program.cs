@@ -20,7 +20,7 @@ public static class Program
     /// <summary>
     /// Makes the league of a setup file: its conferences and teams, a roster per team until each
     /// position has its minimum, the depth charts, one schedule in which every team plays each
-    /// week, the bowl definitions and a recruiting class.
+    /// week, the bowl definitions and a recruiting class, every class ranked.
     /// </summary>
     public static League LoadLeague(string path)
     {
@@ -87,6 +87,17 @@ public static class Program
 
         // A recruit at each position, and every team's recruiting points and scholarships to spend on the class.
         league.RecruitingClass.Recruits = ActionSequenceBuilder.PositionOrder.Select(p => NewPlayer(league, p, 0)).ToList();
+        // Each class is ranked by rating, 1 the best: the recruiting class (Year 0), and each
+        // roster year as the class it once was, so a player signed later ranks after them all
+        // (DDSDataEditorForm.Core.cs:351).
+        foreach (var recruitingClass in league.AllPlayers.Concat(league.RecruitingClass.Recruits).GroupBy(a => a.Year))
+        {
+            int rank = 0;
+            foreach (Player player in recruitingClass.OrderByDescending(a => a.PlayerRating))
+            {
+                player.CurrentRecruitingRank = ++rank;
+            }
+        }
         foreach (Team team in league.Teams)
         {
             team.RecruitingCenter.RecruitingPoints = root._Xint("RecruitingPoints");

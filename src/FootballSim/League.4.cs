@@ -27,9 +27,11 @@ namespace FootballSim
                 return GameContext.CurrentLeague.GetHeader(true, htmltype) + StringLookup.Get(661661679) + GetFooter(htmltype);
             }
 
-            // Every award list filters this one sorted list, so each winner is the highest scorer
-            // by SeasonStats.Points() among the players who pass that award's filter.
+            // Every award list filters one of these two sorted lists (the offensive awards the
+            // first, the defensive and punter awards the second), so each winner is the highest
+            // scorer by SeasonStats.Points() among the players who pass that award's filter.
             var offensiveplayers = GameContext.CurrentLeague.AllActivePlayers.Where(a => a.IsOffensivePosition).OrderByDescending(a => a.SeasonStats.Points()).ToList();
+            var allplayers = GameContext.CurrentLeague.AllActivePlayers.OrderByDescending(a => a.SeasonStats.Points()).ToList();
 
             // Three names per award for display, but only one when recording, so the recorded
             // winner and the page agree.
@@ -41,7 +43,7 @@ namespace FootballSim
 
             var AwardOffensivePlayer = offensiveplayers.Take(numberofawards).ToList();
             var AwardOffensiveFreshman = offensiveplayers.Where(a => a.DisplayYear == StringLookup.Get(661661919) || a.DisplayYear == StringLookup.Get(661661895)).Take(numberofawards).ToList();
-            // Lists without ToList are LINQ queries that are re-run over offensiveplayers each
+            // Lists without ToList are LINQ queries that are re-run over their list each
             // time they are enumerated, here once by First and again when the page is written.
             var AwardQuarterback = offensiveplayers.Where(a => a.Position == Enums.Position.QB).Take(numberofawards);
             var AwardFreshmanQB = offensiveplayers.Where(a => a.Position == Enums.Position.QB && (a.DisplayYear == StringLookup.Get(661661919) || a.DisplayYear == StringLookup.Get(661661895))).Take(numberofawards);
@@ -50,11 +52,11 @@ namespace FootballSim
             var AwardWR = offensiveplayers.Where(a => ActionSequenceBuilder.ReceiverPositions.Contains(a.Position)).Take(numberofawards);
             var AwardTE = offensiveplayers.Where(a => a.Position == Enums.Position.TE).Take(numberofawards);
             var AwardOLMen = offensiveplayers.Where(a => ActionSequenceBuilder.OffensiveLinePositions.Contains(a.Position)).Take(numberofawards);
-            var AwardDLMen = offensiveplayers.Where(a => ActionSequenceBuilder.DefensiveLinePositions.Contains(a.Position)).Take(numberofawards);
-            var AwardLB = offensiveplayers.Where(a => a.Position == Enums.Position.LB).Take(numberofawards);
-            var AwardDB = offensiveplayers.Where(a => ActionSequenceBuilder.DefensiveBackPositions.Contains(a.Position)).Take(numberofawards);
-            var AwardSSDB = offensiveplayers.Where(a => ActionSequenceBuilder.SafetyPositions.Contains(a.Position)).Take(numberofawards);
-            var AwardPunter = offensiveplayers.Where(a => a.Position == Enums.Position.P).Take(numberofawards);
+            var AwardDLMen = allplayers.Where(a => ActionSequenceBuilder.DefensiveLinePositions.Contains(a.Position)).Take(numberofawards);
+            var AwardLB = allplayers.Where(a => a.Position == Enums.Position.LB).Take(numberofawards);
+            var AwardDB = allplayers.Where(a => ActionSequenceBuilder.DefensiveBackPositions.Contains(a.Position)).Take(numberofawards);
+            var AwardSSDB = allplayers.Where(a => ActionSequenceBuilder.SafetyPositions.Contains(a.Position)).Take(numberofawards);
+            var AwardPunter = allplayers.Where(a => a.Position == Enums.Position.P).Take(numberofawards);
 
             if (RecordAwards)
             {

@@ -30,6 +30,17 @@ namespace FootballSim
             { Enums.Position.SS, new[] { nameof(Speed), nameof(Tackling), nameof(Intelligence) } }
         };
 
+        /// <summary>The usual height in inches and weight in pounds at each position; a new player's come within a little of them.</summary>
+        private static readonly Dictionary<Enums.Position, int[]> PositionBuilds = new Dictionary<Enums.Position, int[]>
+        {
+            { Enums.Position.QB, new[] { 75, 220 } }, { Enums.Position.RB, new[] { 70, 210 } }, { Enums.Position.FB, new[] { 72, 240 } },
+            { Enums.Position.TE, new[] { 76, 250 } }, { Enums.Position.WR, new[] { 73, 195 } }, { Enums.Position.T, new[] { 78, 310 } },
+            { Enums.Position.G, new[] { 76, 310 } }, { Enums.Position.C, new[] { 75, 300 } }, { Enums.Position.K, new[] { 72, 190 } },
+            { Enums.Position.P, new[] { 74, 205 } }, { Enums.Position.DT, new[] { 75, 300 } }, { Enums.Position.DE, new[] { 76, 265 } },
+            { Enums.Position.LB, new[] { 74, 235 } }, { Enums.Position.CB, new[] { 71, 190 } }, { Enums.Position.FS, new[] { 72, 200 } },
+            { Enums.Position.SS, new[] { 72, 210 } }
+        };
+
         private static readonly string[] ratingNames =
         {
             nameof(Strength), nameof(Agility), nameof(Intelligence), nameof(Hands), nameof(Arm), nameof(Accuracy), nameof(Tackling),
@@ -37,10 +48,11 @@ namespace FootballSim
         };
 
         /// <summary>
-        /// A new recruit: a random position of ActionSequenceBuilder.PositionOrder, random names,
-        /// ratings that fit the position, a jersey number and a PlayerID no player of the league
-        /// has. He has no team, is 17 or 18 and has not enrolled (Year and Experience 0). The
-        /// source and season are the caller's; nothing keeps them.
+        /// A new recruit: a random position of ActionSequenceBuilder.PositionOrder, random names
+        /// and a home town with its state (Town,ST), height, weight and ratings that fit the
+        /// position, a jersey number and a PlayerID no player of the league has. He has no team,
+        /// is 17 or 18 and has not enrolled (Year and Experience 0). The source and season are the
+        /// caller's; nothing keeps them.
         /// </summary>
         public Player(string source, int season) : this()
         {
@@ -50,6 +62,12 @@ namespace FootballSim
             FirstName = RandomName("FirstNames");
             LastName = RandomName("LastNames");
             Age = ActionSequenceBuilder.RandomNumber(17, 18);
+            string[] home = RandomName("HomeTowns").Split(',');
+            HomeTown = home[0];
+            HighSchool.State = home[1];
+            int inches = PositionBuilds[Position][0] + ActionSequenceBuilder.RandomNumber(-2, 2);
+            HeightDisplay = inches / 12 + "-" + inches % 12;
+            Weight = PositionBuilds[Position][1] + ActionSequenceBuilder.RandomNumber(-15, 15);
             foreach (string rating in ratingNames)
             {
                 bool counts = PositionRatings[Position].Contains(rating);

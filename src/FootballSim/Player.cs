@@ -22,11 +22,11 @@ namespace FootballSim
             Awards = new List<string>();
         }
 
-        /// <summary>The league setup file, which also holds the names new players are given.</summary>
+        /// <summary>The league setup file, which also holds the names and home towns new players are given.</summary>
         public static string SetupFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "League.xml");
         private static readonly Dictionary<string, string[]> names = new Dictionary<string, string[]>();
 
-        /// <summary>A name drawn from the setup file's FirstNames or LastNames list.</summary>
+        /// <summary>A name drawn from the setup file's FirstNames, LastNames or HomeTowns list.</summary>
         private static string RandomName(string list)
         {
             lock (names)
@@ -176,7 +176,7 @@ namespace FootballSim
             else if (type == StringLookup.fya(661701740))
                 values = new object[] { s.RushingAttempts, s.RushingYards, s.RushingTouchdowns, Ratio(s.RushingYards, s.RushingAttempts), s.Rush20, s.Rush40, s.LongestRun, s.Fumbles };
             else if (type == StringLookup.fya(661701746))
-                values = new object[] { s.Catches, s.ReceivingYards, Ratio(s.ReceivingYards, s.Catches), s.ReceivingTouchdowns, s.LongestCatch, s.DroppedPasses, s.Rec20, s.Rec40 };
+                values = new object[] { s.Catches, s.ReceivingYards, Ratio(s.ReceivingYards, s.Catches), s.ReceivingTouchdowns, s.LongestCatch, s.Fumbles, s.Rec20, s.Rec40 };
             else if (type == StringLookup.fya(661701638))
                 values = new object[] { s.Interceptions, s.Tackles, s.TacklesForLoss, s.Sacks, s.QBHits, s.ForcedFumbles, s.RecoveredFumbles, s.PassesDefensed, s.Safeties, s.DefensiveTouchdowns, s.BlockedPunt, s.BlockedFG };
             else if (type == StringLookup.fya(661701581))

@@ -33,7 +33,12 @@ namespace FootballSim
         public int StrategyPrimaryReceiver { get { return _StrategyPrimaryReceiver; } set { _StrategyPrimaryReceiver = value; } }
         public RecruitingCenter RecruitingCenter { get { return _RecruitingCenter; } set { _RecruitingCenter = value; } }
         public BaseDepthChart MasterDepthChart { get { return _MasterDepthChart; } set { _MasterDepthChart = value; } }
-        public int PowerRanking { get; set; }
+        /// <summary>
+        /// The team's standing in the season so far, higher being better: 30 a win and one for
+        /// every 10 points of margin, so the record counts most. A 12-0 team 300 points up has 390, a
+        /// surplus of some hundreds over its prestige, as League.4.cs:147-190 reckons.
+        /// </summary>
+        public int PowerRanking { get { return Wins * 30 + (PointsFor - PointsAgainst) / 10; } }
         public List<Player> Players { get; set; }
         public List<Message> Messages { get; set; }
         /// <summary>The team's formations, each with its own depth chart.</summary>

@@ -99,7 +99,10 @@ namespace FootballSim.Tests
             qb.SeasonStats.PassingCompletions = 10;
             qb.SeasonStats.PassingYards = 150;
             qb.PlayoffStats.PassingYards = 77;
-            TestLeague.AddPlayer(league.Teams[1], Position.RB, "Runner").SeasonStats.RushingYards = 40;
+            var runner = TestLeague.AddPlayer(league.Teams[1], Position.RB, "Runner");
+            runner.SeasonStats.RushingYards = 40;
+            runner.SeasonStats.Fumbles = 2;
+            runner.SeasonStats.DroppedPasses = 1;
             var retired = TestLeague.AddPlayer(null, Position.QB, "Old");
             league.RetiredPlayers.Add(retired);
 
@@ -112,6 +115,8 @@ namespace FootballSim.Tests
             Assert.Equal(50.0, row[StringLookup.fya(661688841)]);
 
             Assert.Equal(8, league.PlayerStatsToDataTable(StringLookup.fya(661701740), 0, false, null, false, null, false, false, null).Columns.Count - 6);
+            // The receiving table's column shared with the rushing table holds the fumbles too.
+            Assert.Equal(2, league.PlayerStatsToDataTable(StringLookup.fya(661701746), 2, false, null, false, null, false, false, null).Rows[0][StringLookup.fya(661655265)]);
             Assert.Equal(12, league.PlayerStatsToDataTable(StringLookup.fya(661701638), 0, false, null, false, null, false, false, null).Columns.Count - 6);
             Assert.Equal(2, league.PlayerStatsToDataTable(StringLookup.fya(661701652), 0, false, null, false, null, false, false, null).Columns.Count - 6);
 

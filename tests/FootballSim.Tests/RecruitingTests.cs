@@ -84,6 +84,22 @@ namespace FootballSim.Tests
         }
 
         [Fact]
+        public void ANewRecruitsCardShowsHisBuildHomeStateAndRankByRating()
+        {
+            var league = Program.LoadLeague(Player.SetupFile);
+            var board = Show(league.Teams[0]);
+            var cards = Cards(board).OrderBy(a => int.Parse(Part<Label>(a, "lblRating").Text)).ToList();
+            Assert.Equal(Enumerable.Range(1, cards.Count), cards.Select(a => int.Parse(Part<Label>(a, "lblRating").Text)));
+            Assert.Equal(cards.Select(a => a.Target.Player.PlayerRating).OrderByDescending(a => a), cards.Select(a => a.Target.Player.PlayerRating));
+            string setup = System.IO.File.ReadAllText(Player.SetupFile);
+            Assert.All(cards, a => Assert.Matches("[ >]" + a.Target.Player.HomeTown + "," + Part<Label>(a, "lblHomeState").Text + "[ <]", setup));
+            Assert.All(cards, a => Assert.Matches("^[56]-([0-9]|1[01])$", Part<Label>(a, "lblHeight").Text));
+            Func<Position[], IEnumerable<int>> weights = positions => cards.Where(a => positions.Contains(a.Target.Player.Position)).Select(a => int.Parse(Part<Label>(a, "lblWeight").Text));
+            Assert.True(weights(new[] { Position.T, Position.G, Position.C, Position.DT }).Min() > weights(new[] { Position.WR, Position.CB, Position.K }).Max());
+            Close(board);
+        }
+
+        [Fact]
         public void BoardListsACardPerTargetAndRefreshesThem()
         {
             var team = LeagueWithRecruits();

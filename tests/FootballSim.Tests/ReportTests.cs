@@ -90,7 +90,6 @@ namespace FootballSim.Tests
             }
             var freshman = TestLeague.AddPlayer(league.Teams[1], Position.RB, "Rookie", 50, 1);
             freshman.SeasonStats.RushingTouchdowns = 10;
-            TestLeague.AddPlayer(league.Teams[1], Position.LB, "Tackler").SeasonStats.Tackles = 100;
 
             string html = league.AwardsHTML(default(HtmlOutputType), false);
             Assert.Contains("F. Passer4", html);
@@ -98,8 +97,28 @@ namespace FootballSim.Tests
             Assert.Equal(0, Count(html, "F. Passer1 "));
             Assert.True(html.IndexOf("F. Rookie") < html.IndexOf("F. Passer4"));
             Assert.Contains(StringLookup.Get(661661572) + "</th><th>Pos</th><th>Team</th><th>Points</th></tr></thead><tbody><tr><td>F. Rookie", html.Replace("<a href=\"./Player" + freshman.PlayerID + ".html\">F. Rookie</a>", "F. Rookie"));
-            Assert.DoesNotContain("Tackler", html);
             Assert.Empty(freshman.Awards);
+        }
+
+        [Fact]
+        public void AwardsFillTheDefensiveAndPunterTablesBySeasonPoints()
+        {
+            var league = TestLeague.Create();
+            TestLeague.AddPlayer(league.Teams[0], Position.QB, "Passer").SeasonStats.PassingTouchdowns = 9;
+            TestLeague.AddPlayer(league.Teams[0], Position.DE, "Rusher").SeasonStats.Sacks = 5;
+            TestLeague.AddPlayer(league.Teams[1], Position.LB, "Tackler").SeasonStats.Tackles = 100;
+            TestLeague.AddPlayer(league.Teams[1], Position.CB, "Corner").SeasonStats.Interceptions = 6;
+            TestLeague.AddPlayer(league.Teams[0], Position.SS, "Safety").SeasonStats.Tackles = 12;
+            TestLeague.AddPlayer(league.Teams[1], Position.P, "Punter");
+
+            string html = league.AwardsHTML(default(HtmlOutputType), false);
+            Func<int, string> table = award => Regex.Match(html, Regex.Escape(StringLookup.Get(award) + "</th>") + ".*?</tbody>").Value;
+            Assert.Contains("F. Rusher", table(661661295));
+            Assert.Contains("F. Tackler", table(661661264));
+            Assert.True(table(661661234).IndexOf("F. Corner") < table(661661234).IndexOf("F. Safety"));
+            Assert.Contains("F. Safety", table(661661208));
+            Assert.Contains("F. Punter", table(661661182));
+            Assert.DoesNotContain("F. Tackler", table(661661606));
         }
 
         [Fact]

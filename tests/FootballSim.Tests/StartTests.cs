@@ -21,7 +21,7 @@ namespace FootballSim.Tests
   <Team ID=""4"" School=""D"" Mascot=""Ds"" Abbreviation=""D"" Conference=""2"" Prestige=""40"" />
   <Bowl BowlType=""Championship"" Rank=""1"" Name=""Title"" Conference1=""1"" Conference1Standings=""1"" Conference2=""2"" Conference2Standings=""1"" />
   <Bowl BowlType=""Regular"" Rank=""2"" Name=""Other"" Conference1=""1"" Conference1Standings=""2"" Conference2=""2"" Conference2Standings=""2"" />
-  <FirstNames>Al Bo Cy</FirstNames><LastNames>Dee Eck Fay</LastNames>
+  <FirstNames>Al Bo Cy</FirstNames><LastNames>Dee Eck Fay</LastNames><HomeTowns>Ames,IA Troy,NY</HomeTowns>
 </League>";
 
         private static readonly List<Exception> thrown = new List<Exception>();
@@ -133,6 +133,20 @@ namespace FootballSim.Tests
             Assert.True(title.Simmed && other.Simmed);
             Assert.Equal(title.HomeScore > title.AwayScore ? title.HomeTeamID : title.AwayTeamID, league.Schedule.ChampionshipWinner);
             Assert.Equal(LeagueState.EndOfYearAwards, league.State);
+        }
+
+        [Fact]
+        public void AfterSomeWeeksTheTopTwentyFiveGoByRecord()
+        {
+            League league = Program.LoadLeague(shippedSetup);
+            GameContext.Form2 = null;
+            foreach (Game game in league.Schedule.Games.Where(a => a.WeekNumber <= 3))
+            {
+                GameResultProcessor.PlayGame(game);
+            }
+            // The order of the top 25 panel (TopTeamsPanel.Designer.cs:25).
+            var top = league.Teams.OrderByDescending(a => a.PowerRanking).Take(25).ToList();
+            Assert.Equal(league.Teams.Select(a => a.Wins).OrderByDescending(a => a).Take(25), top.Select(a => a.Wins));
         }
 
         [Fact]
