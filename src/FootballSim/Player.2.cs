@@ -123,12 +123,13 @@ namespace FootballSim
         }
 
         /// <summary>
-        /// Takes on the nearest free defender within reach, and holds him 70 times in 100, more or
-        /// less by their strength; a ball carrier blocks no one.
+        /// Takes on the nearest free defender within reach, three and a half yards, so that a
+        /// lineman reaches the man lined up across from him or outside him, and holds him 70 times
+        /// in 100, more or less by their strength; a ball carrier blocks no one.
         /// </summary>
         public void Block(List<Player> defenders, Play play)
         {
-            Player defender = defenders.Where(a => !a.EngagedInBlock && Distance(a) < 4.5f).OrderBy(Distance).FirstOrDefault();
+            Player defender = defenders.Where(a => !a.EngagedInBlock && Distance(a) < 10.5f).OrderBy(Distance).FirstOrDefault();
             if (!HasBall && defender != null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.cgo(70 + (Strength - defender.Strength) / 2, 30, 90))
             {
                 defender.EngagedInBlock = true;
@@ -149,17 +150,17 @@ namespace FootballSim
         }
 
         /// <summary>
-        /// Goes after TargetPlayer: up to a teammate's side to block for him, or at an opponent
-        /// where he will be, led by as many of his steps as the chase takes (five at most).
+        /// Goes after TargetPlayer: back to a teammate's side to block for him while he is behind,
+        /// or at an opponent where he will be, led by as many of his steps as the chase takes.
         /// </summary>
         public void Chase(int frame, Play play)
         {
-            if (TargetPlayer == null || (TargetPlayer.TeamID == TeamID && Distance(TargetPlayer) < 6f))
+            if (TargetPlayer == null || (TargetPlayer.TeamID == TeamID && (Distance(TargetPlayer) < 6f || TargetPlayer.Y > Y)))
             {
                 Velocity = PointF.Empty;
                 return;
             }
-            float lead = TargetPlayer.TeamID == TeamID ? 0f : Math.Min(5f, Distance(TargetPlayer) / Stride);
+            float lead = TargetPlayer.TeamID == TeamID ? 0f : Distance(TargetPlayer) / Stride;
             StepTowards(TargetPlayer.X + TargetPlayer.Velocity.X * lead, TargetPlayer.Y + TargetPlayer.Velocity.Y * lead, Stride);
         }
 
