@@ -210,6 +210,14 @@ public static partial class GameResultProcessor
                             currentPlay.MaxFrame = currentPlay.OffensiveTeam.Max(new Func<PlayerCoordinate, int?>(SelectPassFrame)) ?? 0;
 
                             passIsThrown = true;
+
+                            foreach (Player rusher in DefensivePlayers.Where(a => a.Distance(passer) < 6f))
+                            {
+                                if (!SuppressStats)
+                                {
+                                    rusher.GameStats.QBHits += 1;
+                                }
+                            }
                             passer.HasBall = false;
                             primaryReceiver.HasBall = true;
                             primaryReceiver.Energy -= 13 - primaryReceiver.Endurance / 10;

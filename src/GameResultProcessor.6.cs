@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using FootballSim;
 using Enums = FootballSim.Enums;
@@ -328,7 +329,7 @@ public static partial class GameResultProcessor
         }
     }
 
-    /// <summary>The try: a kick, good 93 times in 100 give or take the kicker's accuracy, or in the third overtime round and later a two-point try, good 9 times in 20.</summary>
+    /// <summary>The try: a kick, good 93 times in 100 give or take the kicker's accuracy unless blocked, or in the third overtime round and later a two-point try, good 9 times in 20.</summary>
     private static void ExtraPoint(Game game, PlayData play)
     {
         if (CurrentQuarter > 4 && OvertimeRound >= 3)
@@ -339,8 +340,15 @@ public static partial class GameResultProcessor
             return;
         }
         Player kicker = Specialist(game.OffensiveTeam, game.OffensiveTeam.MasterDepthChart.DC_K, Enums.Position.K);
-        bool made = ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.cgo(93 + (kicker.KickAccuracy - 50) / 10, 80, 99);
+        Player blocker = KickBlocker(game);
+        bool made = blocker == null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.cgo(93 + (kicker.KickAccuracy - 50) / 10, 80, 99);
         kicker.GameStats.XPAttempted += 1;
+        if (blocker != null)
+        {
+            blocker.GameStats.BlockedPAT += 1;
+            AddPlayDescription(game, blocker.ShortName + " blocks the extra point.", play);
+            return;
+        }
         if (made)
         {
             kicker.GameStats.XPMade += 1;
@@ -397,15 +405,30 @@ public static partial class GameResultProcessor
     /// <summary>The team's kicker, punter or returner: the one on its base chart, else its best at the position, else its best player.</summary>
     private static Player Specialist(Team team, int playerId, Enums.Position position)
     {
-        return team.Players.FirstOrDefault(a => a.PlayerID == playerId && a.InjurySeverity == 0)
+        Player player = team.Players.FirstOrDefault(a => a.PlayerID == playerId && a.InjurySeverity == 0)
             ?? team.Players.Where(a => a.Position == position).OrderByDescending(a => a.PlayerValue).FirstOrDefault()
             ?? team.Players.OrderByDescending(a => a.PlayerValue).First();
+        player.GameStats.Games = 1;
+        return player;
+    }
+
+    /// <summary>One kick in fifty is blocked, by a lineman of the defence, who plays in the game; null when the kick is not blocked.</summary>
+    private static Player KickBlocker(Game game)
+    {
+        List<Player> linemen = game.DefensiveTeam.Players.Where(a => ActionSequenceBuilder.DefensiveLinePositions.Contains(a.Position) && a.InjurySeverity == 0).ToList();
+        if (linemen.Count == 0 || ActionSequenceBuilder.RandomInt(1, 50) > 1)
+        {
+            return null;
+        }
+        Player blocker = linemen[ActionSequenceBuilder.RandomInt(0, linemen.Count - 1)];
+        blocker.GameStats.Games = 1;
+        return blocker;
     }
 
     /// <summary>
     /// A kick-off from the kicking team's 35, 55 to 70 yards and more with the kicker's distance:
-    /// into the end zone a touchback at the 25, else a return of 10 to 30 yards. The other team
-    /// then has first and ten.
+    /// into the end zone a touchback at the 25, else a return of 10 to 30 yards, or one in a
+    /// hundred all the way for a touchdown. The other team then has first and ten.
     /// </summary>
     private static void KickOff(Game game, Team kickingTeam)
     {
@@ -422,20 +445,39 @@ public static partial class GameResultProcessor
         }
         else
         {
-            int yards = ActionSequenceBuilder.RandomInt(10, 30);
+            bool allTheWay = ActionSequenceBuilder.RandomInt(1, 100) == 1;
+            int yards = allTheWay ? 100 - landing : ActionSequenceBuilder.RandomInt(10, 30);
             returner.GameStats.KickoffReturns += 1;
             returner.GameStats.KickoffReturnYards += yards;
             LineOfScrimmage = (landing + yards) * 3;
             Describe(game, string.Format("{0} kicks off, {1} returns it {2} yards.", kicker.ShortName, returner.ShortName, yards));
+            if (allTheWay)
+            {
+                returner.GameStats.KickoffReturnTouchdowns += 1;
+                Touchdown(game, game.GamePlayData.Last());
+                return;
+            }
         }
         BallOutOfBounds = true;
         FirstDown();
     }
 
-    /// <summary>A punt of 35 to 45 yards and more with the punter's distance: into the end zone a touchback at the 20, else a return of up to 12 yards.</summary>
+    /// <summary>
+    /// A punt of 35 to 45 yards and more with the punter's distance: into the end zone a
+    /// touchback at the 20, else a return of up to 12 yards, or one in a hundred all the way for a
+    /// touchdown. A blocked punt gives the other team the ball at the spot.
+    /// </summary>
     private static void Punt(Game game, PlayData play)
     {
         Player punter = Specialist(game.OffensiveTeam, game.OffensiveTeam.MasterDepthChart.DC_P, Enums.Position.P);
+        Player blocker = KickBlocker(game);
+        if (blocker != null)
+        {
+            blocker.GameStats.BlockedPunt += 1;
+            AddPlayDescription(game, blocker.ShortName + " blocks the punt.", play);
+            ChangeOfPossession(game);
+            return;
+        }
         Player returner = Specialist(game.DefensiveTeam, game.DefensiveTeam.MasterDepthChart.DC_KR1, Enums.Position.WR);
         int yards = Math.Min(ActionSequenceBuilder.RandomInt(35, 45) + punter.KickDistance / 20, 100 - LineOfScrimmage / 3);
         punter.GameStats.Punts += 1;
@@ -449,26 +491,41 @@ public static partial class GameResultProcessor
         }
         else
         {
-            int back = ActionSequenceBuilder.RandomInt(0, 12);
+            bool allTheWay = ActionSequenceBuilder.RandomInt(1, 100) == 1;
+            int back = allTheWay ? 100 - LineOfScrimmage / 3 : ActionSequenceBuilder.RandomInt(0, 12);
             returner.GameStats.PuntReturns += 1;
             returner.GameStats.PuntReturnYards += back;
             LineOfScrimmage += back * 3;
             AddPlayDescription(game, string.Format("{0} punts {1} yards, {2} returns it {3} yards.", punter.ShortName, yards, returner.ShortName, back), play);
+            if (allTheWay)
+            {
+                returner.GameStats.PuntReturnTouchdowns += 1;
+                Touchdown(game, play);
+                return;
+            }
         }
         FirstDown();
     }
 
     /// <summary>
     /// A field goal of the given yards, made 100 times in 100 from 20 yards and 2 fewer a yard
-    /// beyond, give or take the kicker's accuracy; a miss gives the other team the ball at the
-    /// spot of the kick, at least at its 20.
+    /// beyond, give or take the kicker's accuracy, unless blocked; a miss gives the other team the
+    /// ball at the spot of the kick, at least at its 20.
     /// </summary>
     private static void FieldGoal(Game game, PlayData play, int yards)
     {
         Player kicker = Specialist(game.OffensiveTeam, game.OffensiveTeam.MasterDepthChart.DC_K, Enums.Position.K);
-        bool made = ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.cgo(100 - (yards - 20) * 2 + (kicker.KickAccuracy - 50) / 5, 5, 98);
+        Player blocker = KickBlocker(game);
+        bool made = blocker == null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.cgo(100 - (yards - 20) * 2 + (kicker.KickAccuracy - 50) / 5, 5, 98);
         kicker.GameStats.FGAttempted += 1;
-        if (made)
+        if (blocker != null)
+        {
+            blocker.GameStats.BlockedFG += 1;
+            AddPlayDescription(game, string.Format("{0} blocks the {1} yard field goal.", blocker.ShortName, yards), play);
+            LineOfScrimmage = Math.Min(LineOfScrimmage - 21, 240);
+            ChangeOfPossession(game);
+        }
+        else if (made)
         {
             kicker.GameStats.FGMade += 1;
             AddPoints(game, game.OffensiveTeam, 3);

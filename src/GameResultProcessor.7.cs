@@ -192,13 +192,13 @@ public static partial class GameResultProcessor
         }
         if (ActionSequenceBuilder.RandomInt(1, 2) == 1)
         {
-            LineOfScrimmage = Math.Max(LineOfScrimmage / 2, LineOfScrimmage - 30);
             UpdateEndOfPlayData(game, "Penalty on " + game.OffensiveTeam.Name + ", ten yards.", true, play, 0, false);
+            LineOfScrimmage = Math.Max(LineOfScrimmage / 2, LineOfScrimmage - 30);
         }
         else
         {
-            LineOfScrimmage = Math.Min(LineOfScrimmage + (300 - LineOfScrimmage) / 2, LineOfScrimmage + 15);
             UpdateEndOfPlayData(game, "Penalty on " + game.DefensiveTeam.Name + ", five yards.", true, play, 0, false);
+            LineOfScrimmage = Math.Min(LineOfScrimmage + (300 - LineOfScrimmage) / 2, LineOfScrimmage + 15);
             if (LineOfScrimmage >= FirstDownLine)
             {
                 FirstDown();

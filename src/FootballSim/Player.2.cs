@@ -125,7 +125,9 @@ namespace FootballSim
         /// <summary>
         /// Takes on the nearest free defender within reach, three and a half yards, so that a
         /// lineman reaches the man lined up across from him or outside him, and holds him 70 times
-        /// in 100, more or less by their strength; a ball carrier blocks no one.
+        /// in 100, more or less by their strength; a ball carrier blocks no one. A hold puts the
+        /// defender down (a pancake) one time in five hundred for every 5 points of strength the
+        /// blocker has over him.
         /// </summary>
         public void Block(List<Player> defenders, Play play)
         {
@@ -134,6 +136,10 @@ namespace FootballSim
             {
                 defender.EngagedInBlock = true;
                 defender.BlockedBy = this;
+                if (!GameResultProcessor.SuppressStats && ActionSequenceBuilder.RandomInt(1, 500) <= (Strength - defender.Strength) / 5)
+                {
+                    GameStats.Pancakes += 1;
+                }
             }
         }
 

@@ -23,6 +23,12 @@ namespace FootballSim.Tests
             typeof(GameResultProcessor).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
         }
 
+        /// <summary>Fixed dice, for a test of one path that a kick blocked or returned all the way would leave.</summary>
+        private static void Seed(int seed)
+        {
+            typeof(ActionSequenceBuilder).GetField("random", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Random(seed));
+        }
+
         private static Play Named(string name)
         {
             return Playbook.Plays.First(a => a.Name == name);
@@ -93,6 +99,30 @@ namespace FootballSim.Tests
                 Assert.Equal(900, quarter.First().TimeLeft);
                 Assert.InRange(quarter.Last().TimeLeft, 0, 119);
             }
+        }
+
+        [Fact]
+        public void AWeekOfTheShippedLeaguePlaysLikeFootball()
+        {
+            League league = Program.LoadLeague(Player.SetupFile);
+            GameContext.League = league;
+            GameContext.Form2 = null;
+            var week = league.Schedule.Games.Where(a => a.WeekNumber == 1).ToList();
+            week.ForEach(GameResultProcessor.PlayGame);
+            var plays = week.SelectMany(a => a.GamePlayData).Where(a => a.Description != null && !a.Description.StartsWith("Penalty on")).ToList();
+            var passes = plays.Where(a => Playbook.Plays.Any(p => p.Name == a.OffensivePlayName && p.Type == Pass)).ToList();
+            var runs = plays.Where(a => Playbook.Plays.Any(p => p.Name == a.OffensivePlayName && p.Type == Run)).ToList();
+            // With margin against what the season used to give: sacks on a third of the passes, 1.5
+            // yards a run, 17 punts a team and a safety every other game.
+            Assert.InRange(passes.Count(a => a.Sack), 0, passes.Count / 7);
+            Assert.InRange(runs.Average(a => a.Yards), 2.5, 7);
+            Assert.InRange(plays.Count(a => a.Description.Contains(" punts")), 0, 10 * 2 * week.Count);
+            Assert.InRange(plays.Count(a => a.Description.Contains("Safety.")), 0, week.Count / 4);
+            // Kickers, punters and returners have the game; linemen's pancakes and rushers' QB hits count.
+            var players = league.AllActivePlayers;
+            Assert.All(players.Where(a => a.SeasonStats.FGAttempted + a.SeasonStats.XPAttempted + a.SeasonStats.Punts + a.SeasonStats.KickoffReturns + a.SeasonStats.PuntReturns > 0), a => Assert.Equal(1, a.SeasonStats.Games));
+            Assert.True(players.Sum(a => a.SeasonStats.Pancakes) > 0);
+            Assert.True(players.Sum(a => a.SeasonStats.QBHits) > 0);
         }
 
         [Fact]
@@ -224,6 +254,7 @@ namespace FootballSim.Tests
         [Fact]
         public void TouchdownScoresWithTheExtraPointAndKicksOff()
         {
+            Seed(1);
             Game game = Snap(GameSetup.Create(), 300);
             Player carrier = game.HomeTeam.Players.First(a => a.Position == Position.RB);
             Call("LookForTouchDownScenario", game, game.GamePlayData.Last());
@@ -251,6 +282,7 @@ namespace FootballSim.Tests
         [InlineData(90, false)]
         public void FourthDownBringsAFieldGoalInRangeAndAPuntOutOfIt(int spot, bool fieldGoal)
         {
+            Seed(1);
             Game game = Snap(GameSetup.Create(), spot, 3);
             Call("LookForTouchDownScenario", game, game.GamePlayData.Last());
             Player kicker = game.HomeTeam.Players.Single(a => a.Position == Position.K);
@@ -260,6 +292,42 @@ namespace FootballSim.Tests
             Assert.Equal(3 * kicker.GameStats.FGMade, game.HomeScore);
             Assert.Same(game.AwayTeam, game.OffensiveTeam);
             Assert.Equal(1, GameResultProcessor.CurrentDown);
+        }
+
+        [Fact]
+        public void KicksAreNowAndThenBlockedOrReturnedAllTheWay()
+        {
+            League league = GameSetup.Create();
+            int[] seen = new int[5];
+            for (int i = 0; i < 8000; i++)
+            {
+                Game game = Snap(league, 90, 4);
+                PlayData play = game.GamePlayData.Last();
+                Call(new[] { "Punt", "FieldGoal", "ExtraPoint", "KickOff" }[i % 4], new object[][] { new object[] { game, play }, new object[] { game, play, 40 }, new object[] { game, play }, new object[] { game, game.HomeTeam } }[i % 4]);
+                Func<Func<PlayerStats, int>, int> away = stat => game.AwayTeam.Players.Sum(a => stat(a.GameStats));
+                int[] now = { away(a => a.BlockedPunt), away(a => a.BlockedFG), away(a => a.BlockedPAT), away(a => a.PuntReturnTouchdowns), away(a => a.KickoffReturnTouchdowns) };
+                for (int k = 0; k < 5; k++)
+                {
+                    seen[k] += now[k];
+                }
+                // A block leaves the kicking team without points; a return all the way scores.
+                Assert.True(now[0] + now[1] + now[2] == 0 || game.HomeScore == 0);
+                Assert.True(now[3] + now[4] == 0 || game.AwayScore >= 6);
+                Assert.True(now[0] + now[1] == 0 || game.OffensiveTeam == game.AwayTeam);
+            }
+            Assert.All(seen, a => Assert.True(a > 0));
+        }
+
+        [Fact]
+        public void APenaltyIsRecordedWithTheDownDistanceAndSpotAtTheSnap()
+        {
+            Game game = Snap(GameSetup.Create(), 150, 2);
+            PlayData play = game.GamePlayData.Last();
+            for (int i = 0; i < 1000 && !(bool)Call("LookForPenalty", game, "", Run, 0, play); i++)
+            {
+            }
+            Assert.Equal(new[] { 2, 10, 150 }, new[] { play.Down, play.Distance, play.Spot });
+            Assert.NotEqual(150, GameResultProcessor.LineOfScrimmage);
         }
 
         [Fact]
