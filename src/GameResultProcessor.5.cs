@@ -211,6 +211,7 @@ public static partial class GameResultProcessor
 
                             passIsThrown = true;
 
+                            // A QB hit for each defender within two yards of the passer as the ball leaves.
                             foreach (Player rusher in DefensivePlayers.Where(a => a.Distance(passer) < 6f))
                             {
                                 if (!SuppressStats)
@@ -218,6 +219,7 @@ public static partial class GameResultProcessor
                                     rusher.GameStats.QBHits += 1;
                                 }
                             }
+
                             passer.HasBall = false;
                             primaryReceiver.HasBall = true;
                             primaryReceiver.Energy -= 13 - primaryReceiver.Endurance / 10;
