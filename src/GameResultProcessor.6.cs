@@ -518,14 +518,7 @@ public static partial class GameResultProcessor
         Player blocker = KickBlocker(game);
         bool made = blocker == null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.cgo(100 - (yards - 20) * 2 + (kicker.KickAccuracy - 50) / 5, 5, 98);
         kicker.GameStats.FGAttempted += 1;
-        if (blocker != null)
-        {
-            blocker.GameStats.BlockedFG += 1;
-            AddPlayDescription(game, string.Format("{0} blocks the {1} yard field goal.", blocker.ShortName, yards), play);
-            LineOfScrimmage = Math.Min(LineOfScrimmage - 21, 240);
-            ChangeOfPossession(game);
-        }
-        else if (made)
+        if (made)
         {
             kicker.GameStats.FGMade += 1;
             AddPoints(game, game.OffensiveTeam, 3);
@@ -534,7 +527,11 @@ public static partial class GameResultProcessor
         }
         else
         {
-            AddPlayDescription(game, string.Format("{0} misses a {1} yard field goal.", kicker.ShortName, yards), play);
+            if (blocker != null)
+            {
+                blocker.GameStats.BlockedFG += 1;
+            }
+            AddPlayDescription(game, string.Format(blocker == null ? "{0} misses a {1} yard field goal." : "{0} blocks the {1} yard field goal.", (blocker ?? kicker).ShortName, yards), play);
             LineOfScrimmage = Math.Min(LineOfScrimmage - 21, 240);
             ChangeOfPossession(game);
         }
