@@ -17,7 +17,8 @@ public class PlayerDetailDialog : Form
         FormBorderStyle = FormBorderStyle.FixedDialog;
         StartPosition = FormStartPosition.CenterParent;
         AutoSize = true;
-        var card = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Dock = DockStyle.Fill };
+        AutoSizeMode = AutoSizeMode.GrowAndShrink;
+        var card = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
         card.Controls.Add(new PictureBox { Image = player.PlayerPicture ?? ImageResources.GetDefaultPlayerPicture(), Size = new System.Drawing.Size(65, 90) });
         string[] captions = { "Name", "Position", "Age", "Height", "Weight", "Home state", "Recruiting rank", "Stars" };
         object[] values = { player.FullName, player.Position, player.Age, player.HeightDisplay, player.Weight, player.HighSchool.State, player.CurrentRecruitingRank, player.StarRatingDisplay };

@@ -159,15 +159,15 @@ namespace FootballSim
         }
 
         /// <summary>
-        /// Performance points of the line: a point per 25 passing yards and per 10 rushing or
-        /// receiving yards, 6 per touchdown scored (4 thrown), 3 per field goal, 1 per extra point,
+        /// Performance points of the line: a point per 25 passing yards and per 10 rushing,
+        /// receiving or punt yards, 6 per touchdown scored (4 thrown), 3 per field goal, 1 per extra point,
         /// tackle and pancake, 2 per sack, safety and fumble recovery, 3 per interception; 2 off per
         /// interception thrown and fumble lost.
         /// </summary>
         public int Points()
         {
             return PassingYards / 25 + PassingTouchdowns * 4 - PassingInterceptions * 2
-                + (RushingYards + ReceivingYards) / 10 + (RushingTouchdowns + ReceivingTouchdowns + DefensiveTouchdowns + KickoffReturnTouchdowns + PuntReturnTouchdowns) * 6
+                + (RushingYards + ReceivingYards + PuntYards) / 10 + (RushingTouchdowns + ReceivingTouchdowns + DefensiveTouchdowns + KickoffReturnTouchdowns + PuntReturnTouchdowns) * 6
                 - FumblesLost * 2 + FGMade * 3 + XPMade + Tackles + Pancakes
                 + (Sacks + Safeties + RecoveredFumbles) * 2 + Interceptions * 3;
         }

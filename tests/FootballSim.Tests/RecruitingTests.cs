@@ -158,7 +158,7 @@ namespace FootballSim.Tests
         }
 
         [Fact]
-        public void PlayerCardHidesInterviewDetailsUntilTheInterviewIsHeld()
+        public void PlayerCardShowsEveryValueWholeAndTraitsOnlyAfterTheInterview()
         {
             var team = LeagueWithRecruits();
             var card = Cards(Show(team))[0];
@@ -170,7 +170,8 @@ namespace FootballSim.Tests
                 if (dialog != null)
                 {
                     var labels = dialog.Controls[0].Controls.OfType<Label>().ToList();
-                    seen.Add(dialog.Text + ":" + labels.Count(a => a.Visible) + "/" + labels.Count);
+                    Func<Label, bool> whole = a => a.Size == a.PreferredSize && new[] { a.Parent, dialog }.All(c => c.RectangleToScreen(c.ClientRectangle).Contains(a.RectangleToScreen(a.ClientRectangle)));
+                    seen.Add(dialog.Text + ":" + labels.Count(a => a.Visible) + "/" + labels.Count + (labels.Where(a => a.Visible).All(whole) ? "" : " clipped"));
                     dialog.Close();
                 }
             };

@@ -109,7 +109,8 @@ namespace FootballSim.Tests
             TestLeague.AddPlayer(league.Teams[1], Position.LB, "Tackler").SeasonStats.Tackles = 100;
             TestLeague.AddPlayer(league.Teams[1], Position.CB, "Corner").SeasonStats.Interceptions = 6;
             TestLeague.AddPlayer(league.Teams[0], Position.SS, "Safety").SeasonStats.Tackles = 12;
-            TestLeague.AddPlayer(league.Teams[1], Position.P, "Punter");
+            TestLeague.AddPlayer(league.Teams[1], Position.P, "Punter").SeasonStats.PuntYards = 2331;
+            TestLeague.AddPlayer(league.Teams[1], Position.P, "Boomer").SeasonStats.PuntYards = 3410;
 
             string html = league.AwardsHTML(default(HtmlOutputType), false);
             Func<int, string> table = award => Regex.Match(html, Regex.Escape(StringLookup.Get(award) + "</th>") + ".*?</tbody>").Value;
@@ -117,7 +118,7 @@ namespace FootballSim.Tests
             Assert.Contains("F. Tackler", table(661661264));
             Assert.True(table(661661234).IndexOf("F. Corner") < table(661661234).IndexOf("F. Safety"));
             Assert.Contains("F. Safety", table(661661208));
-            Assert.Contains("F. Punter", table(661661182));
+            Assert.Matches("F. Boomer.*F. Punter", table(661661182));
             Assert.DoesNotContain("F. Tackler", table(661661606));
         }
 
