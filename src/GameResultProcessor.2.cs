@@ -129,8 +129,8 @@ public static partial class GameResultProcessor
                     {
                         if (OpeningChoice == Enums.KickoffChoice.Home)
                         {
-                            game.OffensiveTeam = game.HomeTeam;
-                            game.DefensiveTeam = game.AwayTeam;
+                            game.OffensiveTeam = game.AwayTeam;
+                            game.DefensiveTeam = game.HomeTeam;
                         }
                     }
                     if (HomeSide == Enums.TossOutcome.Team_Kicks_Away)
@@ -154,8 +154,8 @@ public static partial class GameResultProcessor
                     {
                         if (OpeningChoice == Enums.KickoffChoice.Home)
                         {
-                            game.OffensiveTeam = game.AwayTeam;
-                            game.DefensiveTeam = game.HomeTeam;
+                            game.OffensiveTeam = game.HomeTeam;
+                            game.DefensiveTeam = game.AwayTeam;
                         }
                     }
                     if (HomeSide == Enums.TossOutcome.Team_Receives_From)

@@ -22,21 +22,21 @@ public static partial class GameResultProcessor {
                 message.Text = game.GameType == FootballSim.Enums.GameType.BowlGame ? string.Format("We have named you Offensive Player of the Game for the {0} season at the {1}. {2}", GameContext.ehg.CurrentSeason, game.BowlName, offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString() : string.Format("We have named you Offensive Player of the Game for this contest. {0}", offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString();
                 offensivePlayer.Messages.Add(message);
             }
-            foreach (FootballSim.PlayData play in game.GamePlayData) {
-                if (play.OffensiveTeamID == game.AwayTeamID) {
-                    foreach (FootballSim.PlayerCoordinate coordinate in play.OffensiveTeam) {
-                        if (coordinate.X > 90) {
-                            coordinate.X = 90 - (coordinate.X - 90);
-                        } else {
-                            coordinate.X = 90 - coordinate.X + 90;
-                        }
+        }
+        foreach (FootballSim.PlayData play in game.GamePlayData) {
+            if (play.OffensiveTeamID == game.AwayTeamID) {
+                foreach (FootballSim.PlayerCoordinate coordinate in play.OffensiveTeam) {
+                    if (coordinate.X > 90) {
+                        coordinate.X = 90 - (coordinate.X - 90);
+                    } else {
+                        coordinate.X = 90 - coordinate.X + 90;
                     }
-                    foreach (FootballSim.PlayerCoordinate coordinate in play.DefensiveTeam) {
-                        if (coordinate.X > 90) {
-                            coordinate.X = 90 - (coordinate.X - 90);
-                        } else {
-                            coordinate.X = 90 - coordinate.X + 90;
-                        }
+                }
+                foreach (FootballSim.PlayerCoordinate coordinate in play.DefensiveTeam) {
+                    if (coordinate.X > 90) {
+                        coordinate.X = 90 - (coordinate.X - 90);
+                    } else {
+                        coordinate.X = 90 - coordinate.X + 90;
                     }
                 }
             }
@@ -99,7 +99,7 @@ public static partial class GameResultProcessor {
                         player.GameStats.Ties += 1;
                     }
                 }
-                if (game.HomeScore > game.AwayScore) {
+                if (game.GameType == FootballSim.Enums.GameType.RegularSeason && game.HomeScore > game.AwayScore) {
                     // home
                     foreach (FootballSim.Player player in game.HomeTeam.Players) {
                         player.GameStats.Wins += 1;
@@ -140,7 +140,7 @@ public static partial class GameResultProcessor {
                         player.GameStats.Losses += 1;
                     }
                 }
-                if (game.HomeScore < game.AwayScore) {
+                if (game.GameType == FootballSim.Enums.GameType.RegularSeason && game.HomeScore < game.AwayScore) {
                     // away
                     foreach (FootballSim.Player player in game.AwayTeam.Players) {
                         if (GameContext.ehg.PersonalitiesEnabled) {

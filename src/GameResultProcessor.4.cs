@@ -296,7 +296,7 @@ public static partial class GameResultProcessor {
 			}else if(!touchdown){
 				cvj(game, String.Format("{0} is brought down by {2} for {1} yards.", player.ShortName, yards, tackler.ShortName), true, playData, yards, false);
 			}else{
-				cvj(game, String.Format("{0} is tackled by the secondary for {1} yards.", player.FullName, yards), true, playData, yards, false);
+				cvj(game, String.Format("{0} runs {1} yards for a touchdown.", player.FullName, yards), true, playData, yards, false);
 			}
 		}
 		if(touchdown){

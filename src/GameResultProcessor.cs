@@ -475,8 +475,8 @@ public static partial class GameResultProcessor
                     player.Energy = System.Math.Min(100, 100 - player.InjurySeverity);
                 }
 
-                // For Defer and Kick the third quarter puts the opposite side on offense from the
-                // first quarter; for Receive it keeps the same side.
+                // Each choice puts the opposite side on offense in the third quarter from the
+                // first quarter.
                 if (CoinToss == FootballSim.Enums.TossOutcome.HomeWon && OpeningChoice == FootballSim.Enums.KickoffChoice.Defer)
                 {
                     game.OffensiveTeam = game.AwayTeam;
@@ -491,8 +491,8 @@ public static partial class GameResultProcessor
 
                 if (CoinToss == FootballSim.Enums.TossOutcome.HomeWon && OpeningChoice == FootballSim.Enums.KickoffChoice.Receive)
                 {
-                    game.OffensiveTeam = game.HomeTeam;
-                    game.DefensiveTeam = game.AwayTeam;
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
                 }
 
                 if (CoinToss == FootballSim.Enums.TossOutcome.AwayWon && OpeningChoice == FootballSim.Enums.KickoffChoice.Defer)
@@ -509,8 +509,8 @@ public static partial class GameResultProcessor
 
                 if (CoinToss == FootballSim.Enums.TossOutcome.AwayWon && OpeningChoice == FootballSim.Enums.KickoffChoice.Receive)
                 {
-                    game.OffensiveTeam = game.AwayTeam;
-                    game.DefensiveTeam = game.HomeTeam;
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
                 }
 
                 // Timeouts are restored only at the half.

@@ -151,17 +151,19 @@ public sealed class PlayerRecruitingPanel : FormBase
 	    }
 		if (Target.Interview != FootballSim.Enums.InterviewStatus.Completed) {
 	        lblInjuries.Visible = false;
+	    } else {
+	        lblInjuries.Visible = true;
 	    }
 	    cbRCTPts.SelectedItem = Target.RctPts.ToString();
 	    cbSCTPts.SelectedItem = Target.SctPts.ToString();
 	    lblSchOffer.Text = Target.ScholarshipOffer ? StringLookup.GetString(661736178) : StringLookup.GetString(661736218);
-	    lblSchOffer.Enabled = OwnTeam.FreeScholarShips > 0 || Target.ScholarshipOffer;
-	    lblSchOffer_svg.Enabled = OwnTeam.FreeScholarShips > 0 || Target.ScholarshipOffer;
-	    cbSCTPts.Enabled = Target.ScoutReport == null || Target.ScoutReport.PointsUsed < 20;
+	    lblSchOffer.Enabled = (OwnTeam.FreeScholarShips > 0 || Target.ScholarshipOffer) && Target.Committed == false;
+	    lblSchOffer_svg.Enabled = (OwnTeam.FreeScholarShips > 0 || Target.ScholarshipOffer) && Target.Committed == false;
+	    cbSCTPts.Enabled = (Target.ScoutReport == null || Target.ScoutReport.PointsUsed < 20) && Target.Committed == false;
 	    lblStatus.Text = Target.Status;
 	    lblPoints.Text = Target.RawRecruitingPoints.ToString();
 	    lblInterest.Text = Target.Interest + "";
-	    lblSchOffer.Enabled = lblSchOffer_svg.Enabled = cbRCTPts.Enabled = cbSCTPts.Enabled = lblInterview.Enabled = lblInterview_svg.Enabled = (Target.Committed == false);
+	    cbRCTPts.Enabled = lblInterview.Enabled = lblInterview_svg.Enabled = (Target.Committed == false);
 	    if (player.PlayerPicture != null) {
 	        pbRoster.Image = (Image)player.PlayerPicture;
 	    }

@@ -88,8 +88,10 @@ namespace FootballSim
         public void Reset(Team t)
         {
             // Players are taken from highest PlayerValue down, so within a position the best
-            // player gets slot 1, the next gets slot 2, and so on.
-            foreach (var pl in t.ActivePlayers.Where(a => !a.CurrentlyRedshirted).OrderByDescending(a => a.PlayerValue))
+            // player gets slot 1, the next gets slot 2, and so on. A player who already holds a
+            // slot is skipped.
+            var placed = typeof(BaseDepthChart).GetProperties().Where(a => a.Name.StartsWith("DC_")).Select(a => (int)a.GetValue(this)).ToList();
+            foreach (var pl in t.ActivePlayers.Where(a => !a.CurrentlyRedshirted && !placed.Contains(a.PlayerID)).OrderByDescending(a => a.PlayerValue))
             {
                 // The else-if chain puts each player in at most one slot: the first empty slot, in
                 // chain order, that his position fits. Tackles fill LT before RT and guards fill

@@ -528,7 +528,7 @@ namespace FootballSim
                                 prestigeLoss -= loss;
                             }
                         }
-                        else if (team.Prestige > 74)
+                        else if (team.Prestige > 84)
                         {
                             var roll1 = ActionSequenceBuilder.RandomNumber(1, 100);
                             if (roll1 < PrestigeAdjustment * 2.5)

@@ -57,7 +57,7 @@ namespace FootballSim
 					switch (SortByLocal)
 					{
 						case "Name":
-							playerList = pList.OrderByDescending(a => a.PlayerName).ToList();
+							playerList = pList.OrderBy(a => a.PlayerName).ToList();
 							break;
 						case "Position":
 							playerList = pList.OrderByDescending(a => a.Position).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();

@@ -134,7 +134,8 @@ namespace FootballSim.Tests
             Game game = full.Schedule.Games[0];
             GameResultProcessor.PlayGame(game);
 
-            PlayData first = game.GamePlayData.First(a => a.DisplayTeamID == team.TeamID && a.OffensiveFormation == "ProSet");
+            // A flag at the snap ends a play before anyone takes the field, so the first play run is looked at.
+            PlayData first = game.GamePlayData.First(a => a.DisplayTeamID == team.TeamID && a.OffensiveFormation == "ProSet" && a.OffensiveTeam.Count > 0);
             Assert.Contains(first.OffensiveTeam, a => a.PlayerID == third.PlayerID);
         }
 

@@ -151,6 +151,7 @@ namespace FootballSim.Tests
             Assert.Equal(bowl.AwayTeamID, league.Schedule.ChampionshipWinner);
             Assert.Equal(LeagueState.EndOfYearAwards, league.State);
             Assert.All(bowl.AwayTeam.Players, a => Assert.Contains("2026 College Football Champions", a.Awards));
+            Assert.All(bowl.AwayTeam.Players, a => Assert.Equal(1, a.GameStats.Wins));
             Player passer = bowl.AwayTeam.Players.First(a => a.GameStats.PassingAttempts > 0);
             Assert.Equal(passer.GameStats.PassingYards, passer.PlayoffStats.PassingYards);
             Assert.Equal(1, bowl.AwayTeam.VersusTeamPlayoffWins[bowl.HomeTeamID]);
@@ -215,6 +216,14 @@ namespace FootballSim.Tests
             }
             Assert.Equal(new[] { 1, game.GamePlayData.Last().Yards }, new[] { carrier.GameStats.RushingAttempts, carrier.GameStats.RushingYards });
             Assert.Equal(150 + 3 * carrier.GameStats.RushingYards, GameResultProcessor.LineOfScrimmage);
+
+            // From a yard out the carrier scores, and the play-by-play says so.
+            for (int i = 0; i < 100 && (i == 0 || game.HomeScore == 0); i++)
+            {
+                game = Snap(league, 297);
+                GameResultProcessor.ResolvePlay(game, Named("Pro Dive"), Named("43 Cover"));
+            }
+            Assert.Contains(game.GamePlayData, a => a.Description != null && a.Description.Contains(" runs 1 yards for a touchdown. Touchdown "));
 
             for (int i = 0; i < 100 && (passer == null || passer.GameStats.PassingCompletions == 0 || game.GamePlayData.Last().Fumble || game.HomeScore > 0); i++)
             {

@@ -34,7 +34,7 @@ namespace FootballSim.Tests
 
             Assert.Equal(new[] { "B", "A", "Third" }, Names(league.GetPlayersSortedList("Scrimmage Yards", false, east)));
             Assert.Equal(new[] { "B", "A", "Third" }, Names(league.GetPlayersSortedList("Scrimmage Yards - Per Game", false, east)));
-            Assert.Equal(new[] { "Third", "B", "A" }, Names(league.GetPlayersSortedList("Name - Per Game", false, east)));
+            Assert.Equal(new[] { "A", "B", "Third" }, Names(league.GetPlayersSortedList("Name - Per Game", false, east)));
             Assert.Equal(new[] { "A", "B", "Third" }, Names(league.GetPlayersSortedList("Name", false, east)));
             Assert.Empty(league.GetPlayersSortedList("Shoe Size", false, east));
             Assert.Empty(league.GetPlayersSortedList("Yards ave", false, east));
@@ -162,7 +162,7 @@ namespace FootballSim.Tests
             var second = TestLeague.AddPlayer(team, Position.QB, "Second", 60);
             var wrs = Enumerable.Range(1, 4).Select(i => TestLeague.AddPlayer(team, Position.WR, "Wr" + i, 90 - i)).ToList();
             var cbs = Enumerable.Range(1, 4).Select(i => TestLeague.AddPlayer(team, Position.CB, "Cb" + i, 80 - i)).ToList();
-            var chart = new BaseDepthChart { DC_RB1 = 777 };
+            var chart = new BaseDepthChart { DC_RB1 = 777, DC_QB1 = best.PlayerID };
 
             chart.Reset(team);
             Assert.Equal(best.PlayerID, chart.DC_QB1);
