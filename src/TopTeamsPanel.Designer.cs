@@ -32,6 +32,7 @@ public partial class TopTeamsPanel : FormBase
             img.Image = t.TeamLogo_Small;
             lbl.Text = t.TeamNameWithRecord;
 
+            Font oldFont = lbl.Font;
             if (!t.CPURun)
             {
                 lbl.Font = new Font(lbl.Font, FontStyle.Bold);
@@ -40,6 +41,7 @@ public partial class TopTeamsPanel : FormBase
             {
                 lbl.Font = new Font(lbl.Font, FontStyle.Regular);
             }
+            oldFont.Dispose();
             img.Cursor = Cursors.Hand;
             lbl.Cursor = Cursors.Hand;
 
