@@ -7,7 +7,7 @@ public class BallCarrierState
 
     /// <summary>
     /// Anyone on the field with strength left to go after the ball (as ResolvePlay's recovery,
-    /// GameResultProcessor.4.cs:325), and always the carrier himself.
+    /// GameResultProcessor.ResolvePlay.cs:325), and always the carrier himself.
     /// </summary>
     public bool IsFumbleRecoveryCandidate(Player p)
     {

@@ -28,7 +28,7 @@ namespace FootballSim
         public List<int> BallSlots { get; set; }
         /// <summary>Per defensive slot: the assignment that ResolvePlay reads.</summary>
         public List<string> RunAssignments { get; set; }
-        /// <summary>Per defensive slot: the assignment that ResolvePlay2 reads, 0 to 7 in the order of its index (GameResultProcessor.5.cs:331-338).</summary>
+        /// <summary>Per defensive slot: the assignment that ResolvePlay2 reads, 0 to 7 in the order of its index (GameResultProcessor.ResolvePlay2.cs:331-338).</summary>
         public List<int> PassAssignments { get; set; }
 
         public override string ToString()

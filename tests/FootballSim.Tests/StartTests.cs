@@ -153,7 +153,7 @@ namespace FootballSim.Tests
         public void EveryQuarterbackOfTheShippedLeagueCanThrow()
         {
             League league = Program.LoadLeague(shippedSetup);
-            // The pass rule throws only when 10 - readBonus < RandomInt(1, Intelligence / 4) (GameResultProcessor.5.cs:206).
+            // The pass rule throws only when 10 - readBonus < RandomInt(1, Intelligence / 4) (GameResultProcessor.ResolvePlay2.cs:206).
             Assert.All(league.AllPlayers.Concat(league.RecruitingClass.Recruits).Where(a => a.Position == Position.QB), a => Assert.InRange(a.Attributes.Intelligence / 4, 11, int.MaxValue));
         }
 

@@ -50,7 +50,7 @@ public static partial class GameResultProcessor
 
     /// <summary>
     /// The offence's side: the token PlayGame passes (GameResultProcessor.cs:526) or SimulateGame's
-    /// word (GameResultProcessor.2.cs:183).
+    /// word (GameResultProcessor.SimulateGame.cs:183).
     /// </summary>
     private static bool IsOffense(string side)
     {
