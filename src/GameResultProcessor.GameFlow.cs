@@ -63,7 +63,6 @@ public static partial class GameResultProcessor
         FirstDownLine = Math.Min(300, LineOfScrimmage + 30);
     }
 
-    private static void cvj(Game game, string text, bool b1, PlayData play, int yards, bool b2) => UpdateEndOfPlayData(game, text, b1, play, yards, b2);
     private static void playWithRandomResult(Game game, string text, bool b1, PlayData play, int yards, bool b2) => UpdateEndOfPlayData(game, text, b1, play, yards, b2);
 
     /// <summary>
@@ -80,8 +79,6 @@ public static partial class GameResultProcessor
         play.Distance = (FirstDownLine - LineOfScrimmage) / 3;
         play.Spot = LineOfScrimmage;
     }
-
-    private static void cvl(Game game, string text, PlayData play) => AddPlayDescription(game, text, play);
 
     private static void AddPlayDescription(Game game, string text, PlayData play)
     {
@@ -102,8 +99,6 @@ public static partial class GameResultProcessor
         UpdateEndOfPlayData(game, text, true, marker, 0, false);
     }
 
-    private static void cwb(Game game, PlayData play) => putLastPlayDescriptions(game, play);
-
     /// <summary>
     /// Shows the play: ejz holds the last description, eka the game's descriptions so far, and the
     /// game screen, when one is open, shows it and lets its events run.
@@ -117,8 +112,6 @@ public static partial class GameResultProcessor
             GameContext.Form2.ShowPlay(game, play);
         }
     }
-
-    private static void cvg(Game game) => updateGameStatus(game);
 
     /// <summary>
     /// The clock between the snaps: a stopped clock (a new period, out of bounds, an incompletion,
@@ -137,15 +130,11 @@ public static partial class GameResultProcessor
         }
     }
 
-    private static void cvh(Game game, int n) => UpdateJumps(game, n);
-
     /// <summary>The clock while the ball is live: n steps.</summary>
     private static void UpdateJumps(Game game, int n)
     {
         BaseYardLine -= n * ClockStepSize;
     }
-
-    private static void cvo(Game game) => callTimeout(game);
 
     /// <summary>The offence's timeout: one of its three is charged; with none left the call is lost.</summary>
     private static void callTimeout(Game game)
@@ -166,8 +155,6 @@ public static partial class GameResultProcessor
         AddMarker(game, "Timeout " + game.OffensiveTeam.Name + ".");
     }
 
-    private static void cvu(Game game) => callSubstitution(game);
-
     /// <summary>
     /// The offence's substitution. The players of each snap come from the depth charts, so the
     /// changes made there play from the next snap; the call is recorded.
@@ -177,15 +164,11 @@ public static partial class GameResultProcessor
         AddMarker(game, "Substitution " + game.OffensiveTeam.Name + ".");
     }
 
-    private static void cvp(Game game) => setDownAndDistance(game);
-
     /// <summary>Starts a half or a sudden-death period: the defence kicks off to the team put on offence, which then has first and ten.</summary>
     private static void setDownAndDistance(Game game)
     {
         KickOff(game, game.DefensiveTeam);
     }
-
-    private static void cvq(Game game) => TwoPointConversion(game);
 
     /// <summary>
     /// Starts a period of overtime series: a toss puts one team on offence at the defence's 25. From
@@ -201,34 +184,28 @@ public static partial class GameResultProcessor
     }
 
     /// <summary>Dresses the team for the game: everyone fit to play.</summary>
-    private static void cwi(Team team)
+    private static void DressTeam(Team team)
     {
         team.PlayerList = team.Players.Where(a => a.InjurySeverity == 0 && !a.CurrentlyRedshirted).ToList();
     }
 
-    private static bool cxb(Player p)
+    private static bool HasNoGameStats(Player p)
     {
         return p.GameStats == null;
     }
-
-    private static void cwv(Game game, string side) => SelectPlayer(game, side);
 
     /// <summary>The computer's substitutions for the side: players worn below 35 energy sit out while the depth charts have others.</summary>
     private static void SelectPlayer(Game game, string side)
     {
         Team team = IsOffense(side) ? game.OffensiveTeam : game.DefensiveTeam;
-        cwi(team);
+        DressTeam(team);
         team.PlayerList.RemoveAll(a => a.Energy < 35);
     }
-
-    private static void cvf(int yards) => AdvanceToNewSpot(yards);
 
     private static void AdvanceToNewSpot(int yards)
     {
         LineOfScrimmage += yards * 3;
     }
-
-    private static void cuu(Game game) => SwitchOffensiveAndDefensiveTeams(game);
 
     /// <summary>The other team takes the ball where it is: the sides swap and the spot counts from the new offence's goal line.</summary>
     private static void SwitchOffensiveAndDefensiveTeams(Game game)
@@ -238,8 +215,6 @@ public static partial class GameResultProcessor
         game.DefensiveTeam = offence;
         LineOfScrimmage = 300 - LineOfScrimmage;
     }
-
-    private static void cvt(Game game, Player player, string text, PlayData play) => DisplayTurnover(game, player, text, play);
 
     /// <summary>
     /// Tells of a turnover (the sides already switched) and starts the new offence's series at the
@@ -279,8 +254,6 @@ public static partial class GameResultProcessor
         BallOutOfBounds = true;
         FirstDown();
     }
-
-    private static void cvk(Game game, PlayData play) => LookForTouchDownScenario(game, play);
 
     /// <summary>
     /// After a play that kept the ball: a spot at the goal line is a touchdown, one at or behind
@@ -536,8 +509,6 @@ public static partial class GameResultProcessor
             ChangeOfPossession(game);
         }
     }
-
-    private static void cwg(Game game, string playType, Player carrier, int yards, Player tackler, PlayData play) => CheckForGameplayImprovements(game, playType, carrier, yards, tackler, play);
 
     /// <summary>
     /// Credits what the play scored: a touchdown to the carrier (rushing, or receiving with the

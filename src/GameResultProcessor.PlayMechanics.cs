@@ -46,8 +46,6 @@ public static partial class GameResultProcessor
         return toGo >= 24 && CurrentDown >= 2 ? Enums.ScenarioType.LongYardage : Enums.ScenarioType.Normal;
     }
 
-    private static Play cuy(Game game, string side) => getPlayCall(game, side);
-
     /// <summary>
     /// The computer's call for the side from the team's plays: on offence a run or a pass by the
     /// team's run ratio for the situation; on defence a play that is no blitz, from the formation
@@ -81,8 +79,6 @@ public static partial class GameResultProcessor
         List<Play> plays = inFormation.Count > 0 ? inFormation : blitzes;
         return plays[ActionSequenceBuilder.RandomInt(0, plays.Count - 1)];
     }
-
-    private static void cwj(Play offensivePlay, Play defensivePlay, Game game) => SetProb(offensivePlay, defensivePlay, game);
 
     /// <summary>
     /// Puts both elevens on the field for the play in formation-slot order, each player at his
@@ -129,8 +125,6 @@ public static partial class GameResultProcessor
         }
     }
 
-    private static void cwk(List<Player> players, Play play, Game game, bool pass) => SetFatiguePenalty(players, play, game, pass);
-
     /// <summary>The snap's toll: the players on the field lose 1 energy on a pass, 2 otherwise, one more when short of endurance; the team's others get 3 back.</summary>
     private static void SetFatiguePenalty(List<Player> players, Play play, Game game, bool pass)
     {
@@ -151,8 +145,6 @@ public static partial class GameResultProcessor
             defender.Y += ActionSequenceBuilder.RandomInt(min, max);
         }
     }
-
-    private static Player cuv(Play play, int strategyPrimaryReceiver) => GetPrimaryReceiverByStrategy(play, strategyPrimaryReceiver);
 
     /// <summary>
     /// Who the play goes to: the team's strategy player, when he is one of the play's ball slots,
@@ -176,8 +168,6 @@ public static partial class GameResultProcessor
         int chance = 65 + (int)Math.Min(room, 20f) / 2 + (passer.Accuracy - 50) / 5 + (receiver.Attributes.Hands - 50) / 10 - (blitz ? 10 : 0);
         return ActionSequenceBuilder.cgo(chance, 5, 95);
     }
-
-    private static bool cwa(Game game, string reason, string kind, int yards, PlayData play) => LookForPenalty(game, reason, kind, yards, play);
 
     /// <summary>
     /// A flag on one snap in forty, the play then over with the clock stopped: against the
@@ -209,7 +199,7 @@ public static partial class GameResultProcessor
     }
 
     /// <summary>One frame of one offensive player on a run, as ResolvePlay2 does it inline: his next step with a block on the way, else the carrier runs, else he blocks and goes with the carrier; then he moves.</summary>
-    private static void cwl(Player player, Player ballCarrier, int frame, Play play)
+    private static void RunOffensivePlayer(Player player, Player ballCarrier, int frame, Play play)
     {
         Action action = player.Actions.FirstOrDefault(a => !a.Complete);
         if (action != null)
@@ -229,8 +219,6 @@ public static partial class GameResultProcessor
         }
         player.InternalUpdate();
     }
-
-    private static void cwm(Player defender, int frame, Play play) => RunDefender(defender, frame, play);
 
     /// <summary>
     /// One frame of a defender: held while blocked; else his own next step, unless his man has the
@@ -254,8 +242,6 @@ public static partial class GameResultProcessor
         }
         defender.InternalUpdate();
     }
-
-    private static Player cwn(Player defender) => BestZone(defender);
 
     /// <summary>The man a defender in coverage takes: the nearest receiver on a route, else the nearest player but the passer.</summary>
     private static Player BestZone(Player defender)
@@ -285,8 +271,6 @@ public static partial class GameResultProcessor
         return p.X;
     }
 
-    private static bool cvz(Game game, Player tackler, Player carrier, Play offensivePlay, Play defensivePlay) => PlayerTackled(game, tackler, carrier, offensivePlay, defensivePlay);
-
     /// <summary>Whether the tackle holds: 65 times in 100 give or take the tackler's tackling against the carrier's agility, half as often from a block; a miss is marked on the tackler.</summary>
     private static bool PlayerTackled(Game game, Player tackler, Player carrier, Play offensivePlay, Play defensivePlay)
     {
@@ -299,15 +283,11 @@ public static partial class GameResultProcessor
         return false;
     }
 
-    private static bool cvx(Game game, Player tackler, Player carrier, bool afterCatch) => FumbleForced(game, tackler, carrier, afterCatch);
-
     /// <summary>The ball comes loose at the tackle 3 times in 200, 4 right after a catch.</summary>
     private static bool FumbleForced(Game game, Player tackler, Player carrier, bool afterCatch)
     {
         return ActionSequenceBuilder.RandomInt(1, 200) <= (afterCatch ? 4 : 3);
     }
-
-    private static void cwc(Game game, Player carrier, PlayData play) => LossOfYardage(game, carrier, play);
 
     /// <summary>The ball is knocked back: it is spotted up to two yards behind the carrier.</summary>
     private static void LossOfYardage(Game game, Player carrier, PlayData play)

@@ -7,7 +7,7 @@ public static partial class GameResultProcessor {
 		previousBaseYardLine = BaseYardLine;
 		PlayData playData;
 		BallOutOfBounds = false;
-		cwj(offensivePlay,defensivePlay,game);
+		SetProb(offensivePlay,defensivePlay,game);
 
 		playData = new PlayData();
 		playData.DisplayTeamID = game.OffensiveTeam.TeamID;
@@ -28,18 +28,18 @@ public static partial class GameResultProcessor {
 		}
 		game.GamePlayData.Add(playData);
 
-		if(cwa(game, "Kick Off preventing offensive actions on last drive", "PreventPlayDisplay", 0, playData)){
+		if(LookForPenalty(game, "Kick Off preventing offensive actions on last drive", "PreventPlayDisplay", 0, playData)){
 			return;
 		}
 
-		cwk(OffensivePlayers, offensivePlay, game, offensivePlay.Type == "Offense");
-		cwk(DefensivePlayers, defensivePlay, game, offensivePlay.Type == "Offense");
+		SetFatiguePenalty(OffensivePlayers, offensivePlay, game, offensivePlay.Type == "Offense");
+		SetFatiguePenalty(DefensivePlayers, defensivePlay, game, offensivePlay.Type == "Offense");
 
 		if(game.OffensiveTeam.CPURun == true && game.OffensiveTeam.StrategyPrimaryReceiver == 0){
 			game.OffensiveTeam.AutoSetStrategy();
 		}
 
-		var player = cuv(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver);
+		var player = GetPrimaryReceiverByStrategy(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver);
 		player.HasBall = true;
 		var energyLoss = 8 - ActionSequenceBuilder.chx(0, player.Endurance / 4);
 		if(energyLoss < 0){
@@ -50,7 +50,7 @@ public static partial class GameResultProcessor {
 		var tackler = (Player)null;
 		foreach (var defender in DefensivePlayers){
 			if (defender.CurrentAction.Equals("Rb", StringComparison.OrdinalIgnoreCase)){
-				defender.TargetPlayer = cwn(defender);
+				defender.TargetPlayer = BestZone(defender);
 			}
 		}
 
@@ -63,7 +63,7 @@ public static partial class GameResultProcessor {
 		while (!touchdown && !tackled && !outOfBounds){
 			frame = frame + 1;
 			if(frame % 2 == 0 || frame % 3 == 0){
-				cvh(game, 1);
+				UpdateJumps(game, 1);
 			}
 			foreach (var offensivePlayer in OffensivePlayers){                           // Loop Offensive players
 				if(offensivePlay.Name.Contains(" Screen ")){
@@ -91,7 +91,7 @@ public static partial class GameResultProcessor {
 					}
 				}
 				// For every Offensive player make an action
-				cwl(offensivePlayer, player, frame, offensivePlay);
+				RunOffensivePlayer(offensivePlayer, player, frame, offensivePlay);
 				if(GameContext.ehg.DisablePlayDisplay == false){
 				if(game.HomeTeam.CallPlays == true || game.AwayTeam.CallPlays == true || game.HomeTeam.CPURun == false || game.AwayTeam.CPURun == false || GameContext.ehg.LeagueType == FootballSim.Enums.LeagueType.Practice || GameContext.ehg.LeagueType == FootballSim.Enums.LeagueType.Career || game.GameType == FootballSim.Enums.GameType.BowlGame){
 					if (frame == 1 || !ActionSequenceBuilder.cgp(offensivePlayer.Velocity.X, 0f) || !ActionSequenceBuilder.cgp(offensivePlayer.Velocity.Y, 0f)){
@@ -125,7 +125,7 @@ public static partial class GameResultProcessor {
 								defender.TargetPlayer = player;
 							}else{
 								if(defender.TargetPlayer == player){break;}
-								defender.TargetPlayer = cwn(defender);
+								defender.TargetPlayer = BestZone(defender);
 							}
 							break;
 						case "Sa":
@@ -230,7 +230,7 @@ public static partial class GameResultProcessor {
 					}}else{
 						defender.TargetPlayer = player;
 					}
-					cwm(defender, frame, offensivePlay);
+					RunDefender(defender, frame, offensivePlay);
 					if(game.HomeTeam.CallPlays == true || game.AwayTeam.CallPlays == true || game.HomeTeam.CPURun == false || game.AwayTeam.CPURun == false || GameContext.ehg.LeagueType == FootballSim.Enums.LeagueType.Practice || GameContext.ehg.LeagueType == FootballSim.Enums.LeagueType.Career || game.GameType == FootballSim.Enums.GameType.BowlGame){
 						if(GameContext.ehg.DisablePlayDisplay == false){
 							if (frame == 1 || !ActionSequenceBuilder.cgp(defender.Velocity.X, 0f) || !ActionSequenceBuilder.cgp(defender.Velocity.Y, 0f)){
@@ -247,8 +247,8 @@ public static partial class GameResultProcessor {
 					}
 				}
 				foreach (var defender in DefensivePlayers){
-					if (player.CollidesWith(defender) && cvz(game, defender, player, offensivePlay, defensivePlay)){
-						if(cwa(game, "Tackle resulted in zero play yards", "PreventPlayDisplay", (int)((player.Y - LineOfScrimmage) / 3d), playData)){ return; }
+					if (player.CollidesWith(defender) && PlayerTackled(game, defender, player, offensivePlay, defensivePlay)){
+						if(LookForPenalty(game, "Tackle resulted in zero play yards", "PreventPlayDisplay", (int)((player.Y - LineOfScrimmage) / 3d), playData)){ return; }
 						if(SuppressStats == false){
 							defender.GameStats.Tackles += 1;
 							if(player.Y < LineOfScrimmage){
@@ -257,7 +257,7 @@ public static partial class GameResultProcessor {
 						}
 						tackled = true;
 						tackler = defender;
-						if (cvx(game, defender, player, false)){
+						if (FumbleForced(game, defender, player, false)){
 							playData.Fumble = true;
 							tackler = defender;
 							if(SuppressStats == false){
@@ -265,7 +265,7 @@ public static partial class GameResultProcessor {
 								player.GameStats.Fumbles += 1;
 							}
 							fumbled = true;
-							cwc(game, player, playData);
+							LossOfYardage(game, player, playData);
 						}
 						break;
 					}else{
@@ -284,25 +284,25 @@ public static partial class GameResultProcessor {
 		}
 		if(yards == 0 && player.Y > LineOfScrimmage){
 			if(outOfBounds){
-				cvj(game, String.Format("{0} is tackled for zero yards.", player.ShortName), true, playData, yards, false);
+				UpdateEndOfPlayData(game, String.Format("{0} is tackled for zero yards.", player.ShortName), true, playData, yards, false);
 			}else if(!touchdown){
-				cvj(game, String.Format("{0} is stopped by {1} for zero yards.", player.ShortName, tackler.ShortName), true, playData, yards, false);
+				UpdateEndOfPlayData(game, String.Format("{0} is stopped by {1} for zero yards.", player.ShortName, tackler.ShortName), true, playData, yards, false);
 			}else{
-				cvj(game, String.Format("{0} is tackled for zero yards.", player.FullName), true, playData, yards, false);
+				UpdateEndOfPlayData(game, String.Format("{0} is tackled for zero yards.", player.FullName), true, playData, yards, false);
 			}
 		}else{
 			if(outOfBounds){
-				cvj(game, String.Format("{0} is tackled by the secondary for {1} yards.", player.ShortName, yards), true, playData, yards, false);
+				UpdateEndOfPlayData(game, String.Format("{0} is tackled by the secondary for {1} yards.", player.ShortName, yards), true, playData, yards, false);
 			}else if(!touchdown){
-				cvj(game, String.Format("{0} is brought down by {2} for {1} yards.", player.ShortName, yards, tackler.ShortName), true, playData, yards, false);
+				UpdateEndOfPlayData(game, String.Format("{0} is brought down by {2} for {1} yards.", player.ShortName, yards, tackler.ShortName), true, playData, yards, false);
 			}else{
-				cvj(game, String.Format("{0} runs {1} yards for a touchdown.", player.FullName, yards), true, playData, yards, false);
+				UpdateEndOfPlayData(game, String.Format("{0} runs {1} yards for a touchdown.", player.FullName, yards), true, playData, yards, false);
 			}
 		}
 		if(touchdown){
 			LineOfScrimmage = 300;
 		}else{
-			cvf(yards);
+			AdvanceToNewSpot(yards);
 		}
 		if(!GameContext.ehg.DisablePlayDisplay && yards >= 50 && game.GameType != FootballSim.Enums.GameType.Regular && game.GameType != FootballSim.Enums.GameType.Exhibition && game.GameType != FootballSim.Enums.GameType.SeniorBowl) { GameContext.ehg.GameHighlights.Add(playData); }
 		if (!touchdown){
@@ -339,13 +339,13 @@ public static partial class GameResultProcessor {
 				}
 				}
 				if (OffensivePlayers.Contains(recoverer)){
-					cvl(game, String.Format("{0} fumbles but the Offense recovers the ball.", player.ShortName, recoverer.ShortName), playData);
+					AddPlayDescription(game, String.Format("{0} fumbles but the Offense recovers the ball.", player.ShortName, recoverer.ShortName), playData);
 				}else{
 					if(SuppressStats == false){
 						player.GameStats.FumblesLost += 1;
-						cuu(game);
+						SwitchOffensiveAndDefensiveTeams(game);
 					}
-					cvt(game, recoverer, "{0} fumbles but the Defense recovers the ball.", playData);
+					DisplayTurnover(game, recoverer, "{0} fumbles but the Defense recovers the ball.", playData);
 					return;
 				}
 			}
@@ -364,7 +364,7 @@ public static partial class GameResultProcessor {
 				}
 			}
 		}
-		cvk(game, playData);
-		cwg(game, offensivePlay.Type, player, yards - (LineOfScrimmage - 300), tackler, playData);
+		LookForTouchDownScenario(game, playData);
+		CheckForGameplayImprovements(game, offensivePlay.Type, player, yards - (LineOfScrimmage - 300), tackler, playData);
 	}
 }

@@ -64,7 +64,7 @@ public static partial class GameResultProcessor
     public static int OvertimeRound;
 
     /// <summary>
-    /// Team on offense right after cvq starts a Standard overtime period; possession changes are
+    /// Team on offense right after TwoPointConversion starts a Standard overtime period; possession changes are
     /// judged against it.
     /// </summary>
     private static int OvertimeFirstTeamId;
@@ -254,8 +254,8 @@ public static partial class GameResultProcessor
         GameContext.eka = System.String.Empty;
         GameContext.ejz = System.String.Empty;
         game.ClearStats();
-        cwi(game.HomeTeam);
-        cwi(game.AwayTeam);
+        DressTeam(game.HomeTeam);
+        DressTeam(game.AwayTeam);
 
         // Only players without stats get a new line. Exhibition and Senior Bowl stats go in slots
         // past the season: with NumberofWeeks 14 the Senior Bowl uses week 15 and an exhibition
@@ -294,7 +294,7 @@ public static partial class GameResultProcessor
         // The delegate is built on first use and reused by later games.
         if (IsEligiblePlayer == null)
         {
-            IsEligiblePlayer = new System.Func<FootballSim.Player, bool>(cxb);
+            IsEligiblePlayer = new System.Func<FootballSim.Player, bool>(HasNoGameStats);
         }
 
         foreach (FootballSim.Player p3 in System.Linq.Enumerable.Where(game.AwayTeam.Players, IsEligiblePlayer))
@@ -397,22 +397,22 @@ public static partial class GameResultProcessor
             switch (quarterNumber)
             {
                 case 1:
-                    // The marker is added before cvj so it is already in GamePlayData when cvj
+                    // The marker is added before UpdateEndOfPlayData so it is already in GamePlayData when UpdateEndOfPlayData
                     // gets it.
                     game.GamePlayData.Add(quarterStart);
-                    cvj(game, StringLookup.fya(661671770), true, quarterStart, 0, false);
+                    UpdateEndOfPlayData(game, StringLookup.fya(661671770), true, quarterStart, 0, false);
                     break;
                 case 2:
                     game.GamePlayData.Add(quarterStart);
-                    cvj(game, StringLookup.fya(661671742), true, quarterStart, 0, false);
+                    UpdateEndOfPlayData(game, StringLookup.fya(661671742), true, quarterStart, 0, false);
                     break;
                 case 3:
                     game.GamePlayData.Add(quarterStart);
-                    cvj(game, StringLookup.fya(661671699), true, quarterStart, 0, false);
+                    UpdateEndOfPlayData(game, StringLookup.fya(661671699), true, quarterStart, 0, false);
                     break;
                 case 4:
                     game.GamePlayData.Add(quarterStart);
-                    cvj(game, StringLookup.fya(661671671), true, quarterStart, 0, false);
+                    UpdateEndOfPlayData(game, StringLookup.fya(661671671), true, quarterStart, 0, false);
                     break;
                 default:
                     game.GamePlayData.Add(quarterStart);
@@ -428,7 +428,7 @@ public static partial class GameResultProcessor
                     p.Energy = System.Math.Min(100, 100 - p.InjurySeverity);
                 }
 
-                // Each toss and choice pair picks the side on offense before cvp runs. Receive and
+                // Each toss and choice pair picks the side on offense before setDownAndDistance runs. Receive and
                 // Defer send the toss winner to offense here; Kick sends the other team.
                 if (CoinToss == FootballSim.Enums.TossOutcome.HomeWon && OpeningChoice == FootballSim.Enums.KickoffChoice.Defer)
                 {
@@ -466,7 +466,7 @@ public static partial class GameResultProcessor
                     game.DefensiveTeam = game.AwayTeam;
                 }
 
-                cvp(game);
+                setDownAndDistance(game);
             }
             else if (quarter == 3)
             {
@@ -516,20 +516,20 @@ public static partial class GameResultProcessor
                 // Timeouts are restored only at the half.
                 game.HomeTimeOuts = 3;
                 game.AwayTimeOuts = 3;
-                cvp(game);
+                setDownAndDistance(game);
             }
 
             // BEGIN Drive Loop
             while (BaseYardLine > 0)
             {
-                // cuy supplies the default plays, which are used unless a human submits a play.
-                FootballSim.Play offensivePlay = cuy(game, StringLookup.fya(661701652));
-                FootballSim.Play defensivePlay = cuy(game, StringLookup.fya(661701638));
+                // getPlayCall supplies the default plays, which are used unless a human submits a play.
+                FootballSim.Play offensivePlay = getPlayCall(game, StringLookup.fya(661701652));
+                FootballSim.Play defensivePlay = getPlayCall(game, StringLookup.fya(661701638));
                 if (game.OffensiveTeam.CallPlays)
                 {
                     GameContext.ekf.fsj(game.OffensiveTeam, StringLookup.fya(661701652));
                     // Pumps the UI message loop until a play is submitted or play calling is
-                    // turned off. If it is turned off, the default from cuy stays in use.
+                    // turned off. If it is turned off, the default from getPlayCall stays in use.
                     while (GameContext.ekf.fse() == null && game.OffensiveTeam.CallPlays)
                     {
                         System.Windows.Forms.Application.DoEvents();
@@ -542,7 +542,7 @@ public static partial class GameResultProcessor
                 }
                 else
                 {
-                    cwv(game, StringLookup.fya(661701652));
+                    SelectPlayer(game, StringLookup.fya(661701652));
                 }
 
                 if (game.DefensiveTeam.CallPlays)
@@ -560,12 +560,12 @@ public static partial class GameResultProcessor
                 }
                 else
                 {
-                    cwv(game, StringLookup.fya(661701638));
+                    SelectPlayer(game, StringLookup.fya(661701638));
                 }
 
-                // In regulation cvg runs after both plays are chosen; in overtime it runs before
-                // cuy, and no human play-calling wait is offered.
-                cvg(game);
+                // In regulation updateGameStatus runs after both plays are chosen; in overtime it runs before
+                // getPlayCall, and no human play-calling wait is offered.
+                updateGameStatus(game);
                 string playType;
                 if ((playType = offensivePlay.Type) != null)
                 {
@@ -576,22 +576,22 @@ public static partial class GameResultProcessor
                             ResolvePlay(game, offensivePlay, defensivePlay);
                             // GamePlayData already holds at least the period marker, so Last never
                             // sees an empty list.
-                            cwb(game, System.Linq.Enumerable.Last(game.GamePlayData));
+                            putLastPlayDescriptions(game, System.Linq.Enumerable.Last(game.GamePlayData));
                         }
                         else
                         {
                             if (playType == StringLookup.fya(661668220))
                             {
-                                // After cvo or cvu, BallOutOfBounds is set, so the next play
+                                // After callTimeout or callSubstitution, BallOutOfBounds is set, so the next play
                                 // starts with the flag on.
-                                cvo(game);
+                                callTimeout(game);
                                 BallOutOfBounds = true;
                             }
                             else
                             {
                                 if (playType == StringLookup.fya(661668197))
                                 {
-                                    cvu(game);
+                                    callSubstitution(game);
                                     BallOutOfBounds = true;
                                 }
                             }
@@ -600,7 +600,7 @@ public static partial class GameResultProcessor
                     else
                     {
                         ResolvePlay2(game, offensivePlay, defensivePlay);
-                        cwb(game, System.Linq.Enumerable.Last(game.GamePlayData));
+                        putLastPlayDescriptions(game, System.Linq.Enumerable.Last(game.GamePlayData));
                     }
                 }
             }
@@ -613,7 +613,7 @@ public static partial class GameResultProcessor
         {
             if (GameContext.ehg.LeagueOvertimeFormat == FootballSim.Enums.OvertimeFormat.SuddenDeath)
             {
-                // Each pass is a new overtime period with its own marker and cvp start. The inner
+                // Each pass is a new overtime period with its own marker and setDownAndDistance start. The inner
                 // loop also stops as soon as the score changes, so an unequal score ends sudden
                 // death.
                 while (game.HomeScore == game.AwayScore)
@@ -625,14 +625,14 @@ public static partial class GameResultProcessor
                     game.Overtime = true;
                     FootballSim.PlayData overtimeStart = new FootballSim.PlayData();
                     game.GamePlayData.Add(overtimeStart);
-                    cvj(game, StringLookup.fya(661671585), true, overtimeStart, 0, false);
-                    cvp(game);
+                    UpdateEndOfPlayData(game, StringLookup.fya(661671585), true, overtimeStart, 0, false);
+                    setDownAndDistance(game);
                     // BEGIN Ovtertime Loop
                     while (BaseYardLine > 0 && game.HomeScore == game.AwayScore)
                     {
-                        cvg(game);
-                        FootballSim.Play offensivePlay = cuy(game, StringLookup.fya(661701652));
-                        FootballSim.Play defensivePlay = cuy(game, StringLookup.fya(661701638));
+                        updateGameStatus(game);
+                        FootballSim.Play offensivePlay = getPlayCall(game, StringLookup.fya(661701652));
+                        FootballSim.Play defensivePlay = getPlayCall(game, StringLookup.fya(661701638));
                         string playType;
                         if ((playType = offensivePlay.Type) != null)
                         {
@@ -641,20 +641,20 @@ public static partial class GameResultProcessor
                                 if (playType == StringLookup.fya(661671647))
                                 {
                                     ResolvePlay(game, offensivePlay, defensivePlay);
-                                    cwb(game, System.Linq.Enumerable.Last(game.GamePlayData));
+                                    putLastPlayDescriptions(game, System.Linq.Enumerable.Last(game.GamePlayData));
                                 }
                                 else
                                 {
                                     if (playType == StringLookup.fya(661668220))
                                     {
-                                        cvo(game);
+                                        callTimeout(game);
                                         BallOutOfBounds = true;
                                     }
                                     else
                                     {
                                         if (playType == StringLookup.fya(661668197))
                                         {
-                                            cvu(game);
+                                            callSubstitution(game);
                                             BallOutOfBounds = true;
                                         }
                                     }
@@ -663,7 +663,7 @@ public static partial class GameResultProcessor
                             else
                             {
                                 ResolvePlay2(game, offensivePlay, defensivePlay);
-                                cwb(game, System.Linq.Enumerable.Last(game.GamePlayData));
+                                putLastPlayDescriptions(game, System.Linq.Enumerable.Last(game.GamePlayData));
                             }
                         }
                     }
@@ -688,10 +688,10 @@ public static partial class GameResultProcessor
                     game.Overtime = true;
                     FootballSim.PlayData overtimeStart = new FootballSim.PlayData();
                     game.GamePlayData.Add(overtimeStart);
-                    cvj(game, StringLookup.fya(661671585), true, overtimeStart, 0, false);
-                    cvq(game);
+                    UpdateEndOfPlayData(game, StringLookup.fya(661671585), true, overtimeStart, 0, false);
+                    TwoPointConversion(game);
                     OvertimeDecided = false;
-                    // Recorded after cvq so the comparisons below use whichever team cvq put on
+                    // Recorded after TwoPointConversion so the comparisons below use whichever team TwoPointConversion put on
                     // offense.
                     OvertimeFirstTeamId = game.OffensiveTeam.TeamID;
                     while (BaseYardLine > 0 && !OvertimeDecided)
@@ -723,9 +723,9 @@ public static partial class GameResultProcessor
                             OvertimeSecondPossessionDue = true;
                         }
 
-                        cvg(game);
-                        FootballSim.Play offensivePlay = cuy(game, StringLookup.fya(661701652));
-                        FootballSim.Play defensivePlay = cuy(game, StringLookup.fya(661701638));
+                        updateGameStatus(game);
+                        FootballSim.Play offensivePlay = getPlayCall(game, StringLookup.fya(661701652));
+                        FootballSim.Play defensivePlay = getPlayCall(game, StringLookup.fya(661701638));
                         string playType;
                         if ((playType = offensivePlay.Type) != null)
                         {
@@ -734,20 +734,20 @@ public static partial class GameResultProcessor
                                 if (playType == StringLookup.fya(661671647))
                                 {
                                     ResolvePlay(game, offensivePlay, defensivePlay);
-                                    cwb(game, System.Linq.Enumerable.Last(game.GamePlayData));
+                                    putLastPlayDescriptions(game, System.Linq.Enumerable.Last(game.GamePlayData));
                                 }
                                 else
                                 {
                                     if (playType == StringLookup.fya(661668220))
                                     {
-                                        cvo(game);
+                                        callTimeout(game);
                                         BallOutOfBounds = true;
                                     }
                                     else
                                     {
                                         if (playType == StringLookup.fya(661668197))
                                         {
-                                            cvu(game);
+                                            callSubstitution(game);
                                             BallOutOfBounds = true;
                                         }
                                     }
@@ -756,7 +756,7 @@ public static partial class GameResultProcessor
                             else
                             {
                                 ResolvePlay2(game, offensivePlay, defensivePlay);
-                                cwb(game, System.Linq.Enumerable.Last<FootballSim.PlayData>(game.GamePlayData));
+                                putLastPlayDescriptions(game, System.Linq.Enumerable.Last<FootballSim.PlayData>(game.GamePlayData));
                             }
                         }
                     }
