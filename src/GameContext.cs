@@ -5,21 +5,21 @@
 public static class GameContext
 {
     public static FootballSim.League CurrentLeague { get; set; }
-    public static FootballSim.League ehg { get => CurrentLeague; set => CurrentLeague = value; }
     public static FootballSim.League League { get => CurrentLeague; set => CurrentLeague = value; }
     public static FootballSim.League Current { get => CurrentLeague; set => CurrentLeague = value; }
     public static FootballSim.League Manager { get => CurrentLeague; set => CurrentLeague = value; }
     public static FootballSim.League Settings { get => CurrentLeague; set => CurrentLeague = value; }
 
-    /// <summary>The game screen, under both its names.</summary>
-    public static GameScreen Form2 { get; set; }
-    public static GameScreen ekf { get => Form2; set => Form2 = value; }
+    /// <summary>The screen that shows the game as it runs.</summary>
+    public static GameScreen GameScreen { get; set; }
 
     /// <summary>The main window, and its button that opens the selected team's screen.</summary>
-    public static MainWindow BLKEDSFeeds { get; set; }
-    public static System.Windows.Forms.Button pnlTEAMS { get; set; }
+    public static MainWindow MainWindow { get; set; }
+    public static System.Windows.Forms.Button TeamButton { get; set; }
 
     public static bool ehx { get; set; }
-    public static string eka { get; set; }
-    public static string ejz { get; set; }
+
+    /// <summary>The descriptions of the game so far, and the last one.</summary>
+    public static string PlayByPlay { get; set; }
+    public static string LastPlayDescription { get; set; }
 }

@@ -14,12 +14,12 @@ public static partial class GameResultProcessor {
             FootballSim.Player offensivePlayer = allPlayers.FirstOrDefault(p => p.PlayerID == game.OffensivePlayerOfTheGame);
             if (offensivePlayer != null && offensivePlayer.GameStats != null) {
                 offensivePlayer.GameStats.PlayerOfGame = 1;
-                if (GameContext.ehg.PersonalitiesEnabled) {
+                if (GameContext.CurrentLeague.PersonalitiesEnabled) {
                     offensivePlayer.Personality.Morale += ActionSequenceBuilder.chx(10, 20);
                     offensivePlayer.Personality.Morale = ActionSequenceBuilder.cgo(offensivePlayer.Personality.Morale, 1, 100);
                 }
                 FootballSim.Message message = new FootballSim.Message { Type = FootballSim.Enums.MessageType.PlayerHistory };
-                message.Text = game.GameType == FootballSim.Enums.GameType.BowlGame ? string.Format("We have named you Offensive Player of the Game for the {0} season at the {1}. {2}", GameContext.ehg.CurrentSeason, game.BowlName, offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString() : string.Format("We have named you Offensive Player of the Game for this contest. {0}", offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString();
+                message.Text = game.GameType == FootballSim.Enums.GameType.BowlGame ? string.Format("We have named you Offensive Player of the Game for the {0} season at the {1}. {2}", GameContext.CurrentLeague.CurrentSeason, game.BowlName, offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString() : string.Format("We have named you Offensive Player of the Game for this contest. {0}", offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString();
                 offensivePlayer.Messages.Add(message);
             }
         }
@@ -46,12 +46,12 @@ public static partial class GameResultProcessor {
             FootballSim.Player defensivePlayer = allPlayers.FirstOrDefault(p => p.PlayerID == game.DefensivePlayerOfTheGame);
             if (defensivePlayer != null && defensivePlayer.GameStats != null) {
                 defensivePlayer.GameStats.PlayerOfGame = 1;
-                if (GameContext.ehg.PersonalitiesEnabled) {
+                if (GameContext.CurrentLeague.PersonalitiesEnabled) {
                     defensivePlayer.Personality.Morale += ActionSequenceBuilder.chx(10, 20);
                     defensivePlayer.Personality.Morale = ActionSequenceBuilder.cgo(defensivePlayer.Personality.Morale, 1, 100);
                 }
                 FootballSim.Message message = new FootballSim.Message { Type = FootballSim.Enums.MessageType.PlayerHistory };
-                message.Text = game.GameType == FootballSim.Enums.GameType.BowlGame ? string.Format("We have named you Defensive Player of the Game for the {0} season at the {1}. {2}", GameContext.ehg.CurrentSeason, game.BowlName, defensivePlayer.GameStats.MessagePerformanceDisplay(defensivePlayer, false)).ToString() : string.Format("We have named you Defensive Player of the Game for this contest. {0}", defensivePlayer.GameStats.MessagePerformanceDisplay(defensivePlayer, false)).ToString();
+                message.Text = game.GameType == FootballSim.Enums.GameType.BowlGame ? string.Format("We have named you Defensive Player of the Game for the {0} season at the {1}. {2}", GameContext.CurrentLeague.CurrentSeason, game.BowlName, defensivePlayer.GameStats.MessagePerformanceDisplay(defensivePlayer, false)).ToString() : string.Format("We have named you Defensive Player of the Game for this contest. {0}", defensivePlayer.GameStats.MessagePerformanceDisplay(defensivePlayer, false)).ToString();
                 defensivePlayer.Messages.Add(message);
             }
         }
@@ -103,7 +103,7 @@ public static partial class GameResultProcessor {
                     // home
                     foreach (FootballSim.Player player in game.HomeTeam.Players) {
                         player.GameStats.Wins += 1;
-                        if (GameContext.ehg.PersonalitiesEnabled) {
+                        if (GameContext.CurrentLeague.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
                                 moraleRange = 3;
@@ -121,7 +121,7 @@ public static partial class GameResultProcessor {
                         }
                     }
                     foreach (FootballSim.Player player in game.AwayTeam.Players) {
-                        if (GameContext.ehg.PersonalitiesEnabled) {
+                        if (GameContext.CurrentLeague.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
                                 moraleRange = 3;
@@ -143,7 +143,7 @@ public static partial class GameResultProcessor {
                 if (game.GameType == FootballSim.Enums.GameType.RegularSeason && game.HomeScore < game.AwayScore) {
                     // away
                     foreach (FootballSim.Player player in game.AwayTeam.Players) {
-                        if (GameContext.ehg.PersonalitiesEnabled) {
+                        if (GameContext.CurrentLeague.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
                                 moraleRange = 3;
@@ -163,7 +163,7 @@ public static partial class GameResultProcessor {
                     }
 
                     foreach (FootballSim.Player player in game.HomeTeam.Players) {
-                        if (GameContext.ehg.PersonalitiesEnabled) {
+                        if (GameContext.CurrentLeague.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
                                 moraleRange = 3;
@@ -217,7 +217,7 @@ public static partial class GameResultProcessor {
                             game.AwayTeam.SeasonStats.ChampionshipBowlLosses = 1;
                             game.HomeTeam.SeasonStats.MadePlayoffs = 1;
                             game.AwayTeam.SeasonStats.MadePlayoffs = 1;
-                            GameContext.ehg.Schedule.ChampionshipWinner = game.HomeTeamID;
+                            GameContext.CurrentLeague.Schedule.ChampionshipWinner = game.HomeTeamID;
                             game.HomeTeam.SeasonStats.Championships = 1;
                             game.HomeTeam.BowlStats.Championships = 1;
                             foreach (FootballSim.Player player in game.HomeTeam.AllPlayers) {
@@ -226,13 +226,13 @@ public static partial class GameResultProcessor {
                                 if (player.CareerStats.Championships_Years.Length > 0) {
                                     player.CareerStats.Championships_Years += "-";
                                 }
-                                player.CareerStats.Championships_Years += GameContext.ehg.CurrentSeason;
+                                player.CareerStats.Championships_Years += GameContext.CurrentLeague.CurrentSeason;
                                 FootballSim.Message message = new FootballSim.Message {
                                     Type = FootballSim.Enums.MessageType.PlayerHistory,
-                                    Text = string.Format("Welcome to the {0} Champions! Your team is the champions of the {0} College Football Season.", GameContext.ehg.CurrentSeason)
+                                    Text = string.Format("Welcome to the {0} Champions! Your team is the champions of the {0} College Football Season.", GameContext.CurrentLeague.CurrentSeason)
                                 };
                                 player.Messages.Add(message);
-                                player.Awards.Add(string.Format("{0} College Football Champions", GameContext.ehg.CurrentSeason));
+                                player.Awards.Add(string.Format("{0} College Football Champions", GameContext.CurrentLeague.CurrentSeason));
                             }
                             break;
                     }
@@ -275,7 +275,7 @@ public static partial class GameResultProcessor {
                             game.HomeTeam.SeasonStats.ChampionshipBowlLosses = 1;
                             game.HomeTeam.SeasonStats.MadePlayoffs = 1;
                             game.AwayTeam.SeasonStats.MadePlayoffs = 1;
-                            GameContext.ehg.Schedule.ChampionshipWinner = game.AwayTeamID;
+                            GameContext.CurrentLeague.Schedule.ChampionshipWinner = game.AwayTeamID;
                             game.AwayTeam.SeasonStats.Championships = 1;
                             game.AwayTeam.BowlStats.Championships = 1;
                             foreach (FootballSim.Player player in game.AwayTeam.AllPlayers) {
@@ -284,13 +284,13 @@ public static partial class GameResultProcessor {
                                 if (player.CareerStats.Championships_Years.Length > 0) {
                                     player.CareerStats.Championships_Years += "-";
                                 }
-                                player.CareerStats.Championships_Years += GameContext.ehg.CurrentSeason;
+                                player.CareerStats.Championships_Years += GameContext.CurrentLeague.CurrentSeason;
                                 FootballSim.Message message = new FootballSim.Message {
                                     Type = FootballSim.Enums.MessageType.PlayerHistory,
-                                    Text = string.Format("Welcome to the {0} Champions! Your team is the champions of the {0} College Football Season.", GameContext.ehg.CurrentSeason)
+                                    Text = string.Format("Welcome to the {0} Champions! Your team is the champions of the {0} College Football Season.", GameContext.CurrentLeague.CurrentSeason)
                                 };
                                 player.Messages.Add(message);
-                                player.Awards.Add(string.Format("{0} College Football Champions", GameContext.ehg.CurrentSeason));
+                                player.Awards.Add(string.Format("{0} College Football Champions", GameContext.CurrentLeague.CurrentSeason));
                             }
                             break;
                     }
@@ -349,7 +349,7 @@ public static partial class GameResultProcessor {
                 }
                 if (game.HomeScore > game.AwayScore) {
                     foreach (FootballSim.Player player in game.HomeTeam.Players) {
-                        if (GameContext.ehg.PersonalitiesEnabled) {
+                        if (GameContext.CurrentLeague.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
                                 moraleRange = 3;
@@ -368,7 +368,7 @@ public static partial class GameResultProcessor {
                         player.GameStats.Wins += 1;
                     }
                     foreach (FootballSim.Player player in game.AwayTeam.Players) {
-                        if (GameContext.ehg.PersonalitiesEnabled) {
+                        if (GameContext.CurrentLeague.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
                                 moraleRange = 3;
@@ -389,7 +389,7 @@ public static partial class GameResultProcessor {
                 }
                 if (game.HomeScore < game.AwayScore) {
                     foreach (FootballSim.Player player in game.AwayTeam.Players) {
-                        if (GameContext.ehg.PersonalitiesEnabled) {
+                        if (GameContext.CurrentLeague.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
                                 moraleRange = 3;
@@ -408,7 +408,7 @@ public static partial class GameResultProcessor {
                         player.GameStats.Wins += 1;
                     }
                     foreach (FootballSim.Player player in game.HomeTeam.Players) {
-                        if (GameContext.ehg.PersonalitiesEnabled) {
+                        if (GameContext.CurrentLeague.PersonalitiesEnabled) {
                             int moraleRange;
                             if (player.Personality.Competitiveness < 20) {
                                 moraleRange = 3;
@@ -433,16 +433,16 @@ public static partial class GameResultProcessor {
                     game.HomeTeam.AddGameToSeason(player.GameStats);
                     player.AddGameToSeason(player.GameStats);
                     player.RegularSeasonStreaks.EvaluatePlayerStreak(player.GameStats, true);
-                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
-                    game.HomeTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
-                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
+                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, false, "{Skip}");
+                    game.HomeTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, true, "{Vs ");
+                    GameContext.CurrentLeague.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, true, "{Vs");
                 }
                 if (game.GameType == FootballSim.Enums.GameType.BowlGame) {
                     game.HomeTeam.AddGameToPlayoffs(player.GameStats);
                     player.AddGameToPlayoffs(player.GameStats);
-                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
-                    game.HomeTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
-                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
+                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, false, "{Skip}");
+                    game.HomeTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, true, "{Vs ");
+                    GameContext.CurrentLeague.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.HomeTeamID, game.AwayTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, true, "{Vs");
                 }
             }
             foreach (FootballSim.Player player in game.AwayTeam.Players) {
@@ -450,16 +450,16 @@ public static partial class GameResultProcessor {
                     game.AwayTeam.AddGameToSeason(player.GameStats);
                     player.AddGameToSeason(player.GameStats);
                     player.RegularSeasonStreaks.EvaluatePlayerStreak(player.GameStats, true);
-                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
-                    game.AwayTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
-                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
+                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, false, "{Skip}");
+                    game.AwayTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, true, "{Vs ");
+                    GameContext.CurrentLeague.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Game, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, true, "{Vs");
                 }
                 if (game.GameType == FootballSim.Enums.GameType.BowlGame) {
                     game.AwayTeam.AddGameToPlayoffs(player.GameStats);
                     player.AddGameToPlayoffs(player.GameStats);
-                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, false, "{Skip}");
-                    game.AwayTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs ");
-                    GameContext.ehg.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.ehg.CurrentSeason, player, true, "{Vs");
+                    player.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, false, "{Skip}");
+                    game.AwayTeam.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, true, "{Vs ");
+                    GameContext.CurrentLeague.Records.EvaluateRecord(player.GameStats, FootballSim.Enums.RecordType.Playoff, game.AwayTeamID, game.HomeTeamID, game.WeekNumber, GameContext.CurrentLeague.CurrentSeason, player, true, "{Vs");
                 }
             }
             foreach (FootballSim.Player player in game.HomeTeam.Players) {
@@ -499,8 +499,8 @@ public static partial class GameResultProcessor {
             }
             game.Simmed = true;
             if (game.GameType == FootballSim.Enums.GameType.BowlGame && game.BowlGameType == FootballSim.Enums.BowlType.Championship) {
-                GameContext.ehg.Schedule.ProcessYearEndReports();
-                GameContext.ehg.State = FootballSim.Enums.LeagueState.EndOfYearAwards;
+                GameContext.CurrentLeague.Schedule.ProcessYearEndReports();
+                GameContext.CurrentLeague.State = FootballSim.Enums.LeagueState.EndOfYearAwards;
             }
         }
     }

@@ -28,7 +28,7 @@ public static partial class GameResultProcessor
 
     private static bool OvertimeSeries
     {
-        get { return CurrentQuarter > 4 && GameContext.ehg.LeagueOvertimeFormat == Enums.OvertimeFormat.Standard; }
+        get { return CurrentQuarter > 4 && GameContext.CurrentLeague.LeagueOvertimeFormat == Enums.OvertimeFormat.Standard; }
     }
 
     private static int Score(Game game, Team team)
@@ -100,16 +100,16 @@ public static partial class GameResultProcessor
     }
 
     /// <summary>
-    /// Shows the play: ejz holds the last description, eka the game's descriptions so far, and the
+    /// Shows the play: it becomes the last description and joins the game's play-by-play, and the
     /// game screen, when one is open, shows it and lets its events run.
     /// </summary>
     private static void putLastPlayDescriptions(Game game, PlayData play)
     {
-        GameContext.ejz = play.Description;
-        GameContext.eka += play.Description + Environment.NewLine;
-        if (GameContext.Form2 != null && !GameContext.Form2.IsDisposed)
+        GameContext.LastPlayDescription = play.Description;
+        GameContext.PlayByPlay += play.Description + Environment.NewLine;
+        if (GameContext.GameScreen != null && !GameContext.GameScreen.IsDisposed)
         {
-            GameContext.Form2.ShowPlay(game, play);
+            GameContext.GameScreen.ShowPlay(game, play);
         }
     }
 

@@ -92,8 +92,8 @@ public static partial class GameResultProcessor {
 				}
 				// For every Offensive player make an action
 				RunOffensivePlayer(offensivePlayer, player, frame, offensivePlay);
-				if(GameContext.ehg.DisablePlayDisplay == false){
-				if(game.HomeTeam.CallPlays == true || game.AwayTeam.CallPlays == true || game.HomeTeam.CPURun == false || game.AwayTeam.CPURun == false || GameContext.ehg.LeagueType == FootballSim.Enums.LeagueType.Practice || GameContext.ehg.LeagueType == FootballSim.Enums.LeagueType.Career || game.GameType == FootballSim.Enums.GameType.BowlGame){
+				if(GameContext.CurrentLeague.DisablePlayDisplay == false){
+				if(game.HomeTeam.CallPlays == true || game.AwayTeam.CallPlays == true || game.HomeTeam.CPURun == false || game.AwayTeam.CPURun == false || GameContext.CurrentLeague.LeagueType == FootballSim.Enums.LeagueType.Practice || GameContext.CurrentLeague.LeagueType == FootballSim.Enums.LeagueType.Career || game.GameType == FootballSim.Enums.GameType.BowlGame){
 					if (frame == 1 || !ActionSequenceBuilder.cgp(offensivePlayer.Velocity.X, 0f) || !ActionSequenceBuilder.cgp(offensivePlayer.Velocity.Y, 0f)){
 						var playerCoordinate = new PlayerCoordinate(){
 							PlayerID = offensivePlayer.PlayerID,
@@ -231,8 +231,8 @@ public static partial class GameResultProcessor {
 						defender.TargetPlayer = player;
 					}
 					RunDefender(defender, frame, offensivePlay);
-					if(game.HomeTeam.CallPlays == true || game.AwayTeam.CallPlays == true || game.HomeTeam.CPURun == false || game.AwayTeam.CPURun == false || GameContext.ehg.LeagueType == FootballSim.Enums.LeagueType.Practice || GameContext.ehg.LeagueType == FootballSim.Enums.LeagueType.Career || game.GameType == FootballSim.Enums.GameType.BowlGame){
-						if(GameContext.ehg.DisablePlayDisplay == false){
+					if(game.HomeTeam.CallPlays == true || game.AwayTeam.CallPlays == true || game.HomeTeam.CPURun == false || game.AwayTeam.CPURun == false || GameContext.CurrentLeague.LeagueType == FootballSim.Enums.LeagueType.Practice || GameContext.CurrentLeague.LeagueType == FootballSim.Enums.LeagueType.Career || game.GameType == FootballSim.Enums.GameType.BowlGame){
+						if(GameContext.CurrentLeague.DisablePlayDisplay == false){
 							if (frame == 1 || !ActionSequenceBuilder.cgp(defender.Velocity.X, 0f) || !ActionSequenceBuilder.cgp(defender.Velocity.Y, 0f)){
 								var playerCoordinate = new PlayerCoordinate(){
 									PlayerID = defender.PlayerID,
@@ -304,7 +304,7 @@ public static partial class GameResultProcessor {
 		}else{
 			AdvanceToNewSpot(yards);
 		}
-		if(!GameContext.ehg.DisablePlayDisplay && yards >= 50 && game.GameType != FootballSim.Enums.GameType.Regular && game.GameType != FootballSim.Enums.GameType.Exhibition && game.GameType != FootballSim.Enums.GameType.SeniorBowl) { GameContext.ehg.GameHighlights.Add(playData); }
+		if(!GameContext.CurrentLeague.DisablePlayDisplay && yards >= 50 && game.GameType != FootballSim.Enums.GameType.Regular && game.GameType != FootballSim.Enums.GameType.Exhibition && game.GameType != FootballSim.Enums.GameType.SeniorBowl) { GameContext.CurrentLeague.GameHighlights.Add(playData); }
 		if (!touchdown){
 			if(SuppressStats == false){
 				player.GameStats.RushingAttempts += 1;
@@ -328,7 +328,7 @@ public static partial class GameResultProcessor {
 					recoverer.GameStats.RecoveredFumbles += 1;
 				}
 				playData.Fumble = true;
-				if(GameContext.ehg.DisablePlayDisplay == false){
+				if(GameContext.CurrentLeague.DisablePlayDisplay == false){
 				var lastDefensiveFrame = playData.DefensiveTeam.Max(wi => (int?)wi.Frame) ?? 0;
 				var lastOffensiveFrame = playData.OffensiveTeam.Max(wi => (int?)wi.Frame) ?? 0;
 				foreach (var coordinate in playData.DefensiveTeam.Where(wi => wi.Frame == lastDefensiveFrame)){

@@ -16,7 +16,7 @@ public static partial class GameResultProcessor
             // If preparation fails, the screen is closed and no results are applied.
             if (PrepareGameState(game) == false)
             {
-                GameContext.Form2.Close();
+                GameContext.GameScreen.Close();
                 return;
             }
 
@@ -185,17 +185,17 @@ public static partial class GameResultProcessor
 
                     if (game.OffensiveTeam.CallPlays)
                     {
-                        GameContext.Form2.QueryPlayCall(game.OffensiveTeam, "Offense");
+                        GameContext.GameScreen.QueryPlayCall(game.OffensiveTeam, "Offense");
                         // Pumps the message loop until the screen supplies a call or the user
                         // switches off play calling for this team. If play calling is switched
                         // off, the computer's call from above stands.
-                        while (GameContext.Form2.LastQuery() == null && game.OffensiveTeam.CallPlays == true)
+                        while (GameContext.GameScreen.LastQuery() == null && game.OffensiveTeam.CallPlays == true)
                         {
                             Application.DoEvents();
                         }
-                        if (GameContext.Form2.LastQuery() != null)
+                        if (GameContext.GameScreen.LastQuery() != null)
                         {
-                            offensePlay = GameContext.Form2.LastQuery();
+                            offensePlay = GameContext.GameScreen.LastQuery();
                         }
                     }
                     else
@@ -207,14 +207,14 @@ public static partial class GameResultProcessor
 
                     if (game.DefensiveTeam.CallPlays)
                     {
-                        GameContext.Form2.QueryPlayCall(game.DefensiveTeam, "Defense");
-                        while (GameContext.Form2.LastQuery() == null && game.DefensiveTeam.CallPlays == true)
+                        GameContext.GameScreen.QueryPlayCall(game.DefensiveTeam, "Defense");
+                        while (GameContext.GameScreen.LastQuery() == null && game.DefensiveTeam.CallPlays == true)
                         {
                             Application.DoEvents();
                         }
-                        if (GameContext.Form2.LastQuery() != null)
+                        if (GameContext.GameScreen.LastQuery() != null)
                         {
-                            defensePlay = GameContext.Form2.LastQuery();
+                            defensePlay = GameContext.GameScreen.LastQuery();
                         }
                     }
                     else
@@ -277,14 +277,14 @@ public static partial class GameResultProcessor
 
                             if (game.OffensiveTeam.CallPlays)
                             {
-                                GameContext.Form2.QueryPlayCall(game.OffensiveTeam, "Offense");
-                                while (GameContext.Form2.LastQuery() == null && game.OffensiveTeam.CallPlays == true)
+                                GameContext.GameScreen.QueryPlayCall(game.OffensiveTeam, "Offense");
+                                while (GameContext.GameScreen.LastQuery() == null && game.OffensiveTeam.CallPlays == true)
                                 {
                                     Application.DoEvents();
                                 }
-                                if (GameContext.Form2.LastQuery() != null)
+                                if (GameContext.GameScreen.LastQuery() != null)
                                 {
-                                    offensePlay = GameContext.Form2.LastQuery();
+                                    offensePlay = GameContext.GameScreen.LastQuery();
                                 }
                             }
                             else
@@ -294,14 +294,14 @@ public static partial class GameResultProcessor
 
                             if (game.DefensiveTeam.CallPlays)
                             {
-                                GameContext.Form2.QueryPlayCall(game.DefensiveTeam, "Defense");
-                                while (GameContext.Form2.LastQuery() == null && game.DefensiveTeam.CallPlays == true)
+                                GameContext.GameScreen.QueryPlayCall(game.DefensiveTeam, "Defense");
+                                while (GameContext.GameScreen.LastQuery() == null && game.DefensiveTeam.CallPlays == true)
                                 {
                                     Application.DoEvents();
                                 }
-                                if (GameContext.Form2.LastQuery() != null)
+                                if (GameContext.GameScreen.LastQuery() != null)
                                 {
-                                    defensePlay = GameContext.Form2.LastQuery();
+                                    defensePlay = GameContext.GameScreen.LastQuery();
                                 }
                             }
                             else
@@ -384,14 +384,14 @@ public static partial class GameResultProcessor
                             Play defensePlay = getPlayCall(game, "Defense");
                             if (game.OffensiveTeam.CallPlays)
                             {
-                                GameContext.Form2.QueryPlayCall(game.OffensiveTeam, "Offense");
-                                while (GameContext.Form2.LastQuery() == null && game.OffensiveTeam.CallPlays == true)
+                                GameContext.GameScreen.QueryPlayCall(game.OffensiveTeam, "Offense");
+                                while (GameContext.GameScreen.LastQuery() == null && game.OffensiveTeam.CallPlays == true)
                                 {
                                     Application.DoEvents();
                                 }
-                                if (GameContext.Form2.LastQuery() != null)
+                                if (GameContext.GameScreen.LastQuery() != null)
                                 {
-                                    offensePlay = GameContext.Form2.LastQuery();
+                                    offensePlay = GameContext.GameScreen.LastQuery();
                                 }
                             }
                             else
@@ -401,14 +401,14 @@ public static partial class GameResultProcessor
 
                             if (game.DefensiveTeam.CallPlays)
                             {
-                                GameContext.Form2.QueryPlayCall(game.DefensiveTeam, "Defense");
-                                while (GameContext.Form2.LastQuery() == null && game.DefensiveTeam.CallPlays == true)
+                                GameContext.GameScreen.QueryPlayCall(game.DefensiveTeam, "Defense");
+                                while (GameContext.GameScreen.LastQuery() == null && game.DefensiveTeam.CallPlays == true)
                                 {
                                     Application.DoEvents();
                                 }
-                                if (GameContext.Form2.LastQuery() != null)
+                                if (GameContext.GameScreen.LastQuery() != null)
                                 {
-                                    defensePlay = GameContext.Form2.LastQuery();
+                                    defensePlay = GameContext.GameScreen.LastQuery();
                                 }
                             }
                             else
@@ -450,7 +450,7 @@ public static partial class GameResultProcessor
             {
                 // Results are applied before the screen closes.
                 ApplyGameResults(game);
-                GameContext.Form2.Close();
+                GameContext.GameScreen.Close();
             }
 
         }

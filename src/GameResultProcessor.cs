@@ -171,12 +171,12 @@ public static partial class GameResultProcessor
 
         if (CurrentQuarter > 4 && game.HomeScore != game.AwayScore)
         {
-            if (GameContext.ehg.LeagueOvertimeFormat == FootballSim.Enums.OvertimeFormat.SuddenDeath)
+            if (GameContext.CurrentLeague.LeagueOvertimeFormat == FootballSim.Enums.OvertimeFormat.SuddenDeath)
             {
                 return false;
             }
 
-            if (GameContext.ehg.LeagueOvertimeFormat == FootballSim.Enums.OvertimeFormat.Standard && game.OffensiveTeam.TeamID == OvertimeFirstTeamId && !OvertimeTeamPossessed && OvertimeSecondPossessionDue
+            if (GameContext.CurrentLeague.LeagueOvertimeFormat == FootballSim.Enums.OvertimeFormat.Standard && game.OffensiveTeam.TeamID == OvertimeFirstTeamId && !OvertimeTeamPossessed && OvertimeSecondPossessionDue
                 && System.Math.Abs(game.HomeScore - game.AwayScore) > 0)
             {
                 return false;
@@ -190,30 +190,30 @@ public static partial class GameResultProcessor
     {
         // With GameContext.ehx false and three or more schedules loaded, a message is shown and
         // the game does not run.
-        if (!GameContext.ehx && (GameContext.ehg != null && GameContext.ehg.Schedules.Count >= 3))
+        if (!GameContext.ehx && (GameContext.CurrentLeague != null && GameContext.CurrentLeague.Schedules.Count >= 3))
         {
             string message = StringLookup.fya(661703961);
             System.Windows.Forms.MessageBox.Show(message);
             return false;
         }
 
-        if (GameContext.ehg == null)
+        if (GameContext.CurrentLeague == null)
         {
             return false;
         }
 
         // Each game run by a logged-in user gets a fresh ExportKey.
-        if (GameContext.ehg.LoggedIn)
+        if (GameContext.CurrentLeague.LoggedIn)
         {
-            GameContext.ehg.ExportKey = System.Guid.NewGuid();
+            GameContext.CurrentLeague.ExportKey = System.Guid.NewGuid();
         }
 
         // Exhibition and Senior Bowl games skip roster cuts.
         if (game.GameType == FootballSim.Enums.GameType.RegularSeason || game.GameType == FootballSim.Enums.GameType.BowlGame
             || game.GameType == FootballSim.Enums.GameType.ConferenceChampionship)
         {
-            GameContext.ehg.RunRosterCuts(game.HomeTeam, false);
-            GameContext.ehg.RunRosterCuts(game.AwayTeam, false);
+            GameContext.CurrentLeague.RunRosterCuts(game.HomeTeam, false);
+            GameContext.CurrentLeague.RunRosterCuts(game.AwayTeam, false);
         }
 
         OvertimeRound = 1;
@@ -251,8 +251,8 @@ public static partial class GameResultProcessor
             }
         }
 
-        GameContext.eka = System.String.Empty;
-        GameContext.ejz = System.String.Empty;
+        GameContext.PlayByPlay = System.String.Empty;
+        GameContext.LastPlayDescription = System.String.Empty;
         game.ClearStats();
         DressTeam(game.HomeTeam);
         DressTeam(game.AwayTeam);
@@ -268,7 +268,7 @@ public static partial class GameResultProcessor
 
                     FootballSim.Player exhibitionPlayer = p2;
                     FootballSim.PlayerStats exhibitionStats = new FootballSim.PlayerStats(
-                        GameContext.ehg.CurrentSeason, GameContext.ehg.NumberofWeeks + 2, p2.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 2, p2.PlayerID);
                     exhibitionStats.Team = game.HomeTeamID;
                     exhibitionPlayer.GameStats = exhibitionStats;
                     break;
@@ -276,7 +276,7 @@ public static partial class GameResultProcessor
 
                     FootballSim.Player seniorBowlPlayer = p2;
                     FootballSim.PlayerStats seniorBowlStats = new FootballSim.PlayerStats(
-                        GameContext.ehg.CurrentSeason, GameContext.ehg.NumberofWeeks + 1, p2.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 1, p2.PlayerID);
                     seniorBowlStats.Team = game.HomeTeamID;
                     seniorBowlPlayer.GameStats = seniorBowlStats;
                     break;
@@ -284,7 +284,7 @@ public static partial class GameResultProcessor
 
                     FootballSim.Player weekPlayer = p2;
                     FootballSim.PlayerStats weekStats = new FootballSim.PlayerStats(
-                        GameContext.ehg.CurrentSeason, GameContext.ehg.CurrentWeek, p2.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.CurrentWeek, p2.PlayerID);
                     weekStats.Team = game.HomeTeamID;
                     weekPlayer.GameStats = weekStats;
                     break;
@@ -305,7 +305,7 @@ public static partial class GameResultProcessor
 
                     FootballSim.Player exhibitionPlayer = p3;
                     FootballSim.PlayerStats exhibitionStats = new FootballSim.PlayerStats(
-                        GameContext.ehg.CurrentSeason, GameContext.ehg.NumberofWeeks + 2, p3.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 2, p3.PlayerID);
                     exhibitionStats.Team = game.AwayTeamID;
                     exhibitionPlayer.GameStats = exhibitionStats;
                     break;
@@ -313,7 +313,7 @@ public static partial class GameResultProcessor
 
                     FootballSim.Player seniorBowlPlayer = p3;
                     FootballSim.PlayerStats seniorBowlStats = new FootballSim.PlayerStats(
-                        GameContext.ehg.CurrentSeason, GameContext.ehg.NumberofWeeks + 1, p3.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 1, p3.PlayerID);
                     seniorBowlStats.Team = game.AwayTeamID;
                     seniorBowlPlayer.GameStats = seniorBowlStats;
                     break;
@@ -321,7 +321,7 @@ public static partial class GameResultProcessor
 
                     FootballSim.Player weekPlayer = p3;
                     FootballSim.PlayerStats weekStats = new FootballSim.PlayerStats(
-                        GameContext.ehg.CurrentSeason, GameContext.ehg.CurrentWeek, p3.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.CurrentWeek, p3.PlayerID);
                     weekStats.Team = game.AwayTeamID;
                     weekPlayer.GameStats = weekStats;
                     break;
@@ -368,7 +368,7 @@ public static partial class GameResultProcessor
         // Cleared so PrepareGameState rolls a new coin toss for this game.
         CoinToss = FootballSim.Enums.TossOutcome.None;
         OpeningChoice = FootballSim.Enums.KickoffChoice.None;
-        if (GameContext.ehg == null)
+        if (GameContext.CurrentLeague == null)
         {
             return;
         }
@@ -527,17 +527,17 @@ public static partial class GameResultProcessor
                 FootballSim.Play defensivePlay = getPlayCall(game, StringLookup.fya(661701638));
                 if (game.OffensiveTeam.CallPlays)
                 {
-                    GameContext.ekf.fsj(game.OffensiveTeam, StringLookup.fya(661701652));
+                    GameContext.GameScreen.QueryPlayCall(game.OffensiveTeam, StringLookup.fya(661701652));
                     // Pumps the UI message loop until a play is submitted or play calling is
                     // turned off. If it is turned off, the default from getPlayCall stays in use.
-                    while (GameContext.ekf.fse() == null && game.OffensiveTeam.CallPlays)
+                    while (GameContext.GameScreen.LastQuery() == null && game.OffensiveTeam.CallPlays)
                     {
                         System.Windows.Forms.Application.DoEvents();
                     }
 
-                    if (GameContext.ekf.fse() != null)
+                    if (GameContext.GameScreen.LastQuery() != null)
                     {
-                        offensivePlay = GameContext.ekf.fse();
+                        offensivePlay = GameContext.GameScreen.LastQuery();
                     }
                 }
                 else
@@ -547,15 +547,15 @@ public static partial class GameResultProcessor
 
                 if (game.DefensiveTeam.CallPlays)
                 {
-                    GameContext.ekf.fsj(game.DefensiveTeam, StringLookup.fya(661701638));
-                    while (GameContext.ekf.fse() == null && game.DefensiveTeam.CallPlays)
+                    GameContext.GameScreen.QueryPlayCall(game.DefensiveTeam, StringLookup.fya(661701638));
+                    while (GameContext.GameScreen.LastQuery() == null && game.DefensiveTeam.CallPlays)
                     {
                         System.Windows.Forms.Application.DoEvents();
                     }
 
-                    if (GameContext.ekf.fse() != null)
+                    if (GameContext.GameScreen.LastQuery() != null)
                     {
-                        defensivePlay = GameContext.ekf.fse();
+                        defensivePlay = GameContext.GameScreen.LastQuery();
                     }
                 }
                 else
@@ -611,7 +611,7 @@ public static partial class GameResultProcessor
         // END Quarter Loop
         if (game.HomeScore == game.AwayScore)
         {
-            if (GameContext.ehg.LeagueOvertimeFormat == FootballSim.Enums.OvertimeFormat.SuddenDeath)
+            if (GameContext.CurrentLeague.LeagueOvertimeFormat == FootballSim.Enums.OvertimeFormat.SuddenDeath)
             {
                 // Each pass is a new overtime period with its own marker and setDownAndDistance start. The inner
                 // loop also stops as soon as the score changes, so an unequal score ends sudden
@@ -672,7 +672,7 @@ public static partial class GameResultProcessor
 
             // END Overtime Loop
             // END Ovtertime Loop
-            if (GameContext.ehg.LeagueOvertimeFormat == FootballSim.Enums.OvertimeFormat.Standard)
+            if (GameContext.CurrentLeague.LeagueOvertimeFormat == FootballSim.Enums.OvertimeFormat.Standard)
             {
                 OvertimeDecided = false;
                 while (!OvertimeDecided)

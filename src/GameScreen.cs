@@ -93,7 +93,4 @@ public class GameScreen : Form
     {
         return lastPlay;
     }
-
-    public void fsj(Team team, string side) => QueryPlayCall(team, side);
-    public Play fse() => LastQuery();
 }

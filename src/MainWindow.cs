@@ -6,8 +6,8 @@ using FootballSim;
 using FootballSim.Enums;
 
 /// <summary>
-/// The main window (GameContext.BLKEDSFeeds): the leaders strip, the top 25, and the league's
-/// commands: play the week, the selected team's screen (GameContext.pnlTEAMS) and the recruiting
+/// The main window (GameContext.MainWindow): the leaders strip, the top 25, and the league's
+/// commands: play the week, the selected team's screen (GameContext.TeamButton) and the recruiting
 /// board of the user's team.
 /// </summary>
 public class MainWindow : Form
@@ -23,16 +23,16 @@ public class MainWindow : Form
 
     public MainWindow()
     {
-        GameContext.BLKEDSFeeds = this;
-        GameContext.pnlTEAMS = btnTeam;
+        GameContext.MainWindow = this;
+        GameContext.TeamButton = btnTeam;
         Text = GameContext.League.LeagueName;
         ClientSize = new Size(1270, 800);
         teamSelector.DisplayMember = "TeamName";
         teamSelector.Items.AddRange(GameContext.League.Teams.OrderBy(a => a.School).ToArray());
-        teamSelector.SelectedIndexChanged += (s, e) => SIMS_SelectTeam(((Team)teamSelector.SelectedItem).TeamID);
+        teamSelector.SelectedIndexChanged += (s, e) => SelectTeam(((Team)teamSelector.SelectedItem).TeamID);
         teamSelector.SelectedItem = UserTeam;
         btnTeam.Click += (s, e) => OpenTeamScreen();
-        btnPlayWeek.Click += (s, e) => PMS_SimulateCPUWeek();
+        btnPlayWeek.Click += (s, e) => SimulateCPUWeek();
         btnRecruiting.Click += (s, e) => OpenRecruitingBoard();
         Controls.AddRange(new Control[] { teamSelector, btnTeam, btnPlayWeek, btnRecruiting, lblWeek, leaders, topTeams });
         ShowWeek();
@@ -44,7 +44,7 @@ public class MainWindow : Form
         get { return GameContext.League.Teams.First(a => !a.CPURun); }
     }
 
-    public void SIMS_SelectTeam(int teamId)
+    public void SelectTeam(int teamId)
     {
         selectedTeamId = teamId;
     }
@@ -54,7 +54,7 @@ public class MainWindow : Form
     /// After the regular season the week is the bowl week: its games are made from the bowl
     /// definitions by conference standings, the championship played last.
     /// </summary>
-    public void PMS_SimulateCPUWeek()
+    public void SimulateCPUWeek()
     {
         League league = GameContext.League;
         if (league.State == LeagueState.EndOfYearAwards)
@@ -76,7 +76,7 @@ public class MainWindow : Form
         }
 
         var screen = new GameScreen();
-        GameContext.Form2 = screen;
+        GameContext.GameScreen = screen;
         screen.Show(this);
         foreach (Game game in games)
         {

@@ -50,25 +50,25 @@ public partial class TopTeamsPanel : FormBase
                 img.Click -= teamClickHandlers[i];
                 lbl.Click -= teamClickHandlers[i];
             }
-            teamClickHandlers[i] = (a, c) => IIClickingTeam(a, c, t.TeamID);
+            teamClickHandlers[i] = (a, c) => ClickingTeam(a, c, t.TeamID);
             img.Click += teamClickHandlers[i];
             lbl.Click += teamClickHandlers[i];
         }
         ResumeLayout();
     }
 
-    private void IIClickingTeam(object a, object c, int teamid)
+    private void ClickingTeam(object a, object c, int teamid)
     {
         if (GameContext.League.LeagueType != LeagueType.Career)
         {
-            GameContext.BLKEDSFeeds.PMS_SimulateCPUWeek();
+            GameContext.MainWindow.SimulateCPUWeek();
         }
 
-        GameContext.BLKEDSFeeds.SIMS_SelectTeam(teamid);
+        GameContext.MainWindow.SelectTeam(teamid);
 
-        if (GameContext.pnlTEAMS != null)
+        if (GameContext.TeamButton != null)
         {
-            GameContext.pnlTEAMS.PerformClick();
+            GameContext.TeamButton.PerformClick();
         }
     }
 

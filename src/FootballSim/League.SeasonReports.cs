@@ -21,9 +21,9 @@ namespace FootballSim
             bool rowTint = false;
             StringBuilder sb = new StringBuilder();
 
-            sb.Append(GameContext.ehg.GetHeader(true, htmltype));
+            sb.Append(GameContext.CurrentLeague.GetHeader(true, htmltype));
 
-            var teams = GameContext.ehg.Teams.OrderBy(a => a.School).ToList();
+            var teams = GameContext.CurrentLeague.Teams.OrderBy(a => a.School).ToList();
 
             // Filtering the already sorted list keeps the School order and yields at most one team
             // per ID.
@@ -47,7 +47,7 @@ namespace FootballSim
 
                 // Draws from AllActivePlayers across the league, so teams are mixed here; each
                 // per-team list uses t.AllPlayers instead.
-                foreach (Player p in GameContext.ehg.AllActivePlayers.Where(a => a.TrainingCampGains > 0).OrderByDescending(a => a.TrainingCampGains).Take(10))
+                foreach (Player p in GameContext.CurrentLeague.AllActivePlayers.Where(a => a.TrainingCampGains > 0).OrderByDescending(a => a.TrainingCampGains).Take(10))
                 {
                     // rowTint is shared by every table in the report and never reset, so tinting
                     // keeps alternating across tables and a table can start with a tinted or an
@@ -77,7 +77,7 @@ namespace FootballSim
 
                 // Same split as the per-team lists: gains of zero or less qualify, except the
                 // exact value -999.
-                foreach (Player p in GameContext.ehg.AllActivePlayers.Where(a => a.TrainingCampGains <= 0 && a.TrainingCampGains != -999).OrderBy(a => a.TrainingCampGains).Take(10))
+                foreach (Player p in GameContext.CurrentLeague.AllActivePlayers.Where(a => a.TrainingCampGains <= 0 && a.TrainingCampGains != -999).OrderBy(a => a.TrainingCampGains).Take(10))
                 {
                     rowTint = !rowTint;
 
@@ -165,11 +165,11 @@ namespace FootballSim
             bool rowTint = false;
             StringBuilder sb = new StringBuilder();
 
-            sb.Append(GameContext.ehg.GetHeader(true, htmltype));
+            sb.Append(GameContext.CurrentLeague.GetHeader(true, htmltype));
 
             // Teams come out by ClassRanking ascending, with ties broken by the higher TopScore
             // first. Filtering to one team afterwards keeps only that team's row.
-            var teams = GameContext.ehg.Teams.OrderBy(a => a.RecruitingCenter.ClassRanking).ThenByDescending(a => a.RecruitingCenter.TopScore).ToList();
+            var teams = GameContext.CurrentLeague.Teams.OrderBy(a => a.RecruitingCenter.ClassRanking).ThenByDescending(a => a.RecruitingCenter.TopScore).ToList();
 
             if (TeamID != 0)
             {
@@ -210,7 +210,7 @@ namespace FootballSim
                     {
                         sb.Append("<tr>");
                     }
-                    sb.AppendFormat("<td><a href=\"{0}{1}.html\">{2}</a></td>", GameContext.ehg.GetRoot(), t.TeamID, t.TeamName);
+                    sb.AppendFormat("<td><a href=\"{0}{1}.html\">{2}</a></td>", GameContext.CurrentLeague.GetRoot(), t.TeamID, t.TeamName);
                     sb.AppendFormat("<td>{0}</td>", t.RecruitingCenter.ClassRanking);
                     // Each column counts only players with Experience == 0, the incoming class,
                     // and applies one more condition on top of that.
@@ -230,7 +230,7 @@ namespace FootballSim
             {
                 // The single-team branch reads the team straight from GetTeamByID rather than from
                 // the filtered list above.
-                var team = GameContext.ehg.GetTeamByID(TeamID);
+                var team = GameContext.CurrentLeague.GetTeamByID(TeamID);
 
                 sb.Append("<tr><td>");
                 sb.Append(" <table class=\"SortableTable\" style=\"width:100%;\">");
@@ -273,9 +273,9 @@ namespace FootballSim
             bool rowTint = false;
             StringBuilder sb = new StringBuilder();
 
-            sb.Append(GameContext.ehg.GetHeader(true, htmltype));
+            sb.Append(GameContext.CurrentLeague.GetHeader(true, htmltype));
 
-            var teams = GameContext.ehg.Teams.OrderBy(a => a.School).ToList();
+            var teams = GameContext.CurrentLeague.Teams.OrderBy(a => a.School).ToList();
 
             if (TeamID != 0)
             {

@@ -93,7 +93,7 @@ namespace FootballSim
         /// <summary>The player's team in the current league, looked up by TeamID.</summary>
         public Team Team
         {
-            get { return GameContext.ehg == null ? null : GameContext.ehg.GetTeamByID(TeamID); }
+            get { return GameContext.CurrentLeague == null ? null : GameContext.CurrentLeague.GetTeamByID(TeamID); }
         }
 
         public string TeamAbbreviation
@@ -149,11 +149,11 @@ namespace FootballSim
 
         public string ShortNameWithLink(bool usePlayerLink)
         {
-            if (!usePlayerLink || GameContext.ehg == null)
+            if (!usePlayerLink || GameContext.CurrentLeague == null)
             {
                 return ShortName;
             }
-            return string.Format("<a href=\"{0}Player{1}.html\">{2}</a>", GameContext.ehg.GetRoot(), PlayerID, ShortName);
+            return string.Format("<a href=\"{0}Player{1}.html\">{2}</a>", GameContext.CurrentLeague.GetRoot(), PlayerID, ShortName);
         }
 
         public string ShortNameForProBowl(bool usePlayerLink)

@@ -10,7 +10,7 @@ namespace FootballSim
         /// </summary>
         public void ProcessYearEndReports()
         {
-            var league = GameContext.ehg;
+            var league = GameContext.CurrentLeague;
             foreach (var team in league.Teams)
             {
                 foreach (var player in team.Players.Where(a => a.Year >= 4 && !league.DraftClass.Contains(a)))

@@ -106,7 +106,7 @@ namespace FootballSim.Tests
         {
             League league = Program.LoadLeague(Player.SetupFile);
             GameContext.League = league;
-            GameContext.Form2 = null;
+            GameContext.GameScreen = null;
             var week = league.Schedule.Games.Where(a => a.WeekNumber == 1).ToList();
             week.ForEach(GameResultProcessor.PlayGame);
             var plays = week.SelectMany(a => a.GamePlayData).Where(a => a.Description != null && !a.Description.StartsWith("Penalty on")).ToList();

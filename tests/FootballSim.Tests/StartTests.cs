@@ -71,7 +71,7 @@ namespace FootballSim.Tests
         /// <summary>Plays the week; the panels' refresh throws under the string stand-in, as their Load does.</summary>
         private void PlayWeek()
         {
-            var refresh = Xunit.Record.Exception(() => window.PMS_SimulateCPUWeek());
+            var refresh = Xunit.Record.Exception(() => window.SimulateCPUWeek());
             Assert.IsType<NullReferenceException>(refresh);
             Assert.Contains("TopTeamsPanel.PopulateTopTeams", refresh.StackTrace);
         }
@@ -99,8 +99,8 @@ namespace FootballSim.Tests
                 Assert.Equal(league.Teams.Select(a => a.TeamID).OrderBy(a => a), teams.OrderBy(a => a));
             }
             Assert.True(window.Visible);
-            Assert.Same(window, GameContext.BLKEDSFeeds);
-            Assert.True(GameContext.pnlTEAMS.Visible);
+            Assert.Same(window, GameContext.MainWindow);
+            Assert.True(GameContext.TeamButton.Visible);
             Assert.All(thrown, a => Assert.IsType<NullReferenceException>(a));
         }
 
@@ -139,7 +139,7 @@ namespace FootballSim.Tests
         public void AfterSomeWeeksTheTopTwentyFiveGoByRecord()
         {
             League league = Program.LoadLeague(shippedSetup);
-            GameContext.Form2 = null;
+            GameContext.GameScreen = null;
             foreach (Game game in league.Schedule.Games.Where(a => a.WeekNumber <= 3))
             {
                 GameResultProcessor.PlayGame(game);
@@ -161,8 +161,8 @@ namespace FootballSim.Tests
         public void SelectingATeamAndPressingTheTeamButtonOpensItsDepthChartForm()
         {
             Start(SmallSetup);
-            window.SIMS_SelectTeam(3);
-            GameContext.pnlTEAMS.PerformClick();
+            window.SelectTeam(3);
+            GameContext.TeamButton.PerformClick();
             var form = Opened<DepthChartForm>();
             Assert.Same(GameContext.League.GetTeamByID(3), ((ComboBox)form.Controls.Find("teamSelector", true).Single()).SelectedItem);
         }
@@ -173,7 +173,7 @@ namespace FootballSim.Tests
             Start(SmallSetup);
             Game game = GameContext.League.Schedule.Games[0];
             var screen = new GameScreen();
-            GameContext.Form2 = screen;
+            GameContext.GameScreen = screen;
             screen.Show();
             screen.ShowGame(game);
             var picks = new List<Play>();
