@@ -7,13 +7,7 @@ using Action = FootballSim.Action;
 
 public static partial class ActionSequenceBuilder
 {
-    public static List<Enums.Position> cfl
-    {
-        get { return XmlValueReader.cfl; }
-    }
-
     public static int RandomInt(int min, int max) => RandomNumber(min, max);
-    public static int chx(int min, int max) => RandomNumber(min, max);
 
     public static double RandomDouble(double min, double max)
     {
@@ -24,7 +18,7 @@ public static partial class ActionSequenceBuilder
     }
 
     /// <summary>The value held within min and max.</summary>
-    public static int cgo(int value, int min, int max)
+    public static int Clamp(int value, int min, int max)
     {
         return Math.Max(min, Math.Min(max, value));
     }
@@ -33,8 +27,6 @@ public static partial class ActionSequenceBuilder
     {
         return Math.Abs(a - b) < 0.001f;
     }
-
-    public static bool cgp(float a, float b) => NearlyEqual(a, b);
 
     // Runs in percent, then blitzes in percent, by ScenarioType: Normal, ShortYardage, LongYardage,
     // GoalLine, TwoMinute.

@@ -36,7 +36,7 @@ public static partial class ActionSequenceBuilder
     }
 
     /// <summary>A player passes the stats filter once he has played a game.</summary>
-    public static bool chj(Player p)
+    public static bool HasPlayed(Player p)
     {
         return p.CareerStats.Games > 0;
     }

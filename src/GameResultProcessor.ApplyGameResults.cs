@@ -6,7 +6,7 @@ public static partial class GameResultProcessor {
         List<FootballSim.Player> allPlayers = new List<FootballSim.Player>();
         allPlayers.AddRange(game.HomeTeam.Players);
         allPlayers.AddRange(game.AwayTeam.Players);
-        int offensivePlayerId = allPlayers.Where(p => ActionSequenceBuilder.cfl.Contains(p.Position)).Where(OffensiveAwardFilter).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
+        int offensivePlayerId = allPlayers.Where(p => FootballSim.XmlValueReader.OffensivePositions.Contains(p.Position)).Where(OffensiveAwardFilter).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
         int defensivePlayerId = allPlayers.Where(DefensiveAwardFilter).Where(p => p.GameStats.PerformanceValue > 0).OrderByDescending(DefensiveAwardRanking).Select(DefensiveAwardPlayerId).FirstOrDefault();
         const int noPlayerId = 0;
         if (offensivePlayerId != noPlayerId) {
@@ -15,8 +15,8 @@ public static partial class GameResultProcessor {
             if (offensivePlayer != null && offensivePlayer.GameStats != null) {
                 offensivePlayer.GameStats.PlayerOfGame = 1;
                 if (GameContext.CurrentLeague.PersonalitiesEnabled) {
-                    offensivePlayer.Personality.Morale += ActionSequenceBuilder.chx(10, 20);
-                    offensivePlayer.Personality.Morale = ActionSequenceBuilder.cgo(offensivePlayer.Personality.Morale, 1, 100);
+                    offensivePlayer.Personality.Morale += ActionSequenceBuilder.RandomInt(10, 20);
+                    offensivePlayer.Personality.Morale = ActionSequenceBuilder.Clamp(offensivePlayer.Personality.Morale, 1, 100);
                 }
                 FootballSim.Message message = new FootballSim.Message { Type = FootballSim.Enums.MessageType.PlayerHistory };
                 message.Text = game.GameType == FootballSim.Enums.GameType.BowlGame ? string.Format("We have named you Offensive Player of the Game for the {0} season at the {1}. {2}", GameContext.CurrentLeague.CurrentSeason, game.BowlName, offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString() : string.Format("We have named you Offensive Player of the Game for this contest. {0}", offensivePlayer.GameStats.MessagePerformanceDisplay(offensivePlayer, false)).ToString();
@@ -47,8 +47,8 @@ public static partial class GameResultProcessor {
             if (defensivePlayer != null && defensivePlayer.GameStats != null) {
                 defensivePlayer.GameStats.PlayerOfGame = 1;
                 if (GameContext.CurrentLeague.PersonalitiesEnabled) {
-                    defensivePlayer.Personality.Morale += ActionSequenceBuilder.chx(10, 20);
-                    defensivePlayer.Personality.Morale = ActionSequenceBuilder.cgo(defensivePlayer.Personality.Morale, 1, 100);
+                    defensivePlayer.Personality.Morale += ActionSequenceBuilder.RandomInt(10, 20);
+                    defensivePlayer.Personality.Morale = ActionSequenceBuilder.Clamp(defensivePlayer.Personality.Morale, 1, 100);
                 }
                 FootballSim.Message message = new FootballSim.Message { Type = FootballSim.Enums.MessageType.PlayerHistory };
                 message.Text = game.GameType == FootballSim.Enums.GameType.BowlGame ? string.Format("We have named you Defensive Player of the Game for the {0} season at the {1}. {2}", GameContext.CurrentLeague.CurrentSeason, game.BowlName, defensivePlayer.GameStats.MessagePerformanceDisplay(defensivePlayer, false)).ToString() : string.Format("We have named you Defensive Player of the Game for this contest. {0}", defensivePlayer.GameStats.MessagePerformanceDisplay(defensivePlayer, false)).ToString();
@@ -116,8 +116,8 @@ public static partial class GameResultProcessor {
                             } else {
                                 moraleRange = 12;
                             }
-                            player.Personality.Morale += ActionSequenceBuilder.chx(1, moraleRange);
-                            player.Personality.Morale = ActionSequenceBuilder.cgo(player.Personality.Morale, 1, 100);
+                            player.Personality.Morale += ActionSequenceBuilder.RandomInt(1, moraleRange);
+                            player.Personality.Morale = ActionSequenceBuilder.Clamp(player.Personality.Morale, 1, 100);
                         }
                     }
                     foreach (FootballSim.Player player in game.AwayTeam.Players) {
@@ -134,8 +134,8 @@ public static partial class GameResultProcessor {
                             } else {
                                 moraleRange = 12;
                             }
-                            player.Personality.Morale -= ActionSequenceBuilder.chx(1, moraleRange);
-                            player.Personality.Morale = ActionSequenceBuilder.cgo(player.Personality.Morale, 1, 100);
+                            player.Personality.Morale -= ActionSequenceBuilder.RandomInt(1, moraleRange);
+                            player.Personality.Morale = ActionSequenceBuilder.Clamp(player.Personality.Morale, 1, 100);
                         }
                         player.GameStats.Losses += 1;
                     }
@@ -156,8 +156,8 @@ public static partial class GameResultProcessor {
                             } else {
                                 moraleRange = 12;
                             }
-                            player.Personality.Morale += ActionSequenceBuilder.chx(1, moraleRange);
-                            player.Personality.Morale = ActionSequenceBuilder.cgo(player.Personality.Morale, 1, 100);
+                            player.Personality.Morale += ActionSequenceBuilder.RandomInt(1, moraleRange);
+                            player.Personality.Morale = ActionSequenceBuilder.Clamp(player.Personality.Morale, 1, 100);
                         }
                         player.GameStats.Wins += 1;
                     }
@@ -176,8 +176,8 @@ public static partial class GameResultProcessor {
                             } else {
                                 moraleRange = 12;
                             }
-                            player.Personality.Morale -= ActionSequenceBuilder.chx(1, moraleRange);
-                            player.Personality.Morale = ActionSequenceBuilder.cgo(player.Personality.Morale, 1, 100);
+                            player.Personality.Morale -= ActionSequenceBuilder.RandomInt(1, moraleRange);
+                            player.Personality.Morale = ActionSequenceBuilder.Clamp(player.Personality.Morale, 1, 100);
                         }
                         player.GameStats.Losses += 1;
                     }
@@ -362,8 +362,8 @@ public static partial class GameResultProcessor {
                             } else {
                                 moraleRange = 12;
                             }
-                            player.Personality.Morale += ActionSequenceBuilder.chx(1, moraleRange);
-                            player.Personality.Morale = ActionSequenceBuilder.cgo(player.Personality.Morale, 1, 100);
+                            player.Personality.Morale += ActionSequenceBuilder.RandomInt(1, moraleRange);
+                            player.Personality.Morale = ActionSequenceBuilder.Clamp(player.Personality.Morale, 1, 100);
                         }
                         player.GameStats.Wins += 1;
                     }
@@ -381,8 +381,8 @@ public static partial class GameResultProcessor {
                             } else {
                                 moraleRange = 12;
                             }
-                            player.Personality.Morale -= ActionSequenceBuilder.chx(1, moraleRange);
-                            player.Personality.Morale = ActionSequenceBuilder.cgo(player.Personality.Morale, 1, 100);
+                            player.Personality.Morale -= ActionSequenceBuilder.RandomInt(1, moraleRange);
+                            player.Personality.Morale = ActionSequenceBuilder.Clamp(player.Personality.Morale, 1, 100);
                         }
                         player.GameStats.Losses += 1;
                     }
@@ -402,8 +402,8 @@ public static partial class GameResultProcessor {
                             } else {
                                 moraleRange = 12;
                             }
-                            player.Personality.Morale += ActionSequenceBuilder.chx(1, moraleRange);
-                            player.Personality.Morale = ActionSequenceBuilder.cgo(player.Personality.Morale, 1, 100);
+                            player.Personality.Morale += ActionSequenceBuilder.RandomInt(1, moraleRange);
+                            player.Personality.Morale = ActionSequenceBuilder.Clamp(player.Personality.Morale, 1, 100);
                         }
                         player.GameStats.Wins += 1;
                     }
@@ -421,8 +421,8 @@ public static partial class GameResultProcessor {
                             } else {
                                 moraleRange = 12;
                             }
-                            player.Personality.Morale -= ActionSequenceBuilder.chx(1, moraleRange);
-                            player.Personality.Morale = ActionSequenceBuilder.cgo(player.Personality.Morale, 1, 100);
+                            player.Personality.Morale -= ActionSequenceBuilder.RandomInt(1, moraleRange);
+                            player.Personality.Morale = ActionSequenceBuilder.Clamp(player.Personality.Morale, 1, 100);
                         }
                         player.GameStats.Losses += 1;
                     }

@@ -314,7 +314,7 @@ public static partial class GameResultProcessor
         }
         Player kicker = Specialist(game.OffensiveTeam, game.OffensiveTeam.MasterDepthChart.DC_K, Enums.Position.K);
         Player blocker = KickBlocker(game);
-        bool made = blocker == null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.cgo(93 + (kicker.KickAccuracy - 50) / 10, 80, 99);
+        bool made = blocker == null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.Clamp(93 + (kicker.KickAccuracy - 50) / 10, 80, 99);
         kicker.GameStats.XPAttempted += 1;
         if (blocker != null)
         {
@@ -489,7 +489,7 @@ public static partial class GameResultProcessor
     {
         Player kicker = Specialist(game.OffensiveTeam, game.OffensiveTeam.MasterDepthChart.DC_K, Enums.Position.K);
         Player blocker = KickBlocker(game);
-        bool made = blocker == null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.cgo(100 - (yards - 20) * 2 + (kicker.KickAccuracy - 50) / 5, 5, 98);
+        bool made = blocker == null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.Clamp(100 - (yards - 20) * 2 + (kicker.KickAccuracy - 50) / 5, 5, 98);
         kicker.GameStats.FGAttempted += 1;
         if (made)
         {
@@ -552,7 +552,7 @@ public static partial class GameResultProcessor
 
     private static bool DefensiveAwardFilter(Player p)
     {
-        return XmlValueReader.cfm.Contains(p.Position);
+        return XmlValueReader.DefensivePositions.Contains(p.Position);
     }
 
     private static int DefensiveAwardRanking(Player p)

@@ -166,7 +166,7 @@ public static partial class GameResultProcessor
     {
         float room = DefensivePlayers.Min(a => a.Distance(receiver));
         int chance = 65 + (int)Math.Min(room, 20f) / 2 + (passer.Accuracy - 50) / 5 + (receiver.Attributes.Hands - 50) / 10 - (blitz ? 10 : 0);
-        return ActionSequenceBuilder.cgo(chance, 5, 95);
+        return ActionSequenceBuilder.Clamp(chance, 5, 95);
     }
 
     /// <summary>
@@ -274,7 +274,7 @@ public static partial class GameResultProcessor
     /// <summary>Whether the tackle holds: 65 times in 100 give or take the tackler's tackling against the carrier's agility, half as often from a block; a miss is marked on the tackler.</summary>
     private static bool PlayerTackled(Game game, Player tackler, Player carrier, Play offensivePlay, Play defensivePlay)
     {
-        int chance = ActionSequenceBuilder.cgo(65 + (tackler.Tackling - carrier.Attributes.Agility) / 4, 30, 95) / (tackler.EngagedInBlock ? 2 : 1);
+        int chance = ActionSequenceBuilder.Clamp(65 + (tackler.Tackling - carrier.Attributes.Agility) / 4, 30, 95) / (tackler.EngagedInBlock ? 2 : 1);
         if (ActionSequenceBuilder.RandomInt(1, 100) <= chance)
         {
             return true;
@@ -310,7 +310,7 @@ public static partial class GameResultProcessor
     /// <summary>Whether the defender at the ball picks it off: 8 times in 100 give or take his hands against the passer's accuracy.</summary>
     private static bool PassIntercepted(Game game, Player interceptor, Player passer)
     {
-        return interceptor != null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.cgo(8 + (interceptor.Attributes.Hands - passer.Accuracy) / 10, 2, 15);
+        return interceptor != null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.Clamp(8 + (interceptor.Attributes.Hands - passer.Accuracy) / 10, 2, 15);
     }
 
     private static int? SelectPassFrame(PlayerCoordinate c) => c.Frame;

@@ -41,7 +41,7 @@ public static partial class GameResultProcessor {
 
 		var player = GetPrimaryReceiverByStrategy(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver);
 		player.HasBall = true;
-		var energyLoss = 8 - ActionSequenceBuilder.chx(0, player.Endurance / 4);
+		var energyLoss = 8 - ActionSequenceBuilder.RandomInt(0, player.Endurance / 4);
 		if(energyLoss < 0){
 			energyLoss = 0;
 		}
@@ -74,16 +74,16 @@ public static partial class GameResultProcessor {
 						}else{
 							OffensivePlayers[1].Actions.Add(new FootballSim.Action(false, "Block", 0, 0, OffensivePlayers[0].X - 10, OffensivePlayers[0].Y - 4));
 						}
-						if(frame > 8 + ActionSequenceBuilder.chx(0, 12)){
-							if(ActionSequenceBuilder.chx(1, 220) < player.Attributes.Intelligence + player.Attributes.Agility + player.Attributes.Hands){
+						if(frame > 8 + ActionSequenceBuilder.RandomInt(0, 12)){
+							if(ActionSequenceBuilder.RandomInt(1, 220) < player.Attributes.Intelligence + player.Attributes.Agility + player.Attributes.Hands){
 								player = OffensivePlayers[1];
 								OffensivePlayers[0].HasBall = false;
 								OffensivePlayers[1].HasBall = true;
 								OffensivePlayers[1].Actions.Clear();
 								if(player.X > 90){
-									player.Actions.Add(new FootballSim.Action(false, "Block", 0, 0, player.X - 2 + ActionSequenceBuilder.chx(0, 10), player.Y + 5));
+									player.Actions.Add(new FootballSim.Action(false, "Block", 0, 0, player.X - 2 + ActionSequenceBuilder.RandomInt(0, 10), player.Y + 5));
 								}else{
-									player.Actions.Add(new FootballSim.Action(false, "Block", 0, 0, player.X + 2 - ActionSequenceBuilder.chx(0, 10), player.Y + 5));
+									player.Actions.Add(new FootballSim.Action(false, "Block", 0, 0, player.X + 2 - ActionSequenceBuilder.RandomInt(0, 10), player.Y + 5));
 								}
 							}
 							blitz = true;
@@ -94,7 +94,7 @@ public static partial class GameResultProcessor {
 				RunOffensivePlayer(offensivePlayer, player, frame, offensivePlay);
 				if(GameContext.CurrentLeague.DisablePlayDisplay == false){
 				if(game.HomeTeam.CallPlays == true || game.AwayTeam.CallPlays == true || game.HomeTeam.CPURun == false || game.AwayTeam.CPURun == false || GameContext.CurrentLeague.LeagueType == FootballSim.Enums.LeagueType.Practice || GameContext.CurrentLeague.LeagueType == FootballSim.Enums.LeagueType.Career || game.GameType == FootballSim.Enums.GameType.BowlGame){
-					if (frame == 1 || !ActionSequenceBuilder.cgp(offensivePlayer.Velocity.X, 0f) || !ActionSequenceBuilder.cgp(offensivePlayer.Velocity.Y, 0f)){
+					if (frame == 1 || !ActionSequenceBuilder.NearlyEqual(offensivePlayer.Velocity.X, 0f) || !ActionSequenceBuilder.NearlyEqual(offensivePlayer.Velocity.Y, 0f)){
 						var playerCoordinate = new PlayerCoordinate(){
 							PlayerID = offensivePlayer.PlayerID,
 							HasBall = offensivePlayer.PlayerID == player.PlayerID,
@@ -121,7 +121,7 @@ public static partial class GameResultProcessor {
 					// For every Defensive player make an action
 					if(action != null){ switch(action){
 						case "Rb":
-							if(ActionSequenceBuilder.chx(1, defender.Attributes.Intelligence) > 10 || frame > 20){
+							if(ActionSequenceBuilder.RandomInt(1, defender.Attributes.Intelligence) > 10 || frame > 20){
 								defender.TargetPlayer = player;
 							}else{
 								if(defender.TargetPlayer == player){break;}
@@ -129,7 +129,7 @@ public static partial class GameResultProcessor {
 							}
 							break;
 						case "Sa":
-							if((player.Position == FootballSim.Enums.Position.RB && player.Y < LineOfScrimmage) || ActionSequenceBuilder.chx(1, defender.Attributes.Intelligence) <= 5){
+							if((player.Position == FootballSim.Enums.Position.RB && player.Y < LineOfScrimmage) || ActionSequenceBuilder.RandomInt(1, defender.Attributes.Intelligence) <= 5){
 								break;
 							}
 							defender.TargetPlayer = player;
@@ -139,14 +139,14 @@ public static partial class GameResultProcessor {
 								defender.TargetPlayer = OffensivePlayers[0];
 							}else if(defender.TargetPlayer.PlayerID == player.PlayerID){
 							break;
-						}else if(ActionSequenceBuilder.chx(1, defender.Intelligence) > 20){
+						}else if(ActionSequenceBuilder.RandomInt(1, defender.Intelligence) > 20){
 							defender.TargetPlayer = player;
 						}else{
 							defender.TargetPlayer = OffensivePlayers[0];
 						}
 						break;
 					case "Sb":
-						var coverageRoll = ActionSequenceBuilder.chx(1, defender.Intelligence);
+						var coverageRoll = ActionSequenceBuilder.RandomInt(1, defender.Intelligence);
 						if(coverageRoll > 60){
 							defender.TargetPlayer = player.Y > LineOfScrimmage - 6 ? player : OffensivePlayers[0];
 						}else if( coverageRoll > 40){
@@ -166,7 +166,7 @@ public static partial class GameResultProcessor {
 							if(defender.Position == FootballSim.Enums.Position.CB){
 								defender.TargetPlayer = player;
 							}
-							else if(ActionSequenceBuilder.chx(1, defender.Attributes.Intelligence) < 8){
+							else if(ActionSequenceBuilder.RandomInt(1, defender.Attributes.Intelligence) < 8){
 								defender.Actions.Add(new FootballSim.Action(false, "MoveToCollisionPlayerLocation", 0, 3, 10, 0));
 							}else if(player.Position == FootballSim.Enums.Position.RB && player.Y < LineOfScrimmage){
 								defender.Actions.Add(new FootballSim.Action(false, "MoveToCollisionPlayerLocation", 0, 2, 5, 0));
@@ -176,7 +176,7 @@ public static partial class GameResultProcessor {
 						}else{
 							if(defender.Position == FootballSim.Enums.Position.CB){
 								defender.TargetPlayer = player;
-							}else if(ActionSequenceBuilder.chx(1, defender.Attributes.Intelligence) < 8){
+							}else if(ActionSequenceBuilder.RandomInt(1, defender.Attributes.Intelligence) < 8){
 								defender.Actions.Add(new FootballSim.Action(false, "MoveToCollisionPlayerLocation", 0, 3, 10, 0));
 							}else if(player.Position == FootballSim.Enums.Position.RB && player.Y < LineOfScrimmage){
 								defender.Actions.Add(new FootballSim.Action(false, "MoveToCollisionPlayerLocation", 0, 2, 5, 0));
@@ -186,18 +186,18 @@ public static partial class GameResultProcessor {
 						}
 						break;
 					case "Ba":
-						if(ActionSequenceBuilder.chx(1, defender.Attributes.Intelligence) < 8){
+						if(ActionSequenceBuilder.RandomInt(1, defender.Attributes.Intelligence) < 8){
 							if(defender.Position == FootballSim.Enums.Position.LB){
-								defender.Actions.Add(new FootballSim.Action(false, "MoveToCollisionPlayerLocation", 0, 1, 0, ActionSequenceBuilder.chx(-2, 2)));
+								defender.Actions.Add(new FootballSim.Action(false, "MoveToCollisionPlayerLocation", 0, 1, 0, ActionSequenceBuilder.RandomInt(-2, 2)));
 							}else{
-								defender.Actions.Add(new FootballSim.Action(false, "MoveToCollisionPlayerLocation", 0, 1, 0, ActionSequenceBuilder.chx(-1, 1)));
+								defender.Actions.Add(new FootballSim.Action(false, "MoveToCollisionPlayerLocation", 0, 1, 0, ActionSequenceBuilder.RandomInt(-1, 1)));
 							}
 						}else{
 							defender.TargetPlayer = player;
 						}
 						break;
 					case "Ac":
-						if(ActionSequenceBuilder.chx(1, defender.Attributes.Intelligence) < 10){
+						if(ActionSequenceBuilder.RandomInt(1, defender.Attributes.Intelligence) < 10){
 							if(defender.Position == FootballSim.Enums.Position.LB){
 								defender.Actions.Add(new FootballSim.Action(false, "MoveToCollisionPlayerLocation", 0, 2, 0, 4));
 							}else{
@@ -214,7 +214,7 @@ public static partial class GameResultProcessor {
 						}
 						break;
 					case "Ak":
-						var pursuitRoll = ActionSequenceBuilder.chx(1, defender.Intelligence);
+						var pursuitRoll = ActionSequenceBuilder.RandomInt(1, defender.Intelligence);
 						if(pursuitRoll > 25){
 							defender.TargetPlayer = player.Y > LineOfScrimmage - 3 ? player : OffensivePlayers[1];
 						}else if(pursuitRoll < 5){
@@ -233,7 +233,7 @@ public static partial class GameResultProcessor {
 					RunDefender(defender, frame, offensivePlay);
 					if(game.HomeTeam.CallPlays == true || game.AwayTeam.CallPlays == true || game.HomeTeam.CPURun == false || game.AwayTeam.CPURun == false || GameContext.CurrentLeague.LeagueType == FootballSim.Enums.LeagueType.Practice || GameContext.CurrentLeague.LeagueType == FootballSim.Enums.LeagueType.Career || game.GameType == FootballSim.Enums.GameType.BowlGame){
 						if(GameContext.CurrentLeague.DisablePlayDisplay == false){
-							if (frame == 1 || !ActionSequenceBuilder.cgp(defender.Velocity.X, 0f) || !ActionSequenceBuilder.cgp(defender.Velocity.Y, 0f)){
+							if (frame == 1 || !ActionSequenceBuilder.NearlyEqual(defender.Velocity.X, 0f) || !ActionSequenceBuilder.NearlyEqual(defender.Velocity.Y, 0f)){
 								var playerCoordinate = new PlayerCoordinate(){
 									PlayerID = defender.PlayerID,
 									HasBall = defender.PlayerID == player.PlayerID,
@@ -269,7 +269,7 @@ public static partial class GameResultProcessor {
 						}
 						break;
 					}else{
-						if(ActionSequenceBuilder.chx(1, 100) < defender.Attributes.Strength){
+						if(ActionSequenceBuilder.RandomInt(1, 100) < defender.Attributes.Strength){
 							defender.EngagedInBlock = false;
 						}
 					}
@@ -323,7 +323,7 @@ public static partial class GameResultProcessor {
 				// Fumble
 				var players = OffensivePlayers.Concat(DefensivePlayers);
 				var eligiblePlayers = players.Where(wi => wi.Endurance > 0).ToList();
-				var recoverer = eligiblePlayers[ActionSequenceBuilder.chx(0, eligiblePlayers.Count - 1)];
+				var recoverer = eligiblePlayers[ActionSequenceBuilder.RandomInt(0, eligiblePlayers.Count - 1)];
 				if(SuppressStats == false){
 					recoverer.GameStats.RecoveredFumbles += 1;
 				}

@@ -238,7 +238,7 @@ public static partial class GameResultProcessor
             // severity.
             if (p.InjurySeverity > 0 && p.InjurySeverity != 100)
             {
-                p.InjurySeverity -= System.Math.Max(ActionSequenceBuilder.chx(0, 3), 0);
+                p.InjurySeverity -= System.Math.Max(ActionSequenceBuilder.RandomInt(0, 3), 0);
             }
         }
 
@@ -247,7 +247,7 @@ public static partial class GameResultProcessor
             p1.ResetForGame();
             if (p1.InjurySeverity > 0 && p1.InjurySeverity != 100)
             {
-                p1.InjurySeverity -= System.Math.Max(ActionSequenceBuilder.chx(0, 3), 0);
+                p1.InjurySeverity -= System.Math.Max(ActionSequenceBuilder.RandomInt(0, 3), 0);
             }
         }
 
@@ -354,8 +354,8 @@ public static partial class GameResultProcessor
         // and Defer otherwise.
         if (CoinToss == FootballSim.Enums.TossOutcome.None || OpeningChoice == FootballSim.Enums.KickoffChoice.None)
         {
-            int tossRoll = ActionSequenceBuilder.chx(1, 100);
-            int choiceRoll = ActionSequenceBuilder.chx(1, 100);
+            int tossRoll = ActionSequenceBuilder.RandomInt(1, 100);
+            int choiceRoll = ActionSequenceBuilder.RandomInt(1, 100);
             CoinToss = tossRoll > 50 ? FootballSim.Enums.TossOutcome.HomeWon : FootballSim.Enums.TossOutcome.AwayWon;
             OpeningChoice = choiceRoll > 65 ? FootballSim.Enums.KickoffChoice.Kick : FootballSim.Enums.KickoffChoice.Defer;
         }

@@ -30,16 +30,16 @@ public static class Program
         XmlNode root = doc.DocumentElement;
         var league = new League
         {
-            LeagueName = root._X("Name"),
-            CurrentSeason = root._Xint("Season"),
+            LeagueName = root.AttributeText("Name"),
+            CurrentSeason = root.AttributeNumber("Season"),
             CurrentWeek = 1,
-            LeagueOvertimeFormat = (OvertimeFormat)Enum.Parse(typeof(OvertimeFormat), root._X("OvertimeFormat"))
+            LeagueOvertimeFormat = (OvertimeFormat)Enum.Parse(typeof(OvertimeFormat), root.AttributeText("OvertimeFormat"))
         };
         GameContext.League = league;
 
         foreach (XmlNode node in root.SelectNodes("Conference"))
         {
-            league.Conferences.Add(new Conference { ConferenceID = node._Xint("ID"), Name = node._X("Name") });
+            league.Conferences.Add(new Conference { ConferenceID = node.AttributeNumber("ID"), Name = node.AttributeText("Name") });
         }
         foreach (XmlNode node in root.SelectNodes("Bowl"))
         {
@@ -49,13 +49,13 @@ public static class Program
         {
             var team = new Team
             {
-                TeamID = node._Xint("ID"),
-                School = node._X("School"),
-                Mascot = node._X("Mascot"),
-                Abbreviation = node._X("Abbreviation"),
-                ConferenceID = node._Xint("Conference"),
-                Prestige = node._Xint("Prestige"),
-                CPURun = node._X("User") != "true"
+                TeamID = node.AttributeNumber("ID"),
+                School = node.AttributeText("School"),
+                Mascot = node.AttributeText("Mascot"),
+                Abbreviation = node.AttributeText("Abbreviation"),
+                ConferenceID = node.AttributeNumber("Conference"),
+                Prestige = node.AttributeNumber("Prestige"),
+                CPURun = node.AttributeText("User") != "true"
             };
             team.Conference = league.Conferences.First(a => a.ConferenceID == team.ConferenceID).Name;
             league.Teams.Add(team);
@@ -71,7 +71,7 @@ public static class Program
 
         var schedule = new Schedule();
         var teams = league.Teams.ToList();
-        for (int week = 1; week <= root._Xint("Weeks"); week++)
+        for (int week = 1; week <= root.AttributeNumber("Weeks"); week++)
         {
             // Round robin: the first team stays, the others turn one place each week.
             for (int i = 0; i < teams.Count / 2; i++)
@@ -100,9 +100,9 @@ public static class Program
         }
         foreach (Team team in league.Teams)
         {
-            team.RecruitingCenter.RecruitingPoints = root._Xint("RecruitingPoints");
-            team.RecruitingCenter.ScoutingPoints = root._Xint("ScoutingPoints");
-            team.FreeScholarShips = root._Xint("Scholarships");
+            team.RecruitingCenter.RecruitingPoints = root.AttributeNumber("RecruitingPoints");
+            team.RecruitingCenter.ScoutingPoints = root.AttributeNumber("ScoutingPoints");
+            team.FreeScholarShips = root.AttributeNumber("Scholarships");
         }
         return league;
     }

@@ -44,15 +44,15 @@ namespace FootballSim
             if (xmlBowlGame.Attributes != null)
             {
                 // Enum.Parse is case-sensitive and throws if the text is not a BowlType name.
-                Type = (Enums.BowlType)Enum.Parse(typeof(Enums.BowlType), xmlBowlGame._X("BowlType")); 
-                Rank = xmlBowlGame._Xint("Rank");
-                Name = xmlBowlGame._X("Name");
-                Conference1 = xmlBowlGame._Xint("Conference1");
-                Conference1Standings = xmlBowlGame._Xint("Conference1Standings");
-                Team1 = xmlBowlGame._Xint("Team1");
-                Conference2 = xmlBowlGame._Xint("Conference2");
-                Conference2Standings = xmlBowlGame._Xint("Conference2Standings");
-                Team2 = xmlBowlGame._Xint("Team2");
+                Type = (Enums.BowlType)Enum.Parse(typeof(Enums.BowlType), xmlBowlGame.AttributeText("BowlType")); 
+                Rank = xmlBowlGame.AttributeNumber("Rank");
+                Name = xmlBowlGame.AttributeText("Name");
+                Conference1 = xmlBowlGame.AttributeNumber("Conference1");
+                Conference1Standings = xmlBowlGame.AttributeNumber("Conference1Standings");
+                Team1 = xmlBowlGame.AttributeNumber("Team1");
+                Conference2 = xmlBowlGame.AttributeNumber("Conference2");
+                Conference2Standings = xmlBowlGame.AttributeNumber("Conference2Standings");
+                Team2 = xmlBowlGame.AttributeNumber("Team2");
             }
         }
     }

@@ -49,7 +49,7 @@ namespace FootballSim
         {
             var players = HomeTeam.Players.Concat(AwayTeam.Players).ToList();
             BoxScore = players.Select(a => a.GameStats).ToList();
-            DefenseBoxScore = players.Where(a => XmlValueReader.cfm.Contains(a.Position)).Select(a => new BoxscoreDefenseExport(a)).ToList();
+            DefenseBoxScore = players.Where(a => XmlValueReader.DefensivePositions.Contains(a.Position)).Select(a => new BoxscoreDefenseExport(a)).ToList();
         }
     }
 }

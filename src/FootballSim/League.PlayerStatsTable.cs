@@ -13,8 +13,8 @@ namespace FootballSim
                                                             string PlayerType, bool Playoffs, bool MustPassFilter, Conference conf)
         {
             PlayerFilterContext filter = new PlayerFilterContext();
-            filter.jny = FilterPosition;
-            filter.jnz = conf;
+            filter.Position = FilterPosition;
+            filter.Conference = conf;
 
             System.Data.DataTable retDT = new System.Data.DataTable(type);
 
@@ -138,25 +138,25 @@ namespace FootballSim
 
                 if (string.IsNullOrEmpty(PlayerType) || PlayerType == StringLookup.fya(661701773))
                 {
-                    ps = AllPlayers.Where(filter.joa).ToList();
+                    ps = AllPlayers.Where(filter.OfPosition).ToList();
                 }
                 else if (PlayerType == StringLookup.fya(661700912))
                 {
-                    ps = AllActivePlayers.Where(filter.job).ToList();
+                    ps = AllActivePlayers.Where(filter.OfPosition).ToList();
                 }
                 else if (PlayerType == StringLookup.fya(661700874))
                 {
-                    ps = RetiredPlayers.Where(filter.joc).ToList();
+                    ps = RetiredPlayers.Where(filter.OfPosition).ToList();
                 }
 
                 if (MustPassFilter)
                 {
-                    ps = ps.Where(ActionSequenceBuilder.chj).ToList();
+                    ps = ps.Where(ActionSequenceBuilder.HasPlayed).ToList();
                 }
 
                 if (conf != null)
                 {
-                    ps = ps.Where(filter.jod).ToList();
+                    ps = ps.Where(filter.InConference).ToList();
                 }
 
                 if (Playoffs)
@@ -277,16 +277,16 @@ namespace FootballSim
             else
             {
                 // stats
-                List<Player> ps = AllActivePlayers.Where(filter.joe).ToList();
+                List<Player> ps = AllActivePlayers.Where(filter.OfPosition).ToList();
 
                 if (MustPassFilter)
                 {
-                    ps = ps.Where(ActionSequenceBuilder.chj).ToList();
+                    ps = ps.Where(ActionSequenceBuilder.HasPlayed).ToList();
                 }
 
                 if (conf != null)
                 {
-                    ps = ps.Where(filter.jof).ToList();
+                    ps = ps.Where(filter.InConference).ToList();
                 }
 
                 if (Playoffs)

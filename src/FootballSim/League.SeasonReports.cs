@@ -218,8 +218,8 @@ namespace FootballSim
                     sb.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.Experience == 0 && a.PromiseStatus == 3));
                     sb.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.Experience == 0 && a.PromiseStatus == 2));
                     sb.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.Experience == 0 && a.StarRating == 5));
-                    sb.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.Experience == 0 && XmlValueReader.cfl.Contains(a.Position)));
-                    sb.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.Experience == 0 && XmlValueReader.cfm.Contains(a.Position)));
+                    sb.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.Experience == 0 && XmlValueReader.OffensivePositions.Contains(a.Position)));
+                    sb.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.Experience == 0 && XmlValueReader.DefensivePositions.Contains(a.Position)));
                     sb.Append("</tr>");
                 }
 

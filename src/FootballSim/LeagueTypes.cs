@@ -85,24 +85,17 @@ namespace FootballSim
     /// <summary>The position filter and conference of one PlayerStatsToDataTable query.</summary>
     public class PlayerFilterContext
     {
-        public string jny;
-        public Conference jnz;
+        public string Position;
+        public Conference Conference;
 
-        private bool OfPosition(Player p)
+        public bool OfPosition(Player p)
         {
-            return string.IsNullOrEmpty(jny) || p.Position.ToString() == jny;
+            return string.IsNullOrEmpty(Position) || p.Position.ToString() == Position;
         }
 
-        private bool InConference(Player p)
+        public bool InConference(Player p)
         {
-            return p.ConferenceID == jnz.ConferenceID;
+            return p.ConferenceID == Conference.ConferenceID;
         }
-
-        public bool joa(Player p) { return OfPosition(p); }
-        public bool job(Player p) { return OfPosition(p); }
-        public bool joc(Player p) { return OfPosition(p); }
-        public bool jod(Player p) { return InConference(p); }
-        public bool joe(Player p) { return OfPosition(p); }
-        public bool jof(Player p) { return InConference(p); }
     }
 }

@@ -38,33 +38,33 @@ namespace FootballSim
                 var chart = new FormationDepthChart();
                 for (int slot = 1; slot <= 11; slot++)
                 {
-                    string label = slots[slot - 1]._X("Label");
+                    string label = slots[slot - 1].AttributeText("Label");
                     typeof(FormationDepthChart).GetProperty("Slot_" + slot).SetValue(chart, Enumerable.Range(0, 3).Select(a => new DepthChartSlot { SlotLabel = label }).ToList());
                 }
                 loaded.Add(new Formation
                 {
-                    Type = (Enums.Formation)Enum.Parse(typeof(Enums.Formation), node._X("Type")),
-                    Name = node._X("Type"),
-                    SlotPositions = slots.Select(a => Split(a._X("Positions")).Select(p => (Enums.Position)Enum.Parse(typeof(Enums.Position), p)).ToList()).ToList(),
+                    Type = (Enums.Formation)Enum.Parse(typeof(Enums.Formation), node.AttributeText("Type")),
+                    Name = node.AttributeText("Type"),
+                    SlotPositions = slots.Select(a => Split(a.AttributeText("Positions")).Select(p => (Enums.Position)Enum.Parse(typeof(Enums.Position), p)).ToList()).ToList(),
                     DepthChart = chart
                 });
             }
             var loadedPlays = new List<Play>();
             foreach (XmlNode node in doc.DocumentElement.SelectNodes("Play"))
             {
-                var play = new Play { Name = node._X("Name"), Formation = (Enums.Formation)Enum.Parse(typeof(Enums.Formation), node._X("Formation")), Blitz = node._X("Blitz") == "true" };
-                if (node._X("Assignments") != null)
+                var play = new Play { Name = node.AttributeText("Name"), Formation = (Enums.Formation)Enum.Parse(typeof(Enums.Formation), node.AttributeText("Formation")), Blitz = node.AttributeText("Blitz") == "true" };
+                if (node.AttributeText("Assignments") != null)
                 {
-                    var codes = node._X("Assignments").Split(',').Select(a => a.Split('/')).ToList();
+                    var codes = node.AttributeText("Assignments").Split(',').Select(a => a.Split('/')).ToList();
                     play.Defense = true;
                     play.RunAssignments = codes.Select(a => a[0]).ToList();
                     play.PassAssignments = codes.Select(a => int.Parse(a[1])).ToList();
                 }
                 else
                 {
-                    play.Type = node._X("Type") == "Pass" ? Play.PassType : Play.RunType;
-                    play.Paths = node._X("Paths").Split(',').ToList();
-                    play.BallSlots = Split(node._X("Ball")).Select(int.Parse).ToList();
+                    play.Type = node.AttributeText("Type") == "Pass" ? Play.PassType : Play.RunType;
+                    play.Paths = node.AttributeText("Paths").Split(',').ToList();
+                    play.BallSlots = Split(node.AttributeText("Ball")).Select(int.Parse).ToList();
                 }
                 loadedPlays.Add(play);
             }

@@ -132,7 +132,7 @@ namespace FootballSim
         public void Block(List<Player> defenders, Play play)
         {
             Player defender = defenders.Where(a => !a.EngagedInBlock && Distance(a) < 10.5f).OrderBy(Distance).FirstOrDefault();
-            if (!HasBall && defender != null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.cgo(70 + (Strength - defender.Strength) / 2, 30, 90))
+            if (!HasBall && defender != null && ActionSequenceBuilder.RandomInt(1, 100) <= ActionSequenceBuilder.Clamp(70 + (Strength - defender.Strength) / 2, 30, 90))
             {
                 defender.EngagedInBlock = true;
                 defender.BlockedBy = this;

@@ -108,7 +108,7 @@ namespace FootballSim
 
         public bool IsOffensivePosition
         {
-            get { return XmlValueReader.cfl.Contains(Position); }
+            get { return XmlValueReader.OffensivePositions.Contains(Position); }
         }
 
         public string PlayerName

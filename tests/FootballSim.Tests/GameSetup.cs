@@ -25,7 +25,7 @@ namespace FootballSim.Tests
                 int depth = 0;
                 foreach (Position position in Roster)
                 {
-                    Player player = TestLeague.AddPlayer(team, position, position.ToString() + depth++, XmlValueReader.cfm.Contains(position) ? defense : rating);
+                    Player player = TestLeague.AddPlayer(team, position, position.ToString() + depth++, XmlValueReader.DefensivePositions.Contains(position) ? defense : rating);
                     int value = player.PlayerValue;
                     player.Speed = player.Tackling = player.Accuracy = player.Endurance = player.KickDistance = player.KickAccuracy = value;
                     player.Strength = player.Agility = player.Intelligence = player.Hands = value;
