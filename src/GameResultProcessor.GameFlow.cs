@@ -54,7 +54,7 @@ public static partial class GameResultProcessor
     /// </summary>
     private static bool IsOffense(string side)
     {
-        return side == StringLookup.fya(661701652) || side == "Offense";
+        return side == StringLookup.Get(661701652) || side == "Offense";
     }
 
     private static void FirstDown()

@@ -192,7 +192,7 @@ public static partial class GameResultProcessor
         // the game does not run.
         if (!GameContext.ehx && (GameContext.CurrentLeague != null && GameContext.CurrentLeague.Schedules.Count >= 3))
         {
-            string message = StringLookup.fya(661703961);
+            string message = StringLookup.Get(661703961);
             System.Windows.Forms.MessageBox.Show(message);
             return false;
         }
@@ -400,19 +400,19 @@ public static partial class GameResultProcessor
                     // The marker is added before UpdateEndOfPlayData so it is already in GamePlayData when UpdateEndOfPlayData
                     // gets it.
                     game.GamePlayData.Add(quarterStart);
-                    UpdateEndOfPlayData(game, StringLookup.fya(661671770), true, quarterStart, 0, false);
+                    UpdateEndOfPlayData(game, StringLookup.Get(661671770), true, quarterStart, 0, false);
                     break;
                 case 2:
                     game.GamePlayData.Add(quarterStart);
-                    UpdateEndOfPlayData(game, StringLookup.fya(661671742), true, quarterStart, 0, false);
+                    UpdateEndOfPlayData(game, StringLookup.Get(661671742), true, quarterStart, 0, false);
                     break;
                 case 3:
                     game.GamePlayData.Add(quarterStart);
-                    UpdateEndOfPlayData(game, StringLookup.fya(661671699), true, quarterStart, 0, false);
+                    UpdateEndOfPlayData(game, StringLookup.Get(661671699), true, quarterStart, 0, false);
                     break;
                 case 4:
                     game.GamePlayData.Add(quarterStart);
-                    UpdateEndOfPlayData(game, StringLookup.fya(661671671), true, quarterStart, 0, false);
+                    UpdateEndOfPlayData(game, StringLookup.Get(661671671), true, quarterStart, 0, false);
                     break;
                 default:
                     game.GamePlayData.Add(quarterStart);
@@ -523,11 +523,11 @@ public static partial class GameResultProcessor
             while (BaseYardLine > 0)
             {
                 // getPlayCall supplies the default plays, which are used unless a human submits a play.
-                FootballSim.Play offensivePlay = getPlayCall(game, StringLookup.fya(661701652));
-                FootballSim.Play defensivePlay = getPlayCall(game, StringLookup.fya(661701638));
+                FootballSim.Play offensivePlay = getPlayCall(game, StringLookup.Get(661701652));
+                FootballSim.Play defensivePlay = getPlayCall(game, StringLookup.Get(661701638));
                 if (game.OffensiveTeam.CallPlays)
                 {
-                    GameContext.GameScreen.QueryPlayCall(game.OffensiveTeam, StringLookup.fya(661701652));
+                    GameContext.GameScreen.QueryPlayCall(game.OffensiveTeam, StringLookup.Get(661701652));
                     // Pumps the UI message loop until a play is submitted or play calling is
                     // turned off. If it is turned off, the default from getPlayCall stays in use.
                     while (GameContext.GameScreen.LastQuery() == null && game.OffensiveTeam.CallPlays)
@@ -542,12 +542,12 @@ public static partial class GameResultProcessor
                 }
                 else
                 {
-                    SelectPlayer(game, StringLookup.fya(661701652));
+                    SelectPlayer(game, StringLookup.Get(661701652));
                 }
 
                 if (game.DefensiveTeam.CallPlays)
                 {
-                    GameContext.GameScreen.QueryPlayCall(game.DefensiveTeam, StringLookup.fya(661701638));
+                    GameContext.GameScreen.QueryPlayCall(game.DefensiveTeam, StringLookup.Get(661701638));
                     while (GameContext.GameScreen.LastQuery() == null && game.DefensiveTeam.CallPlays)
                     {
                         System.Windows.Forms.Application.DoEvents();
@@ -560,7 +560,7 @@ public static partial class GameResultProcessor
                 }
                 else
                 {
-                    SelectPlayer(game, StringLookup.fya(661701638));
+                    SelectPlayer(game, StringLookup.Get(661701638));
                 }
 
                 // In regulation updateGameStatus runs after both plays are chosen; in overtime it runs before
@@ -569,9 +569,9 @@ public static partial class GameResultProcessor
                 string playType;
                 if ((playType = offensivePlay.Type) != null)
                 {
-                    if (!(playType == StringLookup.fya(661671636)))
+                    if (!(playType == StringLookup.Get(661671636)))
                     {
-                        if (playType == StringLookup.fya(661671647))
+                        if (playType == StringLookup.Get(661671647))
                         {
                             ResolvePlay(game, offensivePlay, defensivePlay);
                             // GamePlayData already holds at least the period marker, so Last never
@@ -580,7 +580,7 @@ public static partial class GameResultProcessor
                         }
                         else
                         {
-                            if (playType == StringLookup.fya(661668220))
+                            if (playType == StringLookup.Get(661668220))
                             {
                                 // After callTimeout or callSubstitution, BallOutOfBounds is set, so the next play
                                 // starts with the flag on.
@@ -589,7 +589,7 @@ public static partial class GameResultProcessor
                             }
                             else
                             {
-                                if (playType == StringLookup.fya(661668197))
+                                if (playType == StringLookup.Get(661668197))
                                 {
                                     callSubstitution(game);
                                     BallOutOfBounds = true;
@@ -625,34 +625,34 @@ public static partial class GameResultProcessor
                     game.Overtime = true;
                     FootballSim.PlayData overtimeStart = new FootballSim.PlayData();
                     game.GamePlayData.Add(overtimeStart);
-                    UpdateEndOfPlayData(game, StringLookup.fya(661671585), true, overtimeStart, 0, false);
+                    UpdateEndOfPlayData(game, StringLookup.Get(661671585), true, overtimeStart, 0, false);
                     setDownAndDistance(game);
                     // BEGIN Ovtertime Loop
                     while (BaseYardLine > 0 && game.HomeScore == game.AwayScore)
                     {
                         updateGameStatus(game);
-                        FootballSim.Play offensivePlay = getPlayCall(game, StringLookup.fya(661701652));
-                        FootballSim.Play defensivePlay = getPlayCall(game, StringLookup.fya(661701638));
+                        FootballSim.Play offensivePlay = getPlayCall(game, StringLookup.Get(661701652));
+                        FootballSim.Play defensivePlay = getPlayCall(game, StringLookup.Get(661701638));
                         string playType;
                         if ((playType = offensivePlay.Type) != null)
                         {
-                            if (!(playType == StringLookup.fya(661671636)))
+                            if (!(playType == StringLookup.Get(661671636)))
                             {
-                                if (playType == StringLookup.fya(661671647))
+                                if (playType == StringLookup.Get(661671647))
                                 {
                                     ResolvePlay(game, offensivePlay, defensivePlay);
                                     putLastPlayDescriptions(game, System.Linq.Enumerable.Last(game.GamePlayData));
                                 }
                                 else
                                 {
-                                    if (playType == StringLookup.fya(661668220))
+                                    if (playType == StringLookup.Get(661668220))
                                     {
                                         callTimeout(game);
                                         BallOutOfBounds = true;
                                     }
                                     else
                                     {
-                                        if (playType == StringLookup.fya(661668197))
+                                        if (playType == StringLookup.Get(661668197))
                                         {
                                             callSubstitution(game);
                                             BallOutOfBounds = true;
@@ -688,7 +688,7 @@ public static partial class GameResultProcessor
                     game.Overtime = true;
                     FootballSim.PlayData overtimeStart = new FootballSim.PlayData();
                     game.GamePlayData.Add(overtimeStart);
-                    UpdateEndOfPlayData(game, StringLookup.fya(661671585), true, overtimeStart, 0, false);
+                    UpdateEndOfPlayData(game, StringLookup.Get(661671585), true, overtimeStart, 0, false);
                     TwoPointConversion(game);
                     OvertimeDecided = false;
                     // Recorded after TwoPointConversion so the comparisons below use whichever team TwoPointConversion put on
@@ -724,28 +724,28 @@ public static partial class GameResultProcessor
                         }
 
                         updateGameStatus(game);
-                        FootballSim.Play offensivePlay = getPlayCall(game, StringLookup.fya(661701652));
-                        FootballSim.Play defensivePlay = getPlayCall(game, StringLookup.fya(661701638));
+                        FootballSim.Play offensivePlay = getPlayCall(game, StringLookup.Get(661701652));
+                        FootballSim.Play defensivePlay = getPlayCall(game, StringLookup.Get(661701638));
                         string playType;
                         if ((playType = offensivePlay.Type) != null)
                         {
-                            if (!(playType == StringLookup.fya(661671636)))
+                            if (!(playType == StringLookup.Get(661671636)))
                             {
-                                if (playType == StringLookup.fya(661671647))
+                                if (playType == StringLookup.Get(661671647))
                                 {
                                     ResolvePlay(game, offensivePlay, defensivePlay);
                                     putLastPlayDescriptions(game, System.Linq.Enumerable.Last(game.GamePlayData));
                                 }
                                 else
                                 {
-                                    if (playType == StringLookup.fya(661668220))
+                                    if (playType == StringLookup.Get(661668220))
                                     {
                                         callTimeout(game);
                                         BallOutOfBounds = true;
                                     }
                                     else
                                     {
-                                        if (playType == StringLookup.fya(661668197))
+                                        if (playType == StringLookup.Get(661668197))
                                         {
                                             callSubstitution(game);
                                             BallOutOfBounds = true;
@@ -768,7 +768,7 @@ public static partial class GameResultProcessor
         // ApplyGameResults never records a tied game.
         if (game.HomeScore == game.AwayScore)
         {
-            throw new System.Exception(StringLookup.fya(661671608));
+            throw new System.Exception(StringLookup.Get(661671608));
         }
 
         ApplyGameResults(game);

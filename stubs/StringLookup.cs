@@ -1,5 +1,5 @@
 // Stand-in for the program's hidden-string table, which is not in this source. Every lookup
-// returns the id's own decimal text, the same from all four entry points; lng.GetType2 stands in
+// returns the id's own decimal text, the same from both entry points; lng.GetType2 stands in
 // for the language table and returns its key. No id is decoded here.
 using System.Globalization;
 
@@ -10,22 +10,9 @@ public static class StringLookup
         return id.ToString(CultureInfo.InvariantCulture);
     }
 
-    public static string fya(int id)
-    {
-        return Get(id);
-    }
-
     public static string GetString(int id)
     {
         return Get(id);
-    }
-}
-
-public static class lb
-{
-    public static string fya(int id)
-    {
-        return StringLookup.Get(id);
     }
 }
 

@@ -11,9 +11,9 @@ namespace FootballSim
 
         public List<Player> GetPlayersSortedList(string SortBy, List<Player> Players)
         {
-            if (SortBy.EndsWith(lb.fya(661690396)))
+            if (SortBy.EndsWith(StringLookup.Get(661690396)))
             {
-                SortBy = SortBy + lb.fya(661694439);
+                SortBy = SortBy + StringLookup.Get(661694439);
             }
             List<Player> lstPlayers = new List<Player>();
             if (Players == null || Players.Count == 0)
@@ -24,30 +24,30 @@ namespace FootballSim
             {
                 string str;
                 int num;
-                if (SortBy.EndsWith(lb.fya(661694452)))
+                if (SortBy.EndsWith(StringLookup.Get(661694452)))
                 {
-                    if ((str = SortBy.Replace(lb.fya(661694405), string.Empty)) != null)
+                    if ((str = SortBy.Replace(StringLookup.Get(661694405), string.Empty)) != null)
                     {
                         if (descendingSortMap == null)
                         {
                             Dictionary<string, int> strs = new Dictionary<string, int>(16)
                             {
-                                { lb.fya(661708594), 0 },
-                                { lb.fya(661707395), 1 },
-                                { lb.fya(661694423), 2 },
-                                { lb.fya(661694369), 3 },
-                                { lb.fya(661694398), 4 },
-                                { lb.fya(661694366), 5 },
-                                { lb.fya(661694334), 6 },
-                                { lb.fya(661694294), 7 },
-                                { lb.fya(661694250), 8 },
-                                { lb.fya(661694180), 9 },
-                                { lb.fya(661694203), 10 },
-                                { lb.fya(661694170), 11 },
-                                { lb.fya(661694139), 12 },
-                                { lb.fya(661694109), 13 },
-                                { lb.fya(661694037), 14 },
-                                { lb.fya(661694069), 15 }
+                                { StringLookup.Get(661708594), 0 },
+                                { StringLookup.Get(661707395), 1 },
+                                { StringLookup.Get(661694423), 2 },
+                                { StringLookup.Get(661694369), 3 },
+                                { StringLookup.Get(661694398), 4 },
+                                { StringLookup.Get(661694366), 5 },
+                                { StringLookup.Get(661694334), 6 },
+                                { StringLookup.Get(661694294), 7 },
+                                { StringLookup.Get(661694250), 8 },
+                                { StringLookup.Get(661694180), 9 },
+                                { StringLookup.Get(661694203), 10 },
+                                { StringLookup.Get(661694170), 11 },
+                                { StringLookup.Get(661694139), 12 },
+                                { StringLookup.Get(661694109), 13 },
+                                { StringLookup.Get(661694037), 14 },
+                                { StringLookup.Get(661694069), 15 }
                             };
                             descendingSortMap = strs;
                         }
@@ -139,7 +139,7 @@ namespace FootballSim
                             return lstPlayers;
                         }
                     }
-                    throw new Exception(lb.fya(661693992) + SortBy);
+                    throw new Exception(StringLookup.Get(661693992) + SortBy);
                 }
                 if ((str = SortBy) != null)
                 {
@@ -147,22 +147,22 @@ namespace FootballSim
                     {
                         Dictionary<string, int> strs1 = new Dictionary<string, int>(16)
                         {
-                            { lb.fya(661708594), 0 },
-                            { lb.fya(661707395), 1 },
-                            { lb.fya(661694423), 2 },
-                            { lb.fya(661694369), 3 },
-                            { lb.fya(661694398), 4 },
-                            { lb.fya(661694366), 5 },
-                            { lb.fya(661694334), 6 },
-                            { lb.fya(661694294), 7 },
-                            { lb.fya(661694250), 8 },
-                            { lb.fya(661694180), 9 },
-                            { lb.fya(661694203), 10 },
-                            { lb.fya(661694170), 11 },
-                            { lb.fya(661694139), 12 },
-                            { lb.fya(661694109), 13 },
-                            { lb.fya(661694037), 14 },
-                            { lb.fya(661694069), 15 }
+                            { StringLookup.Get(661708594), 0 },
+                            { StringLookup.Get(661707395), 1 },
+                            { StringLookup.Get(661694423), 2 },
+                            { StringLookup.Get(661694369), 3 },
+                            { StringLookup.Get(661694398), 4 },
+                            { StringLookup.Get(661694366), 5 },
+                            { StringLookup.Get(661694334), 6 },
+                            { StringLookup.Get(661694294), 7 },
+                            { StringLookup.Get(661694250), 8 },
+                            { StringLookup.Get(661694180), 9 },
+                            { StringLookup.Get(661694203), 10 },
+                            { StringLookup.Get(661694170), 11 },
+                            { StringLookup.Get(661694139), 12 },
+                            { StringLookup.Get(661694109), 13 },
+                            { StringLookup.Get(661694037), 14 },
+                            { StringLookup.Get(661694069), 15 }
                         };
                         ascendingSortMap = strs1;
                     }
@@ -254,7 +254,7 @@ namespace FootballSim
                         return lstPlayers;
                     }
                 }
-                throw new Exception(lb.fya(661693992) + SortBy);
+                throw new Exception(StringLookup.Get(661693992) + SortBy);
             }
             catch
             {

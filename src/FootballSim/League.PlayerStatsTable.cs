@@ -18,108 +18,108 @@ namespace FootballSim
 
             System.Data.DataTable retDT = new System.Data.DataTable(type);
 
-            retDT.Columns.Add(StringLookup.fya(661701355), typeof(int));
-            retDT.Columns.Add(StringLookup.fya(661703194));
-            retDT.Columns.Add(StringLookup.fya(661701344));
-            retDT.Columns.Add(StringLookup.fya(661655439), typeof(int));
-            retDT.Columns.Add(StringLookup.fya(661655447), typeof(int));
-            retDT.Columns.Add(StringLookup.fya(661674208));
+            retDT.Columns.Add(StringLookup.Get(661701355), typeof(int));
+            retDT.Columns.Add(StringLookup.Get(661703194));
+            retDT.Columns.Add(StringLookup.Get(661701344));
+            retDT.Columns.Add(StringLookup.Get(661655439), typeof(int));
+            retDT.Columns.Add(StringLookup.Get(661655447), typeof(int));
+            retDT.Columns.Add(StringLookup.Get(661674208));
 
-            string passingType = StringLookup.fya(661701698);
-            string rushingType = StringLookup.fya(661701740);
-            string receivingType = StringLookup.fya(661701746);
-            string defenseType = StringLookup.fya(661701638);
-            string returnsType = StringLookup.fya(661701581);
-            string kickingType = StringLookup.fya(661701676);
-            string otherType = StringLookup.fya(661701682);
-            string blockingType = StringLookup.fya(661701652);
+            string passingType = StringLookup.Get(661701698);
+            string rushingType = StringLookup.Get(661701740);
+            string receivingType = StringLookup.Get(661701746);
+            string defenseType = StringLookup.Get(661701638);
+            string returnsType = StringLookup.Get(661701581);
+            string kickingType = StringLookup.Get(661701676);
+            string otherType = StringLookup.Get(661701682);
+            string blockingType = StringLookup.Get(661701652);
 
             if (type == passingType)
             {
-                retDT.Columns.Add(StringLookup.fya(661655448), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655394), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655412), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661688841), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661655422), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661675755), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661653294), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655360), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661655371), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661655389), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661655335), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661655337), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661655356), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655448), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655394), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655412), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661688841), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655422), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661675755), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661653294), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655360), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655371), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655389), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655335), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655337), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655356), typeof(double));
             }
             else if (type == rushingType)
             {
-                retDT.Columns.Add(StringLookup.fya(661655394), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655412), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661675755), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655303), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661655305), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655315), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655422), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655265), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655394), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655412), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661675755), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655303), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655305), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655315), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655422), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655265), typeof(int));
             }
             else if (type == receivingType)
             {
-                retDT.Columns.Add(StringLookup.fya(661655275), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655412), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655303), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661675755), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655422), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655265), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655305), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655315), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655275), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655412), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655303), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661675755), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655422), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655265), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655305), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655315), typeof(int));
             }
             else if (type == defenseType)
             {
-                retDT.Columns.Add(StringLookup.fya(661653294), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661653260), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655289), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655235), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655253), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655262), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655200), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661690053), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655209), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655219), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655172), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655182), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661653294), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661653260), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655289), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655235), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655253), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655262), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655200), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661690053), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655209), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655219), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655172), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655182), typeof(int));
             }
             else if (type == returnsType)
             {
-                retDT.Columns.Add(StringLookup.fya(661689849), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655184), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655141), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655145), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661677529), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655166), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655107), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655127), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661689849), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655184), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655141), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655145), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661677529), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655166), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655107), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655127), typeof(double));
             }
             else if (type == kickingType)
             {
-                retDT.Columns.Add(StringLookup.fya(661655076), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655086), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655088), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661655098), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655052), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655062), typeof(double));
-                retDT.Columns.Add(StringLookup.fya(661655064), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655020), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661655027), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655076), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655086), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655088), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655098), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655052), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655062), typeof(double));
+                retDT.Columns.Add(StringLookup.Get(661655064), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655020), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661655027), typeof(double));
             }
             else if (type == otherType)
             {
-                retDT.Columns.Add(StringLookup.fya(661654978), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661654998), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661654950), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661654978), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661654998), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661654950), typeof(int));
             }
             else if (type == blockingType)
             {
-                retDT.Columns.Add(StringLookup.fya(661654954), typeof(int));
-                retDT.Columns.Add(StringLookup.fya(661654969), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661654954), typeof(int));
+                retDT.Columns.Add(StringLookup.Get(661654969), typeof(int));
             }
 
             int rushYardsQualified = 0;
@@ -136,15 +136,15 @@ namespace FootballSim
                 // stats
                 List<Player> ps = new List<Player>();
 
-                if (string.IsNullOrEmpty(PlayerType) || PlayerType == StringLookup.fya(661701773))
+                if (string.IsNullOrEmpty(PlayerType) || PlayerType == StringLookup.Get(661701773))
                 {
                     ps = AllPlayers.Where(filter.OfPosition).ToList();
                 }
-                else if (PlayerType == StringLookup.fya(661700912))
+                else if (PlayerType == StringLookup.Get(661700912))
                 {
                     ps = AllActivePlayers.Where(filter.OfPosition).ToList();
                 }
-                else if (PlayerType == StringLookup.fya(661700874))
+                else if (PlayerType == StringLookup.Get(661700874))
                 {
                     ps = RetiredPlayers.Where(filter.OfPosition).ToList();
                 }

@@ -170,22 +170,22 @@ namespace FootballSim
         {
             PlayerStats s = historical ? (playoffs ? CareerBowlStats : CareerStats) : (playoffs ? PlayoffStats : SeasonStats);
             object[] values;
-            if (type == StringLookup.fya(661701698))
+            if (type == StringLookup.Get(661701698))
                 values = new object[] { s.PassingCompletions, s.PassingAttempts, s.PassingYards, Ratio(s.PassingCompletions * 100, s.PassingAttempts), s.LongestPass, s.PassingTouchdowns, s.PassingInterceptions,
                     Ratio(s.PassingYards, s.PassingAttempts), Ratio(s.PassingYards, s.PassingCompletions), Ratio(s.PassingYards, s.Games), Ratio(s.PassingTouchdowns * 100, s.PassingAttempts), Ratio(s.PassingInterceptions * 100, s.PassingAttempts), s.PassingRating };
-            else if (type == StringLookup.fya(661701740))
+            else if (type == StringLookup.Get(661701740))
                 values = new object[] { s.RushingAttempts, s.RushingYards, s.RushingTouchdowns, Ratio(s.RushingYards, s.RushingAttempts), s.Rush20, s.Rush40, s.LongestRun, s.Fumbles };
-            else if (type == StringLookup.fya(661701746))
+            else if (type == StringLookup.Get(661701746))
                 values = new object[] { s.Catches, s.ReceivingYards, Ratio(s.ReceivingYards, s.Catches), s.ReceivingTouchdowns, s.LongestCatch, s.Fumbles, s.Rec20, s.Rec40 };
-            else if (type == StringLookup.fya(661701638))
+            else if (type == StringLookup.Get(661701638))
                 values = new object[] { s.Interceptions, s.Tackles, s.TacklesForLoss, s.Sacks, s.QBHits, s.ForcedFumbles, s.RecoveredFumbles, s.PassesDefensed, s.Safeties, s.DefensiveTouchdowns, s.BlockedPunt, s.BlockedFG };
-            else if (type == StringLookup.fya(661701581))
+            else if (type == StringLookup.Get(661701581))
                 values = new object[] { s.KickoffReturns, s.KickoffReturnYards, s.KickoffReturnTouchdowns, Ratio(s.KickoffReturnYards, s.KickoffReturns), s.PuntReturns, s.PuntReturnYards, s.PuntReturnTouchdowns, Ratio(s.PuntReturnYards, s.PuntReturns) };
-            else if (type == StringLookup.fya(661701676))
+            else if (type == StringLookup.Get(661701676))
                 values = new object[] { s.FGMade, s.FGAttempted, Ratio(s.FGMade * 100, s.FGAttempted), s.XPMade, s.XPAttempted, Ratio(s.XPMade * 100, s.XPAttempted), s.Punts, s.PuntYards, Ratio(s.PuntYards, s.Punts) };
-            else if (type == StringLookup.fya(661701682))
+            else if (type == StringLookup.Get(661701682))
                 values = new object[] { s.Games, s.Fumbles, s.FumblesLost };
-            else if (type == StringLookup.fya(661701652))
+            else if (type == StringLookup.Get(661701652))
                 values = new object[] { s.Pancakes, s.SacksAllowed };
             else
                 values = new object[0];

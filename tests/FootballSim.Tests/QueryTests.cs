@@ -106,27 +106,27 @@ namespace FootballSim.Tests
             var retired = TestLeague.AddPlayer(null, Position.QB, "Old");
             league.RetiredPlayers.Add(retired);
 
-            string passing = StringLookup.fya(661701698);
+            string passing = StringLookup.Get(661701698);
             var table = league.PlayerStatsToDataTable(passing, 0, false, null, false, null, false, false, null);
             Assert.Equal(19, table.Columns.Count);
             Assert.Equal(2, table.Rows.Count);
             var row = table.Rows.Cast<System.Data.DataRow>().Single(r => (int)r[0] == qb.PlayerID);
-            Assert.Equal(150, row[StringLookup.fya(661655412)]);
-            Assert.Equal(50.0, row[StringLookup.fya(661688841)]);
+            Assert.Equal(150, row[StringLookup.Get(661655412)]);
+            Assert.Equal(50.0, row[StringLookup.Get(661688841)]);
 
-            Assert.Equal(8, league.PlayerStatsToDataTable(StringLookup.fya(661701740), 0, false, null, false, null, false, false, null).Columns.Count - 6);
+            Assert.Equal(8, league.PlayerStatsToDataTable(StringLookup.Get(661701740), 0, false, null, false, null, false, false, null).Columns.Count - 6);
             // The receiving table's column shared with the rushing table holds the fumbles too.
-            Assert.Equal(2, league.PlayerStatsToDataTable(StringLookup.fya(661701746), 2, false, null, false, null, false, false, null).Rows[0][StringLookup.fya(661655265)]);
-            Assert.Equal(12, league.PlayerStatsToDataTable(StringLookup.fya(661701638), 0, false, null, false, null, false, false, null).Columns.Count - 6);
-            Assert.Equal(2, league.PlayerStatsToDataTable(StringLookup.fya(661701652), 0, false, null, false, null, false, false, null).Columns.Count - 6);
+            Assert.Equal(2, league.PlayerStatsToDataTable(StringLookup.Get(661701746), 2, false, null, false, null, false, false, null).Rows[0][StringLookup.Get(661655265)]);
+            Assert.Equal(12, league.PlayerStatsToDataTable(StringLookup.Get(661701638), 0, false, null, false, null, false, false, null).Columns.Count - 6);
+            Assert.Equal(2, league.PlayerStatsToDataTable(StringLookup.Get(661701652), 0, false, null, false, null, false, false, null).Columns.Count - 6);
 
             Assert.Equal(1, league.PlayerStatsToDataTable(passing, 2, false, null, false, null, false, false, null).Rows.Count);
             Assert.Equal(1, league.PlayerStatsToDataTable(passing, 0, false, "QB", false, null, false, false, null).Rows.Count);
-            Assert.Equal(77, league.PlayerStatsToDataTable(passing, 1, false, null, false, null, true, false, null).Rows[0][StringLookup.fya(661655412)]);
+            Assert.Equal(77, league.PlayerStatsToDataTable(passing, 1, false, null, false, null, true, false, null).Rows[0][StringLookup.Get(661655412)]);
 
-            Assert.Equal(3, league.PlayerStatsToDataTable(passing, 0, true, null, false, StringLookup.fya(661701773), false, false, null).Rows.Count);
-            Assert.Equal(2, league.PlayerStatsToDataTable(passing, 0, true, null, false, StringLookup.fya(661700912), false, false, null).Rows.Count);
-            Assert.Equal("Old", (string)league.PlayerStatsToDataTable(passing, 0, true, null, false, StringLookup.fya(661700874), false, false, null).Rows[0][1] == retired.PlayerName ? "Old" : null);
+            Assert.Equal(3, league.PlayerStatsToDataTable(passing, 0, true, null, false, StringLookup.Get(661701773), false, false, null).Rows.Count);
+            Assert.Equal(2, league.PlayerStatsToDataTable(passing, 0, true, null, false, StringLookup.Get(661700912), false, false, null).Rows.Count);
+            Assert.Equal("Old", (string)league.PlayerStatsToDataTable(passing, 0, true, null, false, StringLookup.Get(661700874), false, false, null).Rows[0][1] == retired.PlayerName ? "Old" : null);
             Assert.Equal(0, league.PlayerStatsToDataTable(passing, 0, true, null, false, "nobody", false, false, null).Rows.Count);
         }
 
@@ -142,9 +142,9 @@ namespace FootballSim.Tests
             qb.SeasonStats.Games = 2;
             qb.SeasonStats.PassingAttempts = 29;
 
-            var rushing = league.PlayerStatsToDataTable(StringLookup.fya(661701740), 0, false, null, true, null, false, false, null);
+            var rushing = league.PlayerStatsToDataTable(StringLookup.Get(661701740), 0, false, null, true, null, false, false, null);
             Assert.Equal(new[] { runner.PlayerID }, rushing.Rows.Cast<System.Data.DataRow>().Select(r => (int)r[0]));
-            string passing = StringLookup.fya(661701698);
+            string passing = StringLookup.Get(661701698);
             Assert.Equal(0, league.PlayerStatsToDataTable(passing, 0, false, null, true, null, false, false, null).Rows.Count);
             qb.SeasonStats.PassingAttempts = 30;
             Assert.Equal(1, league.PlayerStatsToDataTable(passing, 0, false, null, true, null, false, false, null).Rows.Count);
