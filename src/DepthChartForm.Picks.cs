@@ -76,7 +76,7 @@ public sealed partial class DepthChartForm
     /// <summary>Each combo of the chart on show selects the player that the chart holds for it.</summary>
     private void ApplyDepthChartSelections()
     {
-        Control chart = this.GetSelectedFormation() == null ? (Control)this.alternatePanel : this.depthChartGroup;
+        Control chart = this.GetSelectedFormation() == null ? this.alternatePanel : this.depthChartGroup;
         foreach (ComboBox combo in chart.Controls)
         {
             combo.SelectedValue = this.ChartPick(combo, null);
