@@ -322,19 +322,19 @@ public static partial class GameResultProcessor {
 			if (fumbled){
 				// Fumble
 				var players = OffensivePlayers.Concat(DefensivePlayers);
-				var eligiblePlayers = players.Where(wi => wi.Endurance > 0).ToList();
+				var eligiblePlayers = players.Where(p => p.Endurance > 0).ToList();
 				var recoverer = eligiblePlayers[ActionSequenceBuilder.RandomInt(0, eligiblePlayers.Count - 1)];
 				if(SuppressStats == false){
 					recoverer.GameStats.RecoveredFumbles += 1;
 				}
 				playData.Fumble = true;
 				if(GameContext.CurrentLeague.DisablePlayDisplay == false){
-				var lastDefensiveFrame = playData.DefensiveTeam.Max(wi => (int?)wi.Frame) ?? 0;
-				var lastOffensiveFrame = playData.OffensiveTeam.Max(wi => (int?)wi.Frame) ?? 0;
-				foreach (var coordinate in playData.DefensiveTeam.Where(wi => wi.Frame == lastDefensiveFrame)){
+				var lastDefensiveFrame = playData.DefensiveTeam.Max(c => (int?)c.Frame) ?? 0;
+				var lastOffensiveFrame = playData.OffensiveTeam.Max(c => (int?)c.Frame) ?? 0;
+				foreach (var coordinate in playData.DefensiveTeam.Where(c => c.Frame == lastDefensiveFrame)){
 					coordinate.HasBall = coordinate.PlayerID == recoverer.PlayerID;
 				}
-				foreach (var coordinate in playData.OffensiveTeam.Where(wi => wi.Frame == lastOffensiveFrame)){
+				foreach (var coordinate in playData.OffensiveTeam.Where(c => c.Frame == lastOffensiveFrame)){
 					coordinate.HasBall = coordinate.PlayerID == recoverer.PlayerID;
 				}
 				}

@@ -179,28 +179,22 @@ public static partial class GameResultProcessor
             switch (game.GameType)
             {
                 case FootballSim.Enums.GameType.Exhibition:
-
-                    FootballSim.Player exhibitionPlayer = p2;
                     FootballSim.PlayerStats exhibitionStats = new FootballSim.PlayerStats(
                         GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 2, p2.PlayerID);
                     exhibitionStats.Team = game.HomeTeamID;
-                    exhibitionPlayer.GameStats = exhibitionStats;
+                    p2.GameStats = exhibitionStats;
                     break;
                 case FootballSim.Enums.GameType.SeniorBowl:
-
-                    FootballSim.Player seniorBowlPlayer = p2;
                     FootballSim.PlayerStats seniorBowlStats = new FootballSim.PlayerStats(
                         GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 1, p2.PlayerID);
                     seniorBowlStats.Team = game.HomeTeamID;
-                    seniorBowlPlayer.GameStats = seniorBowlStats;
+                    p2.GameStats = seniorBowlStats;
                     break;
                 default:
-
-                    FootballSim.Player weekPlayer = p2;
                     FootballSim.PlayerStats weekStats = new FootballSim.PlayerStats(
                         GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.CurrentWeek, p2.PlayerID);
                     weekStats.Team = game.HomeTeamID;
-                    weekPlayer.GameStats = weekStats;
+                    p2.GameStats = weekStats;
                     break;
             }
         }
@@ -216,28 +210,22 @@ public static partial class GameResultProcessor
             switch (game.GameType)
             {
                 case FootballSim.Enums.GameType.Exhibition:
-
-                    FootballSim.Player exhibitionPlayer = p3;
                     FootballSim.PlayerStats exhibitionStats = new FootballSim.PlayerStats(
                         GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 2, p3.PlayerID);
                     exhibitionStats.Team = game.AwayTeamID;
-                    exhibitionPlayer.GameStats = exhibitionStats;
+                    p3.GameStats = exhibitionStats;
                     break;
                 case FootballSim.Enums.GameType.SeniorBowl:
-
-                    FootballSim.Player seniorBowlPlayer = p3;
                     FootballSim.PlayerStats seniorBowlStats = new FootballSim.PlayerStats(
                         GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 1, p3.PlayerID);
                     seniorBowlStats.Team = game.AwayTeamID;
-                    seniorBowlPlayer.GameStats = seniorBowlStats;
+                    p3.GameStats = seniorBowlStats;
                     break;
                 default:
-
-                    FootballSim.Player weekPlayer = p3;
                     FootballSim.PlayerStats weekStats = new FootballSim.PlayerStats(
                         GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.CurrentWeek, p3.PlayerID);
                     weekStats.Team = game.AwayTeamID;
-                    weekPlayer.GameStats = weekStats;
+                    p3.GameStats = weekStats;
                     break;
             }
         }
@@ -305,10 +293,8 @@ public static partial class GameResultProcessor
             previousBaseYardLine = 900;
             BallOutOfBounds = true;
             CurrentQuarter = quarter;
-            FootballSim.PlayData quarterData = new FootballSim.PlayData();
-            FootballSim.PlayData quarterStart = quarterData;
-            int quarterNumber = quarter;
-            switch (quarterNumber)
+            FootballSim.PlayData quarterStart = new FootballSim.PlayData();
+            switch (quarter)
             {
                 case 1:
                     // The marker is added before UpdateEndOfPlayData so it is already in GamePlayData when UpdateEndOfPlayData

@@ -30,7 +30,7 @@ namespace FootballSim
                     {
                         if (descendingSortMap == null)
                         {
-                            Dictionary<string, int> strs = new Dictionary<string, int>(16)
+                            descendingSortMap = new Dictionary<string, int>(16)
                             {
                                 { StringLookup.Get(661708594), 0 },
                                 { StringLookup.Get(661707395), 1 },
@@ -49,7 +49,6 @@ namespace FootballSim
                                 { StringLookup.Get(661694037), 14 },
                                 { StringLookup.Get(661694069), 15 }
                             };
-                            descendingSortMap = strs;
                         }
                         if (descendingSortMap.TryGetValue(str, out num))
                         {
@@ -145,7 +144,7 @@ namespace FootballSim
                 {
                     if (ascendingSortMap == null)
                     {
-                        Dictionary<string, int> strs1 = new Dictionary<string, int>(16)
+                        ascendingSortMap = new Dictionary<string, int>(16)
                         {
                             { StringLookup.Get(661708594), 0 },
                             { StringLookup.Get(661707395), 1 },
@@ -164,7 +163,6 @@ namespace FootballSim
                             { StringLookup.Get(661694037), 14 },
                             { StringLookup.Get(661694069), 15 }
                         };
-                        ascendingSortMap = strs1;
                     }
                     if (ascendingSortMap.TryGetValue(str, out num))
                     {
