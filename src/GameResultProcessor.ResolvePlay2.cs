@@ -286,7 +286,7 @@ public static partial class GameResultProcessor
 
                 dPlayer.InternalUpdate();
 
-                if (boxGame.HomeTeam.CallPlays || boxGame.AwayTeam.CallPlays || !boxGame.HomeTeam.CPURun || !boxGame.AwayTeam.CPURun || GameContext.Settings.LeagueType == 0 || GameContext.Settings.LeagueType == LeagueType.Career || boxGame.GameType == GameType.BowlGame)
+                if (boxGame.HomeTeam.CallPlays || boxGame.AwayTeam.CallPlays || !boxGame.HomeTeam.CPURun || !boxGame.AwayTeam.CPURun || GameContext.Settings.LeagueType == LeagueType.Practice || GameContext.Settings.LeagueType == LeagueType.Career || boxGame.GameType == GameType.BowlGame)
                 {
                     if (!GameContext.Settings.DisablePlayDisplay)
                     {
@@ -514,7 +514,7 @@ public static partial class GameResultProcessor
                         }
                     }
 
-                    if (boxGame.HomeTeam.CallPlays || boxGame.AwayTeam.CallPlays || !boxGame.HomeTeam.CPURun || !boxGame.AwayTeam.CPURun || GameContext.Settings.LeagueType == 0 || GameContext.Settings.LeagueType == LeagueType.Career || boxGame.GameType == GameType.BowlGame)
+                    if (boxGame.HomeTeam.CallPlays || boxGame.AwayTeam.CallPlays || !boxGame.HomeTeam.CPURun || !boxGame.AwayTeam.CPURun || GameContext.Settings.LeagueType == LeagueType.Practice || GameContext.Settings.LeagueType == LeagueType.Career || boxGame.GameType == GameType.BowlGame)
                     {
                         if (!GameContext.Settings.DisablePlayDisplay)
                         {
@@ -709,7 +709,7 @@ public static partial class GameResultProcessor
             }
         }
 
-        if (!GameContext.Settings.DisablePlayDisplay && yardageGained >= 60 && boxGame.GameType != 0 && boxGame.GameType != GameType.Exhibition && boxGame.GameType != GameType.SeniorBowl)
+        if (!GameContext.Settings.DisablePlayDisplay && yardageGained >= 60 && boxGame.GameType != GameType.RegularSeason && boxGame.GameType != GameType.Exhibition && boxGame.GameType != GameType.SeniorBowl)
         {
             GameContext.Settings.GameHighlights.Add(currentPlay);
         }
