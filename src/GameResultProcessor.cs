@@ -156,12 +156,12 @@ public static partial class GameResultProcessor
             }
         }
 
-        foreach (FootballSim.Player p1 in game.AwayTeam.Players)
+        foreach (FootballSim.Player p in game.AwayTeam.Players)
         {
-            p1.ResetForGame();
-            if (p1.InjurySeverity > 0 && p1.InjurySeverity != 100)
+            p.ResetForGame();
+            if (p.InjurySeverity > 0 && p.InjurySeverity != 100)
             {
-                p1.InjurySeverity -= System.Math.Max(ActionSequenceBuilder.RandomInt(0, 3), 0);
+                p.InjurySeverity -= System.Math.Max(ActionSequenceBuilder.RandomInt(0, 3), 0);
             }
         }
 
@@ -174,27 +174,27 @@ public static partial class GameResultProcessor
         // Only players without stats get a new line. Exhibition and Senior Bowl stats go in slots
         // past the season: with NumberofWeeks 14 the Senior Bowl uses week 15 and an exhibition
         // week 16.
-        foreach (FootballSim.Player p2 in System.Linq.Enumerable.Where(game.HomeTeam.Players, player => player.GameStats == null))
+        foreach (FootballSim.Player p in System.Linq.Enumerable.Where(game.HomeTeam.Players, player => player.GameStats == null))
         {
             switch (game.GameType)
             {
                 case FootballSim.Enums.GameType.Exhibition:
                     FootballSim.PlayerStats exhibitionStats = new FootballSim.PlayerStats(
-                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 2, p2.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 2, p.PlayerID);
                     exhibitionStats.Team = game.HomeTeamID;
-                    p2.GameStats = exhibitionStats;
+                    p.GameStats = exhibitionStats;
                     break;
                 case FootballSim.Enums.GameType.SeniorBowl:
                     FootballSim.PlayerStats seniorBowlStats = new FootballSim.PlayerStats(
-                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 1, p2.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 1, p.PlayerID);
                     seniorBowlStats.Team = game.HomeTeamID;
-                    p2.GameStats = seniorBowlStats;
+                    p.GameStats = seniorBowlStats;
                     break;
                 default:
                     FootballSim.PlayerStats weekStats = new FootballSim.PlayerStats(
-                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.CurrentWeek, p2.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.CurrentWeek, p.PlayerID);
                     weekStats.Team = game.HomeTeamID;
-                    p2.GameStats = weekStats;
+                    p.GameStats = weekStats;
                     break;
             }
         }
@@ -205,27 +205,27 @@ public static partial class GameResultProcessor
             IsEligiblePlayer = new System.Func<FootballSim.Player, bool>(HasNoGameStats);
         }
 
-        foreach (FootballSim.Player p3 in System.Linq.Enumerable.Where(game.AwayTeam.Players, IsEligiblePlayer))
+        foreach (FootballSim.Player p in System.Linq.Enumerable.Where(game.AwayTeam.Players, IsEligiblePlayer))
         {
             switch (game.GameType)
             {
                 case FootballSim.Enums.GameType.Exhibition:
                     FootballSim.PlayerStats exhibitionStats = new FootballSim.PlayerStats(
-                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 2, p3.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 2, p.PlayerID);
                     exhibitionStats.Team = game.AwayTeamID;
-                    p3.GameStats = exhibitionStats;
+                    p.GameStats = exhibitionStats;
                     break;
                 case FootballSim.Enums.GameType.SeniorBowl:
                     FootballSim.PlayerStats seniorBowlStats = new FootballSim.PlayerStats(
-                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 1, p3.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.NumberofWeeks + 1, p.PlayerID);
                     seniorBowlStats.Team = game.AwayTeamID;
-                    p3.GameStats = seniorBowlStats;
+                    p.GameStats = seniorBowlStats;
                     break;
                 default:
                     FootballSim.PlayerStats weekStats = new FootballSim.PlayerStats(
-                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.CurrentWeek, p3.PlayerID);
+                        GameContext.CurrentLeague.CurrentSeason, GameContext.CurrentLeague.CurrentWeek, p.PlayerID);
                     weekStats.Team = game.AwayTeamID;
-                    p3.GameStats = weekStats;
+                    p.GameStats = weekStats;
                     break;
             }
         }

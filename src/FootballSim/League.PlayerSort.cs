@@ -22,11 +22,11 @@ namespace FootballSim
             }
             try
             {
-                string str;
-                int num;
+                string sortName;
+                int sortCase;
                 if (SortBy.EndsWith(StringLookup.Get(661694452)))
                 {
-                    if ((str = SortBy.Replace(StringLookup.Get(661694405), string.Empty)) != null)
+                    if ((sortName = SortBy.Replace(StringLookup.Get(661694405), string.Empty)) != null)
                     {
                         if (descendingSortMap == null)
                         {
@@ -50,9 +50,9 @@ namespace FootballSim
                                 { StringLookup.Get(661694069), 15 }
                             };
                         }
-                        if (descendingSortMap.TryGetValue(str, out num))
+                        if (descendingSortMap.TryGetValue(sortName, out sortCase))
                         {
-                            switch (num)
+                            switch (sortCase)
                             {
                                 case 0:
                                     {
@@ -140,7 +140,7 @@ namespace FootballSim
                     }
                     throw new Exception(StringLookup.Get(661693992) + SortBy);
                 }
-                if ((str = SortBy) != null)
+                if ((sortName = SortBy) != null)
                 {
                     if (ascendingSortMap == null)
                     {
@@ -164,9 +164,9 @@ namespace FootballSim
                             { StringLookup.Get(661694069), 15 }
                         };
                     }
-                    if (ascendingSortMap.TryGetValue(str, out num))
+                    if (ascendingSortMap.TryGetValue(sortName, out sortCase))
                     {
-                        switch (num)
+                        switch (sortCase)
                         {
                             case 0:
                                 {
