@@ -6,8 +6,8 @@ public class BallCarrierState
     public Player Carrier;
 
     /// <summary>
-    /// Anyone on the field with strength left to go after the ball (as ResolvePlay's recovery,
-    /// GameResultProcessor.ResolvePlay.cs:325), and always the carrier himself.
+    /// Anyone on the field with strength left to go after the ball (as ResolvePlay's recovery),
+    /// and always the carrier himself.
     /// </summary>
     public bool IsFumbleRecoveryCandidate(Player p)
     {

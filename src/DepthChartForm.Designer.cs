@@ -209,7 +209,7 @@ public sealed partial class DepthChartForm
         this.cmbPlayerStatPositionSelect.Size = new Size(80, 21);
         //
         // cmbPlayerStatsGameType: the three player groups that PlayerStatsToDataTable
-        // compares its PlayerType with (FootballSim/League.PlayerStatsTable.cs:139-150)
+        // compares its PlayerType with
         //
         this.cmbPlayerStatsGameType.DropDownStyle = ComboBoxStyle.DropDownList;
         this.cmbPlayerStatsGameType.Items.AddRange(new object[] { StringLookup.Get(661701773), StringLookup.Get(661700912), StringLookup.Get(661700874) });

@@ -48,10 +48,7 @@ public static partial class GameResultProcessor
         }
     }
 
-    /// <summary>
-    /// The offence's side: the token PlayGame passes (GameResultProcessor.cs:526) or SimulateGame's
-    /// word (GameResultProcessor.SimulateGame.cs:183).
-    /// </summary>
+    /// <summary>The offence's side: the token PlayGame passes or SimulateGame's word.</summary>
     private static bool IsOffense(string side)
     {
         return side == StringLookup.Get(661701652) || side == "Offense";

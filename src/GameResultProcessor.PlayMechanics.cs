@@ -8,10 +8,10 @@ using Action = FootballSim.Action;
 /// <summary>The players of each play: play calling, who takes the field, and what each does frame by frame.</summary>
 public static partial class GameResultProcessor
 {
-    /// <summary>The eight assignments of ResolvePlay2's index (GameResultProcessor.ResolvePlay2.cs:331-338), in its order.</summary>
+    /// <summary>The eight assignments of ResolvePlay2's index, in its order.</summary>
     private static readonly int[] PassAssignmentIds = { 661671042, 661671021, 661671066, 661670980, 661670991, 661670994, 661671025, 661670945 };
 
-    /// <summary>The assignment on which ResolvePlay2 runs a receiver on after his route (GameResultProcessor.ResolvePlay2.cs:265).</summary>
+    /// <summary>The assignment on which ResolvePlay2 runs a receiver on after his route.</summary>
     private static string RouteRunner
     {
         get { return StringLookup.Get(661670535); }

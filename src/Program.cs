@@ -89,7 +89,7 @@ public static class Program
         league.RecruitingClass.Recruits = ActionSequenceBuilder.PositionOrder.Select(p => NewPlayer(league, p, 0)).ToList();
         // Each class is ranked by rating, 1 the best: the recruiting class (Year 0), and each
         // roster year as the class it once was, so a player signed later ranks after them all
-        // (DepthChartForm.PlayerStats.cs:351).
+        // (as the depth chart screen's incoming player does).
         foreach (var recruitingClass in league.AllPlayers.Concat(league.RecruitingClass.Recruits).GroupBy(a => a.Year))
         {
             int rank = 0;

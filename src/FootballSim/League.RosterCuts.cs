@@ -29,7 +29,7 @@ namespace FootballSim
 
         /// <summary>
         /// Cuts a roster down to the limit: the players of least value leave the team and the
-        /// league's active players. Both calls (GameResultProcessor.cs:215-216) pass false for the
+        /// league's active players. Both calls (PrepareGameState) pass false for the
         /// flag, and cuts are made the same either way.
         /// </summary>
         public void RunRosterCuts(Team team, bool flag)

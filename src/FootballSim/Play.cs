@@ -8,7 +8,7 @@ namespace FootballSim
     /// </summary>
     public partial class Play
     {
-        /// <summary>The types of a run and of a pass: the ones PlayGame dispatches on (GameResultProcessor.cs:572-574).</summary>
+        /// <summary>The types of a run and of a pass: the ones PlayGame dispatches on.</summary>
         public static string RunType
         {
             get { return StringLookup.Get(661671647); }
@@ -28,7 +28,7 @@ namespace FootballSim
         public List<int> BallSlots { get; set; }
         /// <summary>Per defensive slot: the assignment that ResolvePlay reads.</summary>
         public List<string> RunAssignments { get; set; }
-        /// <summary>Per defensive slot: the assignment that ResolvePlay2 reads, 0 to 7 in the order of its index (GameResultProcessor.ResolvePlay2.cs:331-338).</summary>
+        /// <summary>Per defensive slot: the assignment that ResolvePlay2 reads, 0 to 7 in the order of its index.</summary>
         public List<int> PassAssignments { get; set; }
 
         public override string ToString()

@@ -71,7 +71,7 @@ namespace FootballSim
             foreach (string rating in ratingNames)
             {
                 bool counts = PositionRatings[Position].Contains(rating);
-                // A quarterback's Intelligence starts at 60: by the pass rule (GameResultProcessor.ResolvePlay2.cs:206) he then throws on a third of the frames at least.
+                // A quarterback's Intelligence starts at 60: by ResolvePlay2's pass rule he then throws on a third of the frames at least.
                 int low = Position == Enums.Position.QB && rating == nameof(Intelligence) ? 60 : 40;
                 typeof(Player).GetProperty(rating).SetValue(this, counts ? ActionSequenceBuilder.RandomNumber(low, 95) : ActionSequenceBuilder.RandomNumber(20, 60));
             }

@@ -128,7 +128,7 @@ namespace FootballSim
 
         /// <summary>
         /// The class year as shown. A first-year player gets one of the two freshman texts that
-        /// AwardsHTML picks freshmen by (League.AwardReports.cs:43), the second while redshirted.
+        /// AwardsHTML picks freshmen by, the second while redshirted.
         /// </summary>
         public string DisplayYear
         {

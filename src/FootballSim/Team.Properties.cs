@@ -36,7 +36,7 @@ namespace FootballSim
         /// <summary>
         /// The team's standing in the season so far, higher being better: 30 a win and one for
         /// every 10 points of margin, so the record counts most. A 12-0 team 300 points up has 390, a
-        /// surplus of some hundreds over its prestige, as League.AwardReports.cs:147-190 reckons.
+        /// surplus of some hundreds over its prestige, as the prestige update in AwardsHTML reckons.
         /// </summary>
         public int PowerRanking { get { return Wins * 30 + (PointsFor - PointsAgainst) / 10; } }
         public List<Player> Players { get; set; }

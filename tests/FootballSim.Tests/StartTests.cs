@@ -144,7 +144,7 @@ namespace FootballSim.Tests
             {
                 GameResultProcessor.PlayGame(game);
             }
-            // The order of the top 25 panel (TopTeamsPanel.Designer.cs:25).
+            // The order of the top 25 panel (TopTeamsPanel.Designer.cs).
             var top = league.Teams.OrderByDescending(a => a.PowerRanking).Take(25).ToList();
             Assert.Equal(league.Teams.Select(a => a.Wins).OrderByDescending(a => a).Take(25), top.Select(a => a.Wins));
         }
@@ -153,7 +153,7 @@ namespace FootballSim.Tests
         public void EveryQuarterbackOfTheShippedLeagueCanThrow()
         {
             League league = Program.LoadLeague(shippedSetup);
-            // The pass rule throws only when 10 - readBonus < RandomInt(1, Intelligence / 4) (GameResultProcessor.ResolvePlay2.cs:206).
+            // The pass rule throws only when 10 - readBonus < RandomInt(1, Intelligence / 4) (ResolvePlay2).
             Assert.All(league.AllPlayers.Concat(league.RecruitingClass.Recruits).Where(a => a.Position == Position.QB), a => Assert.InRange(a.Attributes.Intelligence / 4, 11, int.MaxValue));
         }
 
