@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 using ProtoBuf;
-using lss = System.Linq.Enumerable;
 namespace FootballSim
 {
     public partial class League
