@@ -17,7 +17,9 @@ public static class GameContext
     public static MainWindow MainWindow { get; set; }
     public static System.Windows.Forms.Button TeamButton { get; set; }
 
+    /// <summary>The licence flag, and the league as the licence check reads it.</summary>
     public static bool ehx { get; set; }
+    public static FootballSim.League ehg { get => CurrentLeague; set => CurrentLeague = value; }
 
     /// <summary>The descriptions of the game so far, and the last one.</summary>
     public static string PlayByPlay { get; set; }

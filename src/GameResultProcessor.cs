@@ -104,9 +104,9 @@ public static partial class GameResultProcessor
     {
         // With GameContext.ehx false and three or more schedules loaded, a message is shown and
         // the game does not run.
-        if (!GameContext.ehx && (GameContext.CurrentLeague != null && GameContext.CurrentLeague.Schedules.Count >= 3))
+        if (!GameContext.ehx && (GameContext.ehg != null && GameContext.ehg.Schedules.Count >= 3))
         {
-            string message = StringLookup.Get(661703961);
+            string message = StringLookup.fya(661703961);
             System.Windows.Forms.MessageBox.Show(message);
             return false;
         }
